@@ -1,0 +1,15 @@
+using Quartz;
+
+namespace BriveNia
+{
+    public class Message5Start : IJob
+    {
+        /// <summary>
+        /// Quartz runs this on a worker thread. It sets the flag and never clears it.
+        /// </summary>
+        public void Execute(IJobExecutionContext context)
+        {
+            FrmMain.Message5Triggered = true;
+        }
+    }
+}
