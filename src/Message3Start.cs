@@ -1,3 +1,4 @@
+using System.Threading.Tasks;
 using Quartz;
 
 namespace BriveNia
@@ -7,9 +8,10 @@ namespace BriveNia
         /// <summary>
         /// Quartz runs this on a worker thread. It sets the flag and never clears it.
         /// </summary>
-        public void Execute(IJobExecutionContext context)
+        public Task Execute(IJobExecutionContext context)
         {
             FrmMain.Message3Triggered = true;
+            return Task.CompletedTask;
         }
     }
 }
