@@ -11,16 +11,7 @@ using System.Net.Sockets;
 using Quartz;
 using Quartz.Impl;
 using Quartz.Impl.Matchers;
-using WMPLib;
 using Iocomp.Classes;
-using Iocomp.Ftdi;
-using Iocomp.Instrumentation.Properties;
-using Iocomp.Instrumentation.Commands;
-using Iocomp.Communications;
-using Iocomp.Communications.Common;
-using Iocomp.Communications.Adapters;
-using Iocomp.Communications.Http;
-using Iocomp.Communications.Xml;
 using Iocomp.Instrumentation;
 using System.Security.AccessControl;
 using System.Security.Principal;
@@ -35,7 +26,7 @@ namespace BriveNia
     //================================================================================================================
 
 
-    interface IFormAdministrator
+    public partial interface IFormAdministrator
     {
         void SaveMessageSchedulerConfigFile();
         void CreateBlankMessageShcedulerConfigFile();
@@ -466,7 +457,7 @@ namespace BriveNia
             if (SchedulerChanged && !ZoneON)
             {
                 SchedulerChanged = false;
-                MessageScheduler.Clear();
+                MessageScheduler.Clear().Wait();
                 textBoxMessageSchedule.Text = "No Zones Enabled.";
             }
             // Only on the master unit with zones on and both enables set; otherwise every pending
@@ -764,40 +755,40 @@ namespace BriveNia
                         // and rescheduling a row/day first deletes its old job along with its
                         // trigger.
                         JobKey jkey1 = new JobKey(triggerString, "group2"); // create a Jobkey for deletion within the scheduler, if exists
-                        if (MessageScheduler.CheckExists(jkey1))
-                            MessageScheduler.DeleteJob(jkey1);
+                        if (MessageScheduler.CheckExists(jkey1).Result)
+                            MessageScheduler.DeleteJob(jkey1).Wait();
                         job = JobBuilder.Create<Message1Start>().WithIdentity(jkey1).Build();
                         jk = jkey1;
                         break;
                     case 2:
                         triggerString = "Message 2 -" + triggerString;
                         JobKey jkey2 = new JobKey(triggerString, "group2"); // create a Jobkey for deletion within the scheduler, if exists
-                        if (MessageScheduler.CheckExists(jkey2))
-                            MessageScheduler.DeleteJob(jkey2);
+                        if (MessageScheduler.CheckExists(jkey2).Result)
+                            MessageScheduler.DeleteJob(jkey2).Wait();
                         job = JobBuilder.Create<Message2Start>().WithIdentity(jkey2).Build();
                         jk = jkey2;
                         break;
                     case 3:
                         triggerString = "Message 3 -" + triggerString;
                         JobKey jkey3 = new JobKey(triggerString, "group2"); // create a Jobkey for deletion within the scheduler, if exists
-                        if (MessageScheduler.CheckExists(jkey3))
-                            MessageScheduler.DeleteJob(jkey3);
+                        if (MessageScheduler.CheckExists(jkey3).Result)
+                            MessageScheduler.DeleteJob(jkey3).Wait();
                         job = JobBuilder.Create<Message3Start>().WithIdentity(jkey3).Build();
                         jk = jkey3;
                         break;
                     case 4:
                         triggerString = "Message 4 -" + triggerString;
                         JobKey jkey4 = new JobKey(triggerString, "group2"); // create a Jobkey for deletion within the scheduler, if exists
-                        if (MessageScheduler.CheckExists(jkey4))
-                            MessageScheduler.DeleteJob(jkey4);
+                        if (MessageScheduler.CheckExists(jkey4).Result)
+                            MessageScheduler.DeleteJob(jkey4).Wait();
                         job = JobBuilder.Create<Message4Start>().WithIdentity(jkey4).Build();
                         jk = jkey4;
                         break;
                     case 5:
                         triggerString = "Message 5 -" + triggerString;
                         JobKey jkey5 = new JobKey(triggerString, "group2"); // create a Jobkey for deletion within the scheduler, if exists
-                        if (MessageScheduler.CheckExists(jkey5))
-                            MessageScheduler.DeleteJob(jkey5);
+                        if (MessageScheduler.CheckExists(jkey5).Result)
+                            MessageScheduler.DeleteJob(jkey5).Wait();
                         job = JobBuilder.Create<Message5Start>().WithIdentity(jkey5).Build();
                         jk = jkey5;
                         break;
@@ -819,7 +810,7 @@ namespace BriveNia
 
 
                 ITrigger it = TriggerBuilder.Create().WithIdentity(triggerString, "group2").WithCronSchedule(cron).Build();
-                MessageScheduler.ScheduleJob(job, it);
+                MessageScheduler.ScheduleJob(job, it).Wait();
             }
             catch { }
         }
@@ -835,7 +826,7 @@ namespace BriveNia
         //========================================================
         private void GetAllMessageJobs(IScheduler MessageScheduler)
         {
-            IList<string> jobGroupNames = MessageScheduler.GetJobGroupNames();             // get a list of groups
+            IReadOnlyCollection<string> jobGroupNames = MessageScheduler.GetJobGroupNames().Result;             // get a list of groups
             MessageJobsListWindow MessageJobWin = new MessageJobsListWindow();
             MessageJobWin.StartPosition = FormStartPosition.CenterScreen;
             MessageJobWin.Show();
@@ -843,7 +834,7 @@ namespace BriveNia
             foreach (string group in jobGroupNames)    //group by group
             {
                 var groupMatcher = GroupMatcher<JobKey>.GroupContains(group);
-                var jobKeys = MessageScheduler.GetJobKeys(groupMatcher);  
+                var jobKeys = MessageScheduler.GetJobKeys(groupMatcher).Result;  
 
                 foreach (var jobKey in jobKeys)
                 {
@@ -851,8 +842,8 @@ namespace BriveNia
                     // listed but skipped.
                     if (group == "group2")
                     {
-                        var detail = MessageScheduler.GetJobDetail(jobKey);
-                        var triggers = MessageScheduler.GetTriggersOfJob(jobKey);
+                        var detail = MessageScheduler.GetJobDetail(jobKey).Result;
+                        var triggers = MessageScheduler.GetTriggersOfJob(jobKey).Result;
                         foreach (ITrigger trigger in triggers)
                         {
                             DateTimeOffset? next = trigger.GetNextFireTimeUtc(); // get next trigger time

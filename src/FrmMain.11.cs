@@ -5,8 +5,6 @@ using System.Threading;
 using System.Diagnostics;
 using System.Windows.Forms;
 using System.Net.NetworkInformation;
-using CoreAudioApi;
-using Iocomp.Pro;
 using System.Drawing.Drawing2D;
 using Northwoods.Go;
 

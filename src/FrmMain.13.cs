@@ -475,8 +475,8 @@ namespace BriveNia
                 STSconfig.SaveNodeConfigFile(STSconfig.DefaultNodeConfigFileName);
                 STSconfig.SaveSchedulerConfigFile();
                 SaveMessageSchedulerConfigFile();
-                scheduler.Shutdown();
-                MessageScheduler.Shutdown();
+                scheduler.Shutdown().Wait();
+                MessageScheduler.Shutdown().Wait();
                 SaveProgramSettings();
             }            
         }

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Linq;
-using STSconfig;
 using Iocomp.Instrumentation.Standard;
 using Iocomp.Classes;
 

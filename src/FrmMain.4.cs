@@ -17,6 +17,7 @@ using Quartz;               // Message scheduler JobScheduler Quartz
 using Quartz.Impl;
 using Quartz.Impl.Matchers;
 using System.Linq;
+using Label = System.Windows.Forms.Label;
 
 namespace BriveNia
 {
@@ -31,7 +32,7 @@ namespace BriveNia
             textBoxMessageSchedule.Clear();
             if (ZoneON)
             {
-                IList<string> groups = MessageScheduler.GetJobGroupNames();
+                IReadOnlyCollection<string> groups = MessageScheduler.GetJobGroupNames().Result;
 
                 foreach (string group in groups)
                 {
@@ -39,7 +40,7 @@ namespace BriveNia
                     // be listed under more than one loop pass; only the exact "group2" check below
                     // filters the output.
                     var groupMatcher = GroupMatcher<JobKey>.GroupContains(group);      //   Get all jobs in the current scheduler
-                    var jobKeys = MessageScheduler.GetJobKeys(groupMatcher);
+                    var jobKeys = MessageScheduler.GetJobKeys(groupMatcher).Result;
 
                     foreach (var jobKey in jobKeys)
                     {
@@ -47,8 +48,8 @@ namespace BriveNia
                         // "group2" is written out.
                         if (group == "group2")      // Only show items listed as group 2
                         {
-                            var detail = MessageScheduler.GetJobDetail(jobKey);     //  Find the next trigger fire time
-                            var triggersList = MessageScheduler.GetTriggersOfJob(jobKey);
+                            var detail = MessageScheduler.GetJobDetail(jobKey).Result;     //  Find the next trigger fire time
+                            var triggersList = MessageScheduler.GetTriggersOfJob(jobKey).Result;
                             foreach (ITrigger trigger in triggersList)
                             {
                                 var nextFireTimeUtc = trigger.GetNextFireTimeUtc();
@@ -130,7 +131,7 @@ namespace BriveNia
         {
             // The scheduler is cleared before rescheduling so jobs removed from the configuration
             // do not keep firing next to the new ones.
-            MessageScheduler.Clear();
+            MessageScheduler.Clear().Wait();
             ScheduleAllMessageJobs();
             // Saving happens after rescheduling so the file matches the jobs now in the scheduler.
             SaveMessageSchedulerConfigFile();      //   save the current configuration to the configuration file

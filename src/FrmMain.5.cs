@@ -8,7 +8,6 @@ using System.Drawing.Drawing2D;
 using System.Timers;
 using System.Net.Sockets;
 using Northwoods.Go;
-using WMPLib;
 using AxWMPLib;
 
 namespace BriveNia

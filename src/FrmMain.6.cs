@@ -8,6 +8,7 @@ using Iocomp.Instrumentation;
 using Iocomp.Instrumentation.Standard;
 using Iocomp.Classes;
 using CoreAudio; //this is used for audio peak level measurement
+using Label = System.Windows.Forms.Label;
 
 // ********************************
 
@@ -119,7 +120,7 @@ namespace BriveNia
         {
             // The scheduler is started before the zone states are cleared. Until the clear runs, a
             // tick may still see the old zone values.
-            scheduler.Start(); //start executing the scheduler thread
+            scheduler.Start().Wait(); //start executing the scheduler thread
             Zone1AudioON = false;
             Zone2AudioON = false;
             Zone3AudioON = false;
@@ -307,7 +308,7 @@ namespace BriveNia
 
             // The scheduler is emptied after the pickers are reset, so no job built from the old
             // times is left.
-            scheduler.Clear();
+            scheduler.Clear().Wait();
         }
 
         private void buttonResetClocks_Click(object sender, EventArgs e)

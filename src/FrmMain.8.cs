@@ -1,21 +1,19 @@
 using System;
 using System.IO.Ports;
 using System.Windows.Forms;
+using FTD2XX_NET;
 using System.Security;
 using Microsoft.Win32;
-using CoreAudioApi;
 using System.Threading;
 using System.Timers;
 
 using System.Drawing.Text;
-using Iocomp.Interfaces;
 using System.Drawing.Drawing2D;
 using Northwoods.Go;
 using Northwoods.Go.Layout;
 
 using System.Collections.Generic;
 using Iocomp.Classes;
-using Iocomp.Classes.Graph;
 
 using System.Runtime.InteropServices.ComTypes;
 
@@ -633,6 +631,24 @@ namespace BriveNia
 
         public void SetCompressor()
         {
+            command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
+            command_buffer[1] = (byte)USB_CMD_TYPE.AUDIO;
+            command_buffer[2] = (byte)USB_COMMAND.CMD_AUD_SETAGC;
+            if (checkBoxAGC.Checked)
+            {
+                command_buffer[3] = (byte)0x01;
+            }
+            else
+            {
+                command_buffer[3] = (byte)0x00;
+            }
+            command_buffer[4] = AGCTargetGain;
+            command_buffer[5] = AGCMaxGain;
+            command_buffer[6] = AGCAttackTime;
+            command_buffer[7] = AGCAttackTimeMult;
+            command_buffer[8] = AGCDecayTime;
+            command_buffer[9] = AGCDecayTimeMult;
+            SendReceiveUSBTransaction();
         }
 
         public void SetLocalAudioOutMode(byte type)

@@ -8,6 +8,7 @@ using FTD2XX_NET;
 using Quartz;
 using Quartz.Impl;
 using Northwoods.Go;
+using Label = System.Windows.Forms.Label;
 
 namespace BriveNia {
 
@@ -487,7 +488,7 @@ namespace BriveNia {
     
     private MaskedTextBox[,] MessageTextArray = new MaskedTextBox[5, 13];
     DoubleBufferedTableLayoutPanel MessageLayoutPanel = new DoubleBufferedTableLayoutPanel();
-    private IScheduler MessageScheduler = StdSchedulerFactory.GetDefaultScheduler();
+    private IScheduler MessageScheduler = StdSchedulerFactory.GetDefaultScheduler().Result;
     private bool MessagesEnabled = false;
     private bool MessagePlaying = false;
     private bool MessageQueued = false;
@@ -581,7 +582,7 @@ namespace BriveNia {
 
     private bool WaitTimerTimeout = false;
     int instances = 0;
-    IScheduler scheduler = StdSchedulerFactory.GetDefaultScheduler();
+    IScheduler scheduler = StdSchedulerFactory.GetDefaultScheduler().Result;
     int LocalNodePollCounter = 0;
     bool audio_volume_command_pending = false;
     bool audio_delay_mode_command_pending = false;

@@ -12,7 +12,6 @@ using System.Net.Sockets;
 
 
 using FTD2XX_NET;            // FTDI FT232R Driver USB Library
-using CoreAudioApi;          // Core Audio API
 using Iocomp.Classes;
 using Iocomp.Types;
 using AxWMPLib;          // Windows Media Player API

@@ -14,7 +14,6 @@ using System.Diagnostics; // for method EventLog
 using System.Net.Mail;      // used for SMTP email
 using System.Net;           // Used for TCPconfig class
 
-using UIAutomationClient;           // Windows Automation API
 using System.Runtime.CompilerServices;
 
 namespace BriveNia
@@ -89,7 +88,7 @@ namespace BriveNia
         // =========================================================================
 
         // Used to determine device type detected
-        private enum ProductModel
+        private enum ProductModelCode
         {
             /// <summary>
             /// There are two master codes with high byte 0x00 and two guest codes with high byte
@@ -691,7 +690,7 @@ namespace BriveNia
         // TYPES
         // =========================================================================
 
-        private enum RXDiversity : byte
+        private enum RXDiversityState : byte
 	{
 		/// <summary>
 		/// With no explicit values these are 0 and 1. Inserting a member ahead of them would

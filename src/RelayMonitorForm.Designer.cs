@@ -1,13 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Iocomp.Gauges;
 using Iocomp.Classes;
-using CoreAudioApi;
-using Iocomp.Misc;
-using Iocomp.Indicators;
 using AxWMPLib;
-using WMPLib;
 
 namespace BriveNia
 {

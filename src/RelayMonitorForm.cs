@@ -5,7 +5,6 @@ using Iocomp.Instrumentation.Standard;
 using Iocomp.Classes;
 using System.Threading;
 using System.Drawing;
-using WMPLib;
 
 namespace BriveNia
 {

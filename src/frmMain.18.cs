@@ -4,17 +4,14 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Net.Sockets;
 using FTD2XX_NET;
-using MathLib;
 using System.Globalization;
 using System.Runtime.InteropServices;
 using Microsoft.Win32.SafeHandles;
 using System.Diagnostics;
 using Iocomp.Instrumentation.Standard;
-using WeldaRiaLib;
 using System.Collections.Generic;
 using Northwoods.Go.Layout;
 using System.Drawing.Drawing2D;
-using UCCLib;
 using System.Threading;
 using System.Timers;
 using Northwoods.Go;
@@ -23,7 +20,6 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using AxWMPLib;
-using WMPLib;
 
 namespace BriveNia
 {
@@ -541,7 +537,10 @@ namespace BriveNia
             TX_TEST = 5,
             ROVER = 6,
             SCHEDULER = 7,
-            REMOTE_ACCESS = 8 
+            REMOTE_ACCESS = 8,
+            SPECTRUM = 9,
+            SETUP = 10,
+            MASTER_RELAY = 11
         }
 
         public enum network_type
@@ -1007,7 +1006,7 @@ namespace BriveNia
                 }
                 else if (myDeviceDetected)
                 {
-                    SendReceiveCommand();
+                    SendReceiveUSBTransaction();
                 }
             }
             catch (Exception ex)
