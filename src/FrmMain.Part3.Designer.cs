@@ -840,6 +840,7 @@ namespace BriveNia
             this.axWindowsMediaPlayer1.Location = new System.Drawing.Point(10, 45);
             this.axWindowsMediaPlayer1.Name = "axWindowsMediaPlayer1";
             this.axWindowsMediaPlayer1.Size = new System.Drawing.Size(570, 105);
+            this.axWindowsMediaPlayer1.PlayStateChange += new AxWMPLib._WMPOCXEvents_PlayStateChangeEventHandler(this.axWindowsMediaPlayer1_PlayStateChange);
             // 
             // groupBoxMessageSchedule
             // 

@@ -108,6 +108,10 @@ namespace BriveNia
             this.buttonEnableServer.UseVisualStyleBackColor = true;
             this.SystemSetup.Controls.Add(this.buttonEnableServer);
             // 
+            // button2 (opens the demo node dialog)
+            // 
+            this.button2.Click += new System.EventHandler(this.button2_Click);
+            // 
             // timerSweepTimer (timerSweepTimer_Tick resets the interval from the
             // spectrum sweep box, whose first value is 200)
             // 

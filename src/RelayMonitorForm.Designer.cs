@@ -593,6 +593,7 @@ namespace BriveNia
 		{
 			try
 			{
+				ALO_PERthreshold = Convert.ToSingle (textBoxALOthresholdSet.Text);
 				if (ALO_PERthreshold < 0.1F)
 					ALO_PERthreshold = 0.1F;
 				else if (ALO_PERthreshold > 2.0F)

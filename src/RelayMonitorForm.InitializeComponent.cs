@@ -5,6 +5,14 @@ namespace BriveNia
 {
     public partial class RelayMonitorForm
     {
+        // Node commands whose handlers RelayMonitorForm.Designer.cs holds
+        private System.Windows.Forms.Button buttonALO;
+        private System.Windows.Forms.Button buttonALO_RescanReq;
+        private System.Windows.Forms.TextBox textBoxALOthresholdSet;
+        private System.Windows.Forms.Button buttonTXPRB;
+        private System.Windows.Forms.Button buttonBassBoost;
+        private System.Windows.Forms.Button buttonFEMGain;
+
         #region Windows Form Designer generated code
 
         /// <summary>
@@ -13,6 +21,12 @@ namespace BriveNia
         /// </summary>
         private void InitializeComponent()
         {
+            this.buttonALO = new System.Windows.Forms.Button();
+            this.buttonALO_RescanReq = new System.Windows.Forms.Button();
+            this.textBoxALOthresholdSet = new System.Windows.Forms.TextBox();
+            this.buttonTXPRB = new System.Windows.Forms.Button();
+            this.buttonBassBoost = new System.Windows.Forms.Button();
+            this.buttonFEMGain = new System.Windows.Forms.Button();
             this.components = new System.ComponentModel.Container();
             this.LocateTimer = new System.Windows.Forms.Timer(this.components);
             this.FlashTimer = new System.Windows.Forms.Timer(this.components);
@@ -2206,6 +2220,12 @@ namespace BriveNia
             this.tabPageSettings.Controls.Add(this.ledFOTAFileValid);
             this.tabPageSettings.Controls.Add(this.buttonProgramFirmware);
             this.tabPageSettings.Controls.Add(this.progressBarFOTA);
+            this.tabPageSettings.Controls.Add(this.buttonALO);
+            this.tabPageSettings.Controls.Add(this.buttonALO_RescanReq);
+            this.tabPageSettings.Controls.Add(this.textBoxALOthresholdSet);
+            this.tabPageSettings.Controls.Add(this.buttonTXPRB);
+            this.tabPageSettings.Controls.Add(this.buttonBassBoost);
+            this.tabPageSettings.Controls.Add(this.buttonFEMGain);
             this.tabPageSettings.Location = new System.Drawing.Point(4, 22);
             this.tabPageSettings.Name = "tabPageSettings";
             this.tabPageSettings.Padding = new System.Windows.Forms.Padding(3);
@@ -2318,6 +2338,59 @@ namespace BriveNia
             this.progressBarFOTA.Name = "progressBarFOTA";
             this.progressBarFOTA.Size = new System.Drawing.Size(360, 20);
             this.progressBarFOTA.TabIndex = 129;
+            // 
+            // buttonALO
+            // 
+            this.buttonALO.Location = new System.Drawing.Point(10, 270);
+            this.buttonALO.Name = "buttonALO";
+            this.buttonALO.Size = new System.Drawing.Size(100, 25);
+            this.buttonALO.Text = "ALO";
+            this.buttonALO.UseVisualStyleBackColor = true;
+            this.buttonALO.Click += new System.EventHandler(this.buttonALO_Click);
+            // 
+            // buttonALO_RescanReq
+            // 
+            this.buttonALO_RescanReq.Location = new System.Drawing.Point(120, 270);
+            this.buttonALO_RescanReq.Name = "buttonALO_RescanReq";
+            this.buttonALO_RescanReq.Size = new System.Drawing.Size(120, 25);
+            this.buttonALO_RescanReq.Text = "ALO Rescan";
+            this.buttonALO_RescanReq.UseVisualStyleBackColor = true;
+            this.buttonALO_RescanReq.Click += new System.EventHandler(this.buttonALO_RescanReq_Click);
+            // 
+            // textBoxALOthresholdSet
+            // 
+            this.textBoxALOthresholdSet.Location = new System.Drawing.Point(250, 272);
+            this.textBoxALOthresholdSet.Name = "textBoxALOthresholdSet";
+            this.textBoxALOthresholdSet.Size = new System.Drawing.Size(60, 20);
+            this.textBoxALOthresholdSet.Validating += new System.ComponentModel.CancelEventHandler(this.textBoxALOthresholdSet_Validating);
+            this.textBoxALOthresholdSet.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxALOthresholdSet_KeyDown);
+            // 
+            // buttonTXPRB
+            // 
+            this.buttonTXPRB.Location = new System.Drawing.Point(10, 305);
+            this.buttonTXPRB.Name = "buttonTXPRB";
+            this.buttonTXPRB.Size = new System.Drawing.Size(100, 25);
+            this.buttonTXPRB.Text = "TX PRBS";
+            this.buttonTXPRB.UseVisualStyleBackColor = true;
+            this.buttonTXPRB.Click += new System.EventHandler(this.buttonTXPRB_Click);
+            // 
+            // buttonBassBoost
+            // 
+            this.buttonBassBoost.Location = new System.Drawing.Point(120, 305);
+            this.buttonBassBoost.Name = "buttonBassBoost";
+            this.buttonBassBoost.Size = new System.Drawing.Size(120, 25);
+            this.buttonBassBoost.Text = "Bass Boost";
+            this.buttonBassBoost.UseVisualStyleBackColor = true;
+            this.buttonBassBoost.Click += new System.EventHandler(this.buttonBassBoost_Click);
+            // 
+            // buttonFEMGain
+            // 
+            this.buttonFEMGain.Location = new System.Drawing.Point(250, 305);
+            this.buttonFEMGain.Name = "buttonFEMGain";
+            this.buttonFEMGain.Size = new System.Drawing.Size(100, 25);
+            this.buttonFEMGain.Text = "FEM Gain";
+            this.buttonFEMGain.UseVisualStyleBackColor = true;
+            this.buttonFEMGain.Click += new System.EventHandler(this.buttonFEMGain_Click);
             // 
             // RelayMonitorForm
             // 

@@ -616,8 +616,12 @@ namespace Iocomp.Instrumentation.Plotting
                     string xUnits = xAxis != null ? xAxis.ScaleDisplay.TextFormatting.UnitsText : "";
                     int xPrecision = xAxis != null ? xAxis.ScaleDisplay.TextFormatting.Precision : -1;
                     for (int i = 0; i <= 5; i++)
-                        g.DrawString(FormatNumber(xmin + (xmax - xmin) * i / 5, xPrecision, xUnits), Font, text,
-                                     area.Left + area.Width * i / 5, area.Bottom + 2, centre);
+                    {
+                        string s = FormatNumber(xmin + (xmax - xmin) * i / 5, xPrecision, xUnits);
+                        float half = g.MeasureString(s, Font).Width / 2;
+                        float x = Math.Max(half, Math.Min(Width - half, area.Left + area.Width * i / 5));
+                        g.DrawString(s, Font, text, x, area.Bottom + 2, centre);
+                    }
                     if (xAxis != null && !string.IsNullOrEmpty(xAxis.Title.Text))
                         g.DrawString(xAxis.Title.Text, xAxis.Title.Font ?? Font, text, area.Left + area.Width / 2,
                                      area.Bottom + 2 + Font.GetHeight(g), centre);
