@@ -9,7 +9,7 @@ mkdir -p "$HOME/.config/WeldaRia" /usr/share/WeldaRia 2>/dev/null
 log=$(mktemp)
 xvfb-run -a -s "-screen 0 1600x1200x24" mono "$runner" tests/bin/Debug/net48/BriveNia.Tests.dll -parallel none -noshadow "$@" | tee "$log"
 status=${PIPESTATUS[0]}
-totals=$(grep -o 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*' "$log" | tail -1)
+totals=$(grep -ao 'Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*' "$log" | tail -1)
 if [ -n "$totals" ]; then
   total=$(echo "$totals" | sed 's/Total: \([0-9]*\).*/\1/')
   errors=$(echo "$totals" | sed 's/.*Errors: \([0-9]*\).*/\1/')
