@@ -1323,7 +1323,7 @@ namespace BriveNia
 				
 				// These bytes are read from the buffer left by SetOperatingMode(3). The delay byte
 				// is doubled for the slider, so a byte of 5 gives 10.
-				sliderAudioVolume.Value = inputReportBuffer[12];
+				sliderAudioVolume.Value = (sbyte)inputReportBuffer[12];
                 sliderAudioDelay.Value = inputReportBuffer[10] * 2;
 				
 				Get_FWVER_GUID();
