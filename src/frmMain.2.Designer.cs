@@ -5,6 +5,12 @@ namespace BriveNia
         [System.Diagnostics.DebuggerStepThrough]
         private void InitializeComponentPart5()
         {
+            this.buttonRXchanUP = new System.Windows.Forms.Button();
+            this.buttonRXchanDN = new System.Windows.Forms.Button();
+            this.buttonModCW = new System.Windows.Forms.Button();
+            this.buttonModPackets = new System.Windows.Forms.Button();
+            this.buttonALO = new System.Windows.Forms.Button();
+            this.switchLedStereoMono = new Iocomp.Instrumentation.Standard.SwitchLed();
             this.label63.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.groupBox12.Controls.Add(this.comboBoxCarriers2);
             this.groupBox12.Controls.Add(this.textBoxRecipientPhone2);
@@ -188,6 +194,11 @@ namespace BriveNia
             this.groupBox1.Controls.Add(this.label16);
             this.groupBox1.Controls.Add(this.ledAnt1_sel);
             this.groupBox1.Controls.Add(this.ledAnt2_sel);
+            this.groupBox1.Controls.Add(this.buttonRXchanUP);
+            this.groupBox1.Controls.Add(this.buttonRXchanDN);
+            this.groupBox1.Controls.Add(this.buttonModCW);
+            this.groupBox1.Controls.Add(this.buttonModPackets);
+            this.groupBox1.Controls.Add(this.buttonALO);
             this.groupBox1.Font = new System.Drawing.Font("Arial", 10F);
             this.groupBox1.Location = new System.Drawing.Point(296, 152);
             this.groupBox1.Name = "groupBox1";
@@ -206,6 +217,53 @@ namespace BriveNia
             this.sevenSegmentIntegerRXchannel2.ShowSign = false;
             this.sevenSegmentIntegerRXchannel2.Size = new System.Drawing.Size(40, 31);
             this.sevenSegmentIntegerRXchannel2.LoadingEnd();
+            // 
+            // buttonRXchanUP
+            // 
+            this.buttonRXchanUP.Font = new System.Drawing.Font("Arial", 6F);
+            this.buttonRXchanUP.Location = new System.Drawing.Point(82, 71);
+            this.buttonRXchanUP.Name = "buttonRXchanUP";
+            this.buttonRXchanUP.Size = new System.Drawing.Size(20, 20);
+            this.buttonRXchanUP.TabIndex = 95;
+            this.buttonRXchanUP.Text = "/\\";
+            this.buttonRXchanUP.Click += new System.EventHandler(this.buttonRXchanUP_Click_1);
+            // 
+            // buttonRXchanDN
+            // 
+            this.buttonRXchanDN.Font = new System.Drawing.Font("Arial", 6F);
+            this.buttonRXchanDN.Location = new System.Drawing.Point(82, 91);
+            this.buttonRXchanDN.Name = "buttonRXchanDN";
+            this.buttonRXchanDN.Size = new System.Drawing.Size(20, 20);
+            this.buttonRXchanDN.TabIndex = 96;
+            this.buttonRXchanDN.Text = "\\/";
+            this.buttonRXchanDN.Click += new System.EventHandler(this.buttonRXchanDN_Click_1);
+            // 
+            // buttonModCW
+            // 
+            this.buttonModCW.Location = new System.Drawing.Point(10, 30);
+            this.buttonModCW.Name = "buttonModCW";
+            this.buttonModCW.Size = new System.Drawing.Size(63, 25);
+            this.buttonModCW.TabIndex = 97;
+            this.buttonModCW.Text = "CW";
+            this.buttonModCW.Click += new System.EventHandler(this.buttonModCW_Click);
+            // 
+            // buttonModPackets
+            // 
+            this.buttonModPackets.Location = new System.Drawing.Point(78, 30);
+            this.buttonModPackets.Name = "buttonModPackets";
+            this.buttonModPackets.Size = new System.Drawing.Size(63, 25);
+            this.buttonModPackets.TabIndex = 98;
+            this.buttonModPackets.Text = "PRBS";
+            this.buttonModPackets.Click += new System.EventHandler(this.buttonModPackets_Click);
+            // 
+            // buttonALO
+            // 
+            this.buttonALO.Location = new System.Drawing.Point(176, 30);
+            this.buttonALO.Name = "buttonALO";
+            this.buttonALO.Size = new System.Drawing.Size(63, 25);
+            this.buttonALO.TabIndex = 99;
+            this.buttonALO.Text = "ALO";
+            this.buttonALO.Click += new System.EventHandler(this.buttonALO_Click);
             // 
             // buttonRescan
             // 
@@ -449,6 +507,7 @@ namespace BriveNia
             this.groupBoxAudio.Controls.Add(this.label23);
             this.groupBoxAudio.Controls.Add(this.label17);
             this.groupBoxAudio.Controls.Add(this.sevenSegmentIntegerAudioDelay);
+            this.groupBoxAudio.Controls.Add(this.switchLedStereoMono);
             this.groupBoxAudio.Font = new System.Drawing.Font("Arial", 10F);
             this.groupBoxAudio.Location = new System.Drawing.Point(3, 305);
             this.groupBoxAudio.Name = "groupBoxAudio";
@@ -456,6 +515,17 @@ namespace BriveNia
             this.groupBoxAudio.TabIndex = 132;
             this.groupBoxAudio.TabStop = false;
             this.groupBoxAudio.Text = "Audio";
+            // 
+            // switchLedStereoMono
+            // 
+            this.switchLedStereoMono.LoadingBegin();
+            this.switchLedStereoMono.Location = new System.Drawing.Point(10, 325);
+            this.switchLedStereoMono.Name = "switchLedStereoMono";
+            this.switchLedStereoMono.Size = new System.Drawing.Size(73, 44);
+            this.switchLedStereoMono.TabIndex = 179;
+            this.switchLedStereoMono.Text = "Stereo/Mono";
+            this.switchLedStereoMono.ValueChanged += new Iocomp.Delegates.ValueBooleanEventHandler(this.switchLedStereoMono_ValueChanged);
+            this.switchLedStereoMono.LoadingEnd();
             // 
             // buttonRightOnlyRelay
             // 
@@ -1025,5 +1095,12 @@ namespace BriveNia
             plotXAxis1.UserCanEdit = false;
             this.plotPER.XAxes.Add(plotXAxis1);
         }
+
+        private System.Windows.Forms.Button buttonRXchanUP;
+        private System.Windows.Forms.Button buttonRXchanDN;
+        private System.Windows.Forms.Button buttonModCW;
+        private System.Windows.Forms.Button buttonModPackets;
+        private System.Windows.Forms.Button buttonALO;
+        private Iocomp.Instrumentation.Standard.SwitchLed switchLedStereoMono;
     }
 }

@@ -58,6 +58,14 @@ namespace BriveNia.Tests
         [InlineData(1, "buttonRightOnlyRelay", null, "02 03 07 03")]
         [InlineData(1, "sliderAudioVolume", "-6", "02 03 02 FA")]
         [InlineData(1, "sliderAudioDelay", "40", "02 03 03 14")]
+        [InlineData(1, "buttonRXchanUP", null, "02 02 02 01")]
+        [InlineData(1, "buttonRXchanDN", null, "02 02 02 00")]
+        [InlineData(1, "buttonModCW", null, "02 02 04")]
+        [InlineData(1, "buttonModPackets", null, "02 02 05")]
+        // poll 1 byte 16 bit 2 set: ALO is on, so the button turns it off
+        [InlineData(1, "buttonALO", null, "02 01 0A 00")]
+        // poll 1 byte 2 bit 3 clear: mono, so the switch asks for 1
+        [InlineData(1, "switchLedStereoMono", null, "02 03 08 01")]
         // System Setup tab: antenna configuration (set, then read back) and detect threshold
         [InlineData(3, "ledLeftAntDDS", null, "02 02 09 00 02|01 02 0A 00")]
         [InlineData(3, "ledRightAntNone", null, "02 02 09 01 00|01 02 0A 01")]
@@ -173,8 +181,20 @@ namespace BriveNia.Tests
                     App.Invoke(box, "OnValidated", EventArgs.Empty);
                     restore = () => app.Ui(() => { box.Text = old; });
                 }
-                else if (control is SwitchLed)
-                    App.Invoke(control, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                else if (control is SwitchLed led)
+                {
+                    bool old = led.Value.AsBoolean;
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                    App.Invoke(led, "OnMouseDown", click);
+                    App.Invoke(led, "OnMouseClick", click);
+                    App.Invoke(led, "OnMouseUp", click);
+                    restore = () => app.Ui(() =>
+                    {
+                        led.Value.EventsEnabled = false;
+                        led.Value.AsBoolean = old;
+                        led.Value.EventsEnabled = true;
+                    });
+                }
                 else
                     App.Invoke(control, "OnClick", EventArgs.Empty);
                 return restore;
