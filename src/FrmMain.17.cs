@@ -64,7 +64,6 @@ namespace BriveNia
                     net_db[node_id].LogTemperature = true;
 
 
-                double dbl_temp1 = Convert.ToDouble(net_db[node_id].RadioTemperature);
                 double dbl_temp2 = Convert.ToDouble(net_db[node_id].PATemperature);
                 double dbl_temp3 = Convert.ToDouble(net_db[node_id].PSUTemperature);
                 double dbl_hi_temp = Convert.ToDouble(textBoxHighTemperatureThreshold.Text);
@@ -72,7 +71,7 @@ namespace BriveNia
 
                 LogTemperature(node_id);
 
-                if (dbl_temp1 > dbl_hi_temp || dbl_temp3 > dbl_hi_temp || dbl_temp2 > dbl_hi_temp || dbl_temp1 < dbl_lo_temp || dbl_temp3 < dbl_lo_temp || dbl_temp2 < dbl_lo_temp)
+                if (dbl_temp3 > dbl_hi_temp || dbl_temp2 > dbl_hi_temp || dbl_temp3 < dbl_lo_temp || dbl_temp2 < dbl_lo_temp)
                     SetAlarm(5, node_id);
 
                 // Bit 0x20 of LTCConfigBits shows that charging is already suspended. A command is

@@ -11,7 +11,8 @@ namespace BriveNia
         /// <summary>
         /// Sends command_buffer to the unit and leaves its reply in inputReportBuffer.
         /// USBTransactionSuccessful tells whether the exchange went through; with no unit
-        /// selected nothing is sent.
+        /// selected nothing is sent. Each command sent goes to the command log (LogCommand writes
+        /// only while Log Commands is ticked).
         /// </summary>
         private void SendReceiveUSBTransaction()
         {
@@ -21,6 +22,7 @@ namespace BriveNia
                 return;
             }
 
+            LogCommand(BitConverter.ToString(command_buffer, 0, 62).Replace("-", " "));
             InitializeOutputReportBuffer();
             InitializeInputReportBuffer();
             ExchangeInputAndOutputReports();

@@ -259,6 +259,7 @@ namespace BriveNia
             if (Alarm4Pending) Alarm4MessageSent = true;
             if (Alarm5Pending) Alarm5MessageSent = true;
             if (Alarm6Pending) Alarm6MessageSent = true;
+            if (Alarm7Pending) Alarm7MessageSent = true;
 
             mtoEmail1 = textBoxEmailAddress1.Text;
             mtoEmail2 = textBoxEmailAddress2.Text;
@@ -278,75 +279,74 @@ namespace BriveNia
             string mSMTPEmail = textBoxSMTPEmail.Text;
             string mSMTPPassword = textBoxSMTPPassword.Text;
 
-            // Each recipient gets its own SmtpClient because one client can run only one SendAsync
-            // at a time. Four parallel sends on a shared client would throw.
-            SmtpClient client = new SmtpClient();
-            SmtpClient client2 = new SmtpClient();
-            SmtpClient client3 = new SmtpClient();
-            SmtpClient client4 = new SmtpClient();
-
-            client.Port = mPort;
-            client.Host = mEmailServer;
-            client.DeliveryMethod = SmtpDeliveryMethod.Network;
-            // The timeout is in milliseconds, so 10000 gives each send 10 seconds.
-            client.Timeout = 10000;
-            client.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback); // Connects with AsyncCompletedEventArgs
-
-            client2.Port = mPort;
-            client2.Host = mEmailServer;
-            client2.DeliveryMethod = SmtpDeliveryMethod.Network;
-            client2.Timeout = 10000;
-            client2.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback); // Connects with AsyncCompletedEventArgs
-
-            client3.Port = mPort;
-            client3.Host = mEmailServer;
-            client3.DeliveryMethod = SmtpDeliveryMethod.Network;
-            client3.Timeout = 10000;
-            client3.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback); // Connects with AsyncCompletedEventArgs
-
-            client4.Port = mPort;
-            client4.Host = mEmailServer;
-            client4.DeliveryMethod = SmtpDeliveryMethod.Network;
-            client4.Timeout = 10000;
-            client4.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback); // Connects with AsyncCompletedEventArgs
-
-            // When the checkbox is ticked, the send uses SSL with the entered account. When it is
-            // not, the send uses the Windows credentials of the current user and no SSL.
-            if (checkBoxSMTPEnable.Checked)
-            {
-                client.EnableSsl = true;
-                client.UseDefaultCredentials = false;
-                client.Credentials = new System.Net.NetworkCredential(mSMTPEmail, mSMTPPassword);
-
-                client2.EnableSsl = true;
-                client2.UseDefaultCredentials = false;
-                client2.Credentials = new System.Net.NetworkCredential(mSMTPEmail, mSMTPPassword);
-
-                client3.EnableSsl = true;
-                client3.UseDefaultCredentials = false;
-                client3.Credentials = new System.Net.NetworkCredential(mSMTPEmail, mSMTPPassword);
-
-                client4.EnableSsl = true;
-                client4.UseDefaultCredentials = false;
-                client4.Credentials = new System.Net.NetworkCredential(mSMTPEmail, mSMTPPassword);
-            }
-            else
-            {
-                client.UseDefaultCredentials = true;
-                client.EnableSsl = false;
-
-                client2.UseDefaultCredentials = true;
-                client2.EnableSsl = false;
-
-                client3.UseDefaultCredentials = true;
-                client3.EnableSsl = false;
-
-                client4.UseDefaultCredentials = true;
-                client4.EnableSsl = false;
-            }
-
+            // The clients are set up inside the try, so a bad server name (an empty one throws
+            // ArgumentException) shows in EmailStatus like the other send errors.
             try
             {
+                // Each recipient gets its own SmtpClient because one client can run only one SendAsync
+                // at a time. Four parallel sends on a shared client would throw.
+                SmtpClient client = new SmtpClient();
+                SmtpClient client2 = new SmtpClient();
+                SmtpClient client3 = new SmtpClient();
+                SmtpClient client4 = new SmtpClient();
+
+                client.Port = mPort;
+                client.Host = mEmailServer;
+                client.DeliveryMethod = SmtpDeliveryMethod.Network;
+                // The timeout is in milliseconds, so 10000 gives each send 10 seconds.
+                client.Timeout = 10000;
+                client.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback); // Connects with AsyncCompletedEventArgs
+
+                client2.Port = mPort;
+                client2.Host = mEmailServer;
+                client2.DeliveryMethod = SmtpDeliveryMethod.Network;
+                client2.Timeout = 10000;
+                client2.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback); // Connects with AsyncCompletedEventArgs
+
+                client3.Port = mPort;
+                client3.Host = mEmailServer;
+                client3.DeliveryMethod = SmtpDeliveryMethod.Network;
+                client3.Timeout = 10000;
+                client3.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback); // Connects with AsyncCompletedEventArgs
+
+                client4.Port = mPort;
+                client4.Host = mEmailServer;
+                client4.DeliveryMethod = SmtpDeliveryMethod.Network;
+                client4.Timeout = 10000;
+                client4.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback); // Connects with AsyncCompletedEventArgs
+
+                // When the checkbox is ticked, the send uses SSL with the entered account. When it is
+                // not, the send uses no SSL and no credentials (Mono has no default credentials: setting
+                // UseDefaultCredentials to true throws there).
+                if (checkBoxSMTPEnable.Checked)
+                {
+                    client.EnableSsl = true;
+                    client.UseDefaultCredentials = false;
+                    client.Credentials = new System.Net.NetworkCredential(mSMTPEmail, mSMTPPassword);
+
+                    client2.EnableSsl = true;
+                    client2.UseDefaultCredentials = false;
+                    client2.Credentials = new System.Net.NetworkCredential(mSMTPEmail, mSMTPPassword);
+
+                    client3.EnableSsl = true;
+                    client3.UseDefaultCredentials = false;
+                    client3.Credentials = new System.Net.NetworkCredential(mSMTPEmail, mSMTPPassword);
+
+                    client4.EnableSsl = true;
+                    client4.UseDefaultCredentials = false;
+                    client4.Credentials = new System.Net.NetworkCredential(mSMTPEmail, mSMTPPassword);
+                }
+                else
+                {
+                    client.EnableSsl = false;
+
+                    client2.EnableSsl = false;
+
+                    client3.EnableSsl = false;
+
+                    client4.EnableSsl = false;
+                }
+
                 // While EmailBusy is true the whole send is skipped. Every address is dropped for
                 // this call, not queued.
                 if (!EmailBusy)
