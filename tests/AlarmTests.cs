@@ -41,7 +41,7 @@ namespace BriveNia.Tests
                 long logged = File.Exists(log) ? new FileInfo(log).Length : 0;
                 try
                 {
-                    Arm(sink, "127.0.0.1");
+                    Arm(sink);
                     Assert.Equal("1", Properties.Settings.Default.Timeout);
                     // Both nodes report their PA at 35 and 37 C (95 and 98.6 F); only node 1 has its alarm flag.
                     Set("textBoxHighTemperatureThreshold", "90");
@@ -56,7 +56,7 @@ namespace BriveNia.Tests
                     Assert.Equal(1, sink.Count);
 
                     Set("textBoxHighTemperatureThreshold", "150");
-                    Press(app.Find<Control>("switchLedResetAlarms"));
+                    Reset();
                     Thread.Sleep(3000);
                     Assert.False(app.Ui(() => lamp.Value.AsBoolean || FrmMain.net_db[1].AlarmLED || message.Text != ""), "the alarm stays after Reset");
                 }
@@ -142,7 +142,7 @@ namespace BriveNia.Tests
             {
                 try
                 {
-                    Arm(sink, "127.0.0.1");
+                    Arm(sink);
                     Set("checkBoxSendOnce", sendOnce);
                     app.Call("SetAlarm", alarm, node);
                     if (sendOnce)
@@ -165,10 +165,10 @@ namespace BriveNia.Tests
         /// Types the sink as the mail server, recipient 1 checked, no SMTP authentication, a
         /// one-second timeout; then flags node 1 for alarms and arms alarms and notifications.
         /// </summary>
-        private void Arm(SmtpSink sink, string server)
+        private void Arm(SmtpSink sink)
         {
             WaitForNodes();
-            Fill(sink, server);
+            Fill(sink, "127.0.0.1");
             Set("textBoxTimeoutPeriod", "1");
             FlagNode1();
             Press(app.Find<Control>("switchLedAlarmsEnable"));
@@ -221,11 +221,20 @@ namespace BriveNia.Tests
         /// </summary>
         private void Disarm()
         {
-            Press(app.Find<Control>("switchLedResetAlarms"));
+            Reset();
             foreach (string name in new[] { "switchLedAlarmsEnable", "switchLedNotificationsEnable" })
                 if (app.Ui(() => app.Find<SwitchLed>(name).Value.AsBoolean))
                     Press(app.Find<Control>(name));
             Restore();
+        }
+
+        /// <summary>Clicks Reset All; its switch lamp is put back as it was.</summary>
+        private void Reset()
+        {
+            SwitchLed reset = app.Find<SwitchLed>("switchLedResetAlarms");
+            bool value = app.Ui(() => reset.Value.AsBoolean);
+            Press(reset);
+            app.Ui(() => reset.Value.AsBoolean = value);
         }
 
         private void Restore()
