@@ -283,69 +283,69 @@ namespace BriveNia
             // ArgumentException) shows in EmailStatus like the other send errors.
             try
             {
-                // Each recipient gets its own SmtpClient because one client can run only one SendAsync
-                // at a time. Four parallel sends on a shared client would throw.
-                SmtpClient client = new SmtpClient();
-                SmtpClient client2 = new SmtpClient();
-                SmtpClient client3 = new SmtpClient();
-                SmtpClient client4 = new SmtpClient();
+            // Each recipient gets its own SmtpClient because one client can run only one SendAsync
+            // at a time. Four parallel sends on a shared client would throw.
+            SmtpClient client = new SmtpClient();
+            SmtpClient client2 = new SmtpClient();
+            SmtpClient client3 = new SmtpClient();
+            SmtpClient client4 = new SmtpClient();
 
-                client.Port = mPort;
-                client.Host = mEmailServer;
-                client.DeliveryMethod = SmtpDeliveryMethod.Network;
-                // The timeout is in milliseconds, so 10000 gives each send 10 seconds.
-                client.Timeout = 10000;
-                client.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback); // Connects with AsyncCompletedEventArgs
+            client.Port = mPort;
+            client.Host = mEmailServer;
+            client.DeliveryMethod = SmtpDeliveryMethod.Network;
+            // The timeout is in milliseconds, so 10000 gives each send 10 seconds.
+            client.Timeout = 10000;
+            client.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback); // Connects with AsyncCompletedEventArgs
 
-                client2.Port = mPort;
-                client2.Host = mEmailServer;
-                client2.DeliveryMethod = SmtpDeliveryMethod.Network;
-                client2.Timeout = 10000;
-                client2.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback); // Connects with AsyncCompletedEventArgs
+            client2.Port = mPort;
+            client2.Host = mEmailServer;
+            client2.DeliveryMethod = SmtpDeliveryMethod.Network;
+            client2.Timeout = 10000;
+            client2.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback); // Connects with AsyncCompletedEventArgs
 
-                client3.Port = mPort;
-                client3.Host = mEmailServer;
-                client3.DeliveryMethod = SmtpDeliveryMethod.Network;
-                client3.Timeout = 10000;
-                client3.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback); // Connects with AsyncCompletedEventArgs
+            client3.Port = mPort;
+            client3.Host = mEmailServer;
+            client3.DeliveryMethod = SmtpDeliveryMethod.Network;
+            client3.Timeout = 10000;
+            client3.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback); // Connects with AsyncCompletedEventArgs
 
-                client4.Port = mPort;
-                client4.Host = mEmailServer;
-                client4.DeliveryMethod = SmtpDeliveryMethod.Network;
-                client4.Timeout = 10000;
-                client4.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback); // Connects with AsyncCompletedEventArgs
+            client4.Port = mPort;
+            client4.Host = mEmailServer;
+            client4.DeliveryMethod = SmtpDeliveryMethod.Network;
+            client4.Timeout = 10000;
+            client4.SendCompleted += new SendCompletedEventHandler(SendCompletedCallback); // Connects with AsyncCompletedEventArgs
 
-                // When the checkbox is ticked, the send uses SSL with the entered account. When it is
-                // not, the send uses no SSL and no credentials (Mono has no default credentials: setting
-                // UseDefaultCredentials to true throws there).
-                if (checkBoxSMTPEnable.Checked)
-                {
-                    client.EnableSsl = true;
-                    client.UseDefaultCredentials = false;
-                    client.Credentials = new System.Net.NetworkCredential(mSMTPEmail, mSMTPPassword);
+            // When the checkbox is ticked, the send uses SSL with the entered account. When it is
+            // not, the send uses no SSL and no credentials (Mono has no default credentials: setting
+            // UseDefaultCredentials to true throws there).
+            if (checkBoxSMTPEnable.Checked)
+            {
+                client.EnableSsl = true;
+                client.UseDefaultCredentials = false;
+                client.Credentials = new System.Net.NetworkCredential(mSMTPEmail, mSMTPPassword);
 
-                    client2.EnableSsl = true;
-                    client2.UseDefaultCredentials = false;
-                    client2.Credentials = new System.Net.NetworkCredential(mSMTPEmail, mSMTPPassword);
+                client2.EnableSsl = true;
+                client2.UseDefaultCredentials = false;
+                client2.Credentials = new System.Net.NetworkCredential(mSMTPEmail, mSMTPPassword);
 
-                    client3.EnableSsl = true;
-                    client3.UseDefaultCredentials = false;
-                    client3.Credentials = new System.Net.NetworkCredential(mSMTPEmail, mSMTPPassword);
+                client3.EnableSsl = true;
+                client3.UseDefaultCredentials = false;
+                client3.Credentials = new System.Net.NetworkCredential(mSMTPEmail, mSMTPPassword);
 
-                    client4.EnableSsl = true;
-                    client4.UseDefaultCredentials = false;
-                    client4.Credentials = new System.Net.NetworkCredential(mSMTPEmail, mSMTPPassword);
-                }
-                else
-                {
-                    client.EnableSsl = false;
+                client4.EnableSsl = true;
+                client4.UseDefaultCredentials = false;
+                client4.Credentials = new System.Net.NetworkCredential(mSMTPEmail, mSMTPPassword);
+            }
+            else
+            {
+                client.EnableSsl = false;
 
-                    client2.EnableSsl = false;
+                client2.EnableSsl = false;
 
-                    client3.EnableSsl = false;
+                client3.EnableSsl = false;
 
-                    client4.EnableSsl = false;
-                }
+                client4.EnableSsl = false;
+            }
 
                 // While EmailBusy is true the whole send is skipped. Every address is dropped for
                 // this call, not queued.

@@ -68,9 +68,12 @@ namespace BriveNia.Tests
             File.SetLastWriteTimeUtc(ReplyFile, DateTime.UtcNow.AddSeconds(++writes));
         }
 
+        private static long logStart;
+
+        /// <summary>Later calls of Commands see only what the unit is sent from now on.</summary>
         public static void ClearLog()
         {
-            File.WriteAllText(LogFile, "");
+            logStart = new FileInfo(LogFile).Length;
         }
 
         /// <summary>The commands sent to the unit since the last ClearLog, in hex.</summary>
@@ -78,7 +81,10 @@ namespace BriveNia.Tests
         {
             using (FileStream f = new FileStream(LogFile, FileMode.OpenOrCreate, FileAccess.Read, FileShare.ReadWrite))
             using (StreamReader r = new StreamReader(f))
+            {
+                f.Seek(logStart, SeekOrigin.Begin);
                 return r.ReadToEnd().Split('\n').Where(l => l.Contains(":")).Select(l => l.Split(':')[0].Trim()).ToList();
+            }
         }
 
         public void Ui(Action action)

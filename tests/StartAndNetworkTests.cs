@@ -60,9 +60,9 @@ namespace BriveNia.Tests
         [Fact]
         public void NodesJoinShowOnTheMapAndInTheSnapshot()
         {
-            app.WaitFor(() => app.Field<int>("NumberOfConnectedNodes") == 2, "both nodes to join", 60);
             var view = app.Field<Northwoods.Go.GoView>("myView");
-            Assert.Equal(new[] { 1, 2, 255 }, app.Ui(() => view.Document.OfType<ARLIconicNode>().Select(n => n.node_number).OrderBy(n => n).ToArray()));
+            app.WaitFor(() => view.Document.OfType<ARLIconicNode>().Select(n => n.node_number).OrderBy(n => n).SequenceEqual(new[] { 1, 2, 255 }),
+                        "both nodes to join and show on the map", 60);
             Assert.True(app.Ui(() => view.Document.OfType<ARLLink>().Count()) >= 2);
 
             App.ClearLog();
