@@ -26,13 +26,13 @@ namespace BriveNia.Tests
         {
             WithFactoryTest(form =>
             {
-                long mark = Mark();
+                App.ClearLog();
                 app.Ui(() => App.Invoke(form.Controls.Find("buttonModCW", true).Single(), "OnClick", EventArgs.Empty));
-                Assert.Contains(Since(mark), c => c.StartsWith("02 02 04"));     // radio, modulation CW
+                Assert.Contains(App.Commands(), c => c.StartsWith("02 02 04"));     // radio, modulation CW
                 Assert.True(app.Ui(() => ((Led)form.Controls.Find("ledModCW", true).Single()).Value.AsBoolean));
-                mark = Mark();
+                App.ClearLog();
                 app.Ui(() => form.Close());
-                app.WaitFor(() => Since(mark).Any(c => c.StartsWith("02 02 07")), "the TX off command");     // radio, TX off
+                app.WaitFor(() => App.Commands().Any(c => c.StartsWith("02 02 07")), "the TX off command");     // radio, TX off
             });
         }
 
@@ -45,14 +45,14 @@ namespace BriveNia.Tests
             WithFactoryTest(form =>
             {
                 Control box = app.Ui(() => form.Controls.Find("textBoxFEMGain", true).Single());
-                long mark = Mark();
+                App.ClearLog();
                 app.Ui(() =>
                 {
                     box.Text = text;
                     App.Invoke(box, "OnValidating", new CancelEventArgs());
                 });
-                Assert.Equal(sent ? 1 : 0, Since(mark).Count(c => c.StartsWith("02 02 0E")));     // radio, FEM gain
-                Assert.Equal(sent, Since(mark).Any(c => c.StartsWith("02 02 0E 0C")));
+                Assert.Equal(sent ? 1 : 0, App.Commands().Count(c => c.StartsWith("02 02 0E")));     // radio, FEM gain
+                Assert.Equal(sent, App.Commands().Any(c => c.StartsWith("02 02 0E 0C")));
             });
         }
 
@@ -68,9 +68,9 @@ namespace BriveNia.Tests
             try
             {
                 Slider slider = app.Ui(() => (Slider)App.Member(form, "sliderMaxGain"));
-                long mark = Mark();
+                App.ClearLog();
                 Release(slider, 30);
-                Assert.Contains(Since(mark), c => c.StartsWith("02 03 04") && (c + " 00 00 00").Split(' ')[5] == "1E");   // audio, AGC: max gain 30
+                Assert.Contains(App.Commands(), c => c.StartsWith("02 03 04") && (c + " 00 00 00").Split(' ')[5] == "1E");   // audio, AGC: max gain 30
                 Release(slider, 0);
             }
             finally
@@ -94,9 +94,9 @@ namespace BriveNia.Tests
             try
             {
                 Control slider = app.Ui(() => (Control)App.Member(form, "switchSliderTargetGain"));
-                long mark = Mark();
+                App.ClearLog();
                 Release(slider, position);
-                Assert.Contains(Since(mark), c => c.StartsWith("02 03 04") && (c + " 00 00").Split(' ')[4] == sent);     // audio, AGC: target gain
+                Assert.Contains(App.Commands(), c => c.StartsWith("02 03 04") && (c + " 00 00").Split(' ')[4] == sent);     // audio, AGC: target gain
                 Release(slider, 7);
             }
             finally
@@ -112,13 +112,13 @@ namespace BriveNia.Tests
             TabControl tabs = app.Find<TabControl>("MainTabs");
             try
             {
-                long mark = Mark();
+                App.ClearLog();
                 app.Call("MainTabs_KeyDown", tabs, new KeyEventArgs(Keys.Control | Keys.D));
                 Assert.Equal(3, app.Field<int>("NumberOfConnectedNodes"));
                 Assert.Equal(FrmMain.node_role.DEMO, app.Ui(() => FrmMain.net_db[3].node_role));
                 Assert.Equal("Demo Node 3", app.Ui(() => FrmMain.net_db[3].node_description));
                 // The net ID is given to the demo GUID (byte 0 counts the demo nodes, the rest FF).
-                Assert.Contains(Since(mark), c => c.StartsWith("04 FE 03 ") && c.EndsWith(" FF FF FF FF FF FF FF"));
+                Assert.Contains(App.Commands(), c => c.StartsWith("04 FE 03 ") && c.EndsWith(" FF FF FF FF FF FF FF"));
             }
             finally
             {
@@ -171,21 +171,6 @@ namespace BriveNia.Tests
         {
             app.WaitFor(() => app.Field<int>("NumberOfConnectedNodes") == 2 && FrmMain.net_db[1].net_id == 1 && FrmMain.net_db[2].net_id == 2
                               && FrmMain.net_db[3].net_id == 0, "both nodes to join", 60);
-        }
-
-        /// <summary>
-        /// Where the unit log ends now (App.ClearLog can collide with the stand-in writing the log
-        /// while the timers run, so the log is read from a mark instead).
-        /// </summary>
-        private static long Mark()
-        {
-            return new FileInfo(App.LogFile).Length;
-        }
-
-        /// <summary>The commands sent to the unit since the mark, in hex.</summary>
-        private static string[] Since(long mark)
-        {
-            return AlarmTests.Tail(App.LogFile, mark).Split('\n').Where(l => l.Contains(":")).Select(l => l.Split(':')[0].Trim()).ToArray();
         }
 
         /// <summary>Moves a slider to a value and lets go of it, as the mouse does.</summary>
