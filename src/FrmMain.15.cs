@@ -391,8 +391,10 @@ namespace BriveNia
                 NodeDescriptionArray[row, 1].Dock = DockStyle.Fill;
                 NodeDescriptionArray[row, 1].Font = new Font("Arial", 9, FontStyle.Bold);
                 // The GUID cell is read-only because FindFirstEmptyElement and GUIDexists use its
-                // value as the node key. Its context menu acts on the text shown there.
+                // value as the node key. Its context menu acts on the text shown there. Mono's
+                // own text box menu would show instead of the strip, so it is taken off.
                 NodeDescriptionArray[row, 1].ReadOnly = true;
+                NodeDescriptionArray[row, 1].ContextMenu = null;
                 NodeDescriptionArray[row, 1].ContextMenuStrip = contextMenuStrip1;
 
                 //
