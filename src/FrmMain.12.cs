@@ -216,6 +216,8 @@ namespace BriveNia
 			for(int i = 0; i < MAX_NETWORK_NODES; i++) InitNetDBNode(i);
 			
 			net_db[0].node_role = node_role.MASTER;
+			
+			NumberOfConnectedNodes = 0;
 		}
 		
 		/// <summary>
@@ -421,6 +423,9 @@ namespace BriveNia
 				InitAlarms();
 				
 				FOTAMasterSessionActive = false;
+				
+				// The slot checksums must exist before any mode reads the slot headers.
+				FOTAFileInit();
 				
 				previous_op_mode = op_mode.NONE;
 
