@@ -1,0 +1,293 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BriveNia.Tests
+{
+    /// <summary>
+    /// J8 node monitor window: opened by a double-click on a map node, it shows the node's
+    /// readings and its controls send network commands to that node (node 1, net id 01).
+    /// </summary>
+    [Collection("app")]
+    public class NodeMonitorTests
+    {
+        private readonly App app;
+
+        public NodeMonitorTests(App app)
+        {
+            this.app = app;
+        }
+
+        [Fact]
+        public void DoubleClickOpensTheMonitorThatShowsAndControlsTheNode()
+        {
+            // Node 1 now reports -48 dBm on its left antenna.
+            RelayMonitorForm monitor = Open(app, NodeReply(Steady(), "02", "01", 6, "30"));
+            try
+            {
+                Assert.Equal("2000-0000-0000-0001", app.Ui(() => ((Label)App.Member(monitor, "labelGUID")).Text));
+                app.WaitFor(() => Segment(monitor, "sevenSegmentIntegerRSSILeft") == -48, "the monitor to show the polled RSSI");
+
+                App.ClearLog();
+                Do(app, monitor, "buttonTXchan1UP");
+                Assert.True(SystemSetupTests.Sent("04 01 05 03 01"));
+            }
+            finally
+            {
+                Close(app, monitor);
+            }
+            Assert.DoesNotContain(monitor, app.Field<System.Collections.Generic.List<RelayMonitorForm>>("window_list"));
+        }
+
+        [Theory]
+        [InlineData("sliderAudioVolume=6", "04 01 04 01 06", "sliderAudioVolume=0")]
+        [InlineData("sliderAudioDelay=20", "04 01 04 02 0A", "sliderAudioDelay=0")]
+        [InlineData("buttonAudioOutLeft", "04 01 04 04 02", "buttonAudioOutLeftAndRight")]
+        [InlineData("buttonTXchan2DN", "04 01 05 04 02", "")]
+        [InlineData("buttonPApowerUP", "04 01 05 01", "")]
+        [InlineData("buttonTXEnable", "04 01 05 06 00", "")]
+        [InlineData("buttonChSelModeManual", "04 01 05 08 00", "")]
+        [InlineData("buttonRescan", "04 01 05 05", "")]
+        [InlineData("buttonALO", "04 01 03 01", "")]
+        [InlineData("buttonALO_RescanReq", "04 01 03 03", "")]
+        [InlineData("buttonBassBoost", "04 01 04 0B 01", "")]
+        [InlineData("buttonIAMPEnable", "04 01 04 0A 00", "")]
+        [InlineData("textBoxPAGain=-6;buttonPAGainSet", "04 01 04 0D FA", "")]
+        [InlineData("buttonRPT", "04 01 06 02 00", "")]
+        [InlineData("buttonCW", "04 01 05 FF", "")]
+        [InlineData("buttonTXPRB", "04 01 FE 14 03 02", "")]
+        [InlineData("textBoxBatteryCount=2;buttonBatteryCount", "04 01 06 07 02", "")]
+        [InlineData("textBoxChargeCurrent=2.0;buttonChargeCurrent", "04 01 06 06 13", "")]
+        [InlineData("~ledChgStSuspended", "04 01 06 08 01", "")]
+        [InlineData("checkBoxLogTelemetry", "04 01 06 05", "")]
+        [InlineData("checkBoxTempLog", "04 01 06 0D", "")]
+        public void AControlSendsItsCommandToTheNode(string actions, string command, string undo)
+        {
+            RelayMonitorForm monitor = Open(app, Steady());
+            try
+            {
+                App.ClearLog();
+                Do(app, monitor, actions);
+                Assert.True(SystemSetupTests.Sent(command), command + " was not sent; sent: " + string.Join(" | ", App.Commands().Where(c => c.StartsWith("04"))));
+            }
+            finally
+            {
+                if (undo != "")
+                    Do(app, monitor, undo);
+                Close(app, monitor);
+            }
+        }
+
+        [Fact]
+        public void MuteSendsTheOppositeOfWhatTheNodeReports()
+        {
+            RelayMonitorForm monitor = Open(app, Steady());
+            try
+            {
+                App.ClearLog();
+                Do(app, monitor, "buttonAudioMute");
+                Assert.True(SystemSetupTests.Sent("04 01 04 06 01"));
+
+                SystemSetupTests.Play(NodeReply(Steady(), "02", "01", 17, "94"));    // node 1 reports muted
+                app.WaitFor(() => ((Iocomp.Instrumentation.Standard.Led)App.Member(monitor, "ledAudioMute")).Value.AsBoolean, "the monitor to show the node muted");
+                App.ClearLog();
+                Do(app, monitor, "buttonAudioMute");
+                Assert.True(SystemSetupTests.Sent("04 01 04 06 00"));
+            }
+            finally
+            {
+                Close(app, monitor);
+            }
+        }
+
+        [Theory]
+        [InlineData("01", "ledLeftAntDDS", "04 01 05 0A 02")]
+        [InlineData("00", "ledLeftAntNone", null)]       // no antenna on either side
+        [InlineData("02", "ledLeftAntDDS", null)]        // down-stream antennas on both sides
+        public void AnAntennaChangeIsCheckedAgainstTheOtherPort(string right, string led, string command)
+        {
+            // Poll 3 replies (type 08) carry the node's right antenna type in byte 10.
+            RelayMonitorForm monitor = Open(app, NodeReply(Steady(), "08", "01", 10, right));
+            try
+            {
+                app.WaitFor(() => ((Iocomp.Instrumentation.Standard.Led)App.Member(monitor, right == "00" ? "ledRightAntNone" : right == "01" ? "ledRightAntOmni" : "ledRightAntDDS")).Value.AsBoolean,
+                            "the monitor to show the right antenna");
+                App.ClearLog();
+                Do(app, monitor, led);
+                if (command != null)
+                    Assert.True(SystemSetupTests.Sent(command));
+                else
+                    Assert.DoesNotContain(App.Commands(), c => c.StartsWith("04 01 05 0A"));
+            }
+            finally
+            {
+                Close(app, monitor);
+            }
+        }
+
+        [Theory]
+        [InlineData("Send", "04 01 05 FD 14")]
+        [InlineData("Cancel", null)]
+        public void TheFemGainDialogSendsTheChosenGain(string button, string command)
+        {
+            RelayMonitorForm monitor = Open(app, Steady());
+            try
+            {
+                App.ClearLog();
+                Dialogs.Open(app, (Control)App.Member(monitor, "buttonFEMGain"));
+                Form dialog = Dialogs.Find(app, f => f is FEMGain);
+                app.Ui(() =>
+                {
+                    dialog.Controls.OfType<ComboBox>().Single().SelectedItem = "20";
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+                });
+                app.WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(dialog), "the FEM gain dialog to close");
+                if (command != null)
+                    app.WaitFor(() => SystemSetupTests.Sent(command), command);
+                else
+                {
+                    int polls = App.Commands().Count(c => c.StartsWith("05 FC"));
+                    app.WaitFor(() => App.Commands().Count(c => c.StartsWith("05 FC")) > polls + 2, "a few more polls");
+                    Assert.DoesNotContain(App.Commands(), c => c.StartsWith("04 01 05 FD"));
+                }
+            }
+            finally
+            {
+                Close(app, monitor);
+            }
+        }
+
+        [Fact]
+        public void RegisterStoresTheNodesDescription()
+        {
+            string before = SystemSetupTests.SnapshotNodeConfig();
+            RelayMonitorForm monitor = Open(app, Steady());
+            try
+            {
+                app.Ui(() => ((TextBox)App.Member(monitor, "textBoxNodeDescription")).Text = "Stage left");
+                Do(app, monitor, "buttonRegisterNode");
+                Assert.Contains(FrmMain.myNodeConfig, r => r.GUID == "2000-0000-0000-0001" && r.description == "Stage left");
+                Assert.Contains("<description>Stage left</description>", File.ReadAllText(STSconfig.DefaultNodeConfigFileName));
+            }
+            finally
+            {
+                Close(app, monitor);
+                SystemSetupTests.RestoreNodeConfig(app, before);
+            }
+        }
+
+        [Fact]
+        public void SleepPutsTheNodeToSleepAndADoubleClickWakesIt()
+        {
+            // Node 1 reports itself idle and not transmitting, as a sleeping node does.
+            string idle = NodeReply(NodeReply(Steady(), "02", "01", 14, "01"), "02", "01", 5, "2F");
+            RelayMonitorForm monitor = Open(app, Steady());
+            try
+            {
+                App.ClearLog();
+                Do(app, monitor, "buttonSleep");
+                Assert.True(SystemSetupTests.Sent("04 01 06 0A 00"));
+                Assert.DoesNotContain(monitor, app.Field<System.Collections.Generic.List<RelayMonitorForm>>("window_list"));
+
+                SystemSetupTests.Play(idle);
+                app.WaitFor(() => App.Commands().Count(c => c.StartsWith("01 01 05")) > 10, "a few polls");
+                App.ClearLog();
+                monitor = Open(app, idle);
+                Assert.True(SystemSetupTests.Sent("04 01 06 0A 01"));
+            }
+            finally
+            {
+                Close(app, monitor);
+            }
+        }
+
+        /// <summary>
+        /// The sample script without the connection requests: both nodes are in, and commands that
+        /// write 00 into command byte 4 must not make node 2 ask to join again.
+        /// </summary>
+        internal static string Steady()
+        {
+            return Regex.Replace(File.ReadAllText(App.Sample), @"^01 01 05 (04|01 00|02 00)\s.*$", "", RegexOptions.Multiline);
+        }
+
+        /// <summary>Sets byte index of every UCC packet of this type (reply byte 3) from this node (byte 4).</summary>
+        internal static string NodeReply(string script, string type, string node, int index, string value)
+        {
+            return Regex.Replace(script, @"^([0-9A-F ]+:)(.*)$", m =>
+            {
+                var bytes = m.Groups[2].Value.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+                if (bytes.Count < 5 || bytes[3] != type || bytes[4] != node)
+                    return m.Value;
+                while (bytes.Count <= index)
+                    bytes.Add("00");
+                bytes[index] = value;
+                return m.Groups[1].Value + " " + string.Join(" ", bytes);
+            }, RegexOptions.Multiline);
+        }
+
+        /// <summary>
+        /// Plays the script, waits for both nodes, double-clicks node 1 on the map and returns the
+        /// monitor window that opens, once it shows the node's polled readings.
+        /// </summary>
+        internal static RelayMonitorForm Open(App app, string script)
+        {
+            SystemSetupTests.WaitForBothNodes(app);
+            SystemSetupTests.Play(script);
+            Northwoods.Go.GoView view = app.Field<Northwoods.Go.GoView>("myView");
+            app.Ui(() =>
+            {
+                System.Drawing.PointF center = view.Document.OfType<ARLIconicNode>().Single(n => n.node_number == 1).Center;
+                App.Invoke(view, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, (int)center.X, (int)center.Y, 0));
+            });
+            RelayMonitorForm monitor = app.Ui(() => Application.OpenForms.OfType<RelayMonitorForm>().Single(f => f.window_number == 1));
+            app.WaitFor(() => Segment(monitor, "sevenSegmentIntegerTXchannel1") == 3, "the monitor to show the node's readings");
+            return monitor;
+        }
+
+        /// <summary>Closes the monitor (when still open) and puts the sample script back.</summary>
+        internal static void Close(App app, RelayMonitorForm monitor)
+        {
+            app.Ui(() =>
+            {
+                if (!monitor.IsDisposed)
+                    monitor.Close();
+            });
+            SystemSetupTests.Play(File.ReadAllText(App.Sample));
+        }
+
+        private static int Segment(RelayMonitorForm monitor, string name)
+        {
+            return ((Iocomp.Instrumentation.Standard.SevenSegmentInteger)App.Member(monitor, name)).Value.AsInteger;
+        }
+
+        /// <summary>
+        /// Runs the monitor's controls as a user does: "name" clicks, "~name" mouse-clicks,
+        /// "name=value" types into a text box or drags a slider there, ";" separates steps.
+        /// </summary>
+        internal static void Do(App app, RelayMonitorForm monitor, string actions)
+        {
+            foreach (string action in actions.Split(';'))
+            {
+                string[] parts = action.Split('=');
+                app.Ui(() =>
+                {
+                    Control control = (Control)App.Member(monitor, parts[0].TrimStart('~'));
+                    if (control is Iocomp.Instrumentation.Standard.Slider slider)
+                    {
+                        slider.Value.AsDouble = double.Parse(parts[1]);
+                        App.Invoke(slider, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    }
+                    else if (parts.Length == 2)
+                        control.Text = parts[1];
+                    else if (action.StartsWith("~"))
+                        App.Invoke(control, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+                    else
+                        App.Invoke(control, "OnClick", EventArgs.Empty);
+                });
+            }
+        }
+    }
+}
