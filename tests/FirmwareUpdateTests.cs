@@ -77,7 +77,7 @@ namespace BriveNia.Tests
                 Assert.True(SystemSetupTests.Sent("02 01 0E 03 6F 00 00 06"));     // the master's session: size and slot
 
                 // The node reports that it holds a valid file (poll byte 14, bit 4).
-                SystemSetupTests.Play(NodeMonitorTests.NodeReply(SlotScript(NodeMonitorTests.Steady()), "02", "01", 14, "51"));
+                App.SetReplies(NodeMonitorTests.NodeReply(SlotScript(NodeMonitorTests.Steady()), "02", "01", 14, "51"));
                 app.WaitFor(() => ((Button)App.Member(monitor, "buttonProgramFirmware")).Enabled, "the program button to be enabled");
                 App.ClearLog();
                 NodeMonitorTests.Do(app, monitor, "buttonProgramFirmware");
@@ -105,7 +105,7 @@ namespace BriveNia.Tests
                 // Node 1's FOTA answer (packet type 09) with command 6: the transfer failed.
                 string script = SlotScript(NodeMonitorTests.Steady());
                 int first = System.Text.RegularExpressions.Regex.Match(script, @"^01 01 05\s+:", System.Text.RegularExpressions.RegexOptions.Multiline).Index;
-                SystemSetupTests.Play(script.Insert(first, "01 01 05 : 00 00 01 09 01 06\n"));
+                App.SetReplies(script.Insert(first, "01 01 05 : 00 00 01 09 01 06\n"));
                 Button program = (Button)App.Member(monitor, "buttonProgramFirmware");
                 app.WaitFor(() => program.Enabled && program.Text == "Transfer Error. Click to restart.", "the monitor to offer a restart");
                 Assert.True(SystemSetupTests.Sent("02 01 0E 00"));
@@ -126,14 +126,14 @@ namespace BriveNia.Tests
         {
             try
             {
-                SystemSetupTests.Play(SlotScript(File.ReadAllText(App.Sample), first));
+                App.SetReplies(SlotScript(File.ReadAllText(App.Sample), first));
                 SystemSetupTests.SelectTab(app, 3);
                 Assert.StartsWith(shown, app.Ui(() => app.Find<Button>("buttonSTUFile1").Text));
                 Assert.Equal(lit, app.Ui(() => app.Find<Iocomp.Instrumentation.Standard.Led>("ledFOTAFile1").Value.AsBoolean));
             }
             finally
             {
-                SystemSetupTests.Play(File.ReadAllText(App.Sample));
+                App.SetReplies(File.ReadAllText(App.Sample));
                 SystemSetupTests.SelectTab(app, 3);
                 SystemSetupTests.SelectTab(app, 0);
             }
@@ -145,7 +145,7 @@ namespace BriveNia.Tests
         /// </summary>
         private RelayMonitorForm MasterHoldsSlot1()
         {
-            SystemSetupTests.Play(SlotScript(File.ReadAllText(App.Sample)));
+            App.SetReplies(SlotScript(File.ReadAllText(App.Sample)));
             SystemSetupTests.SelectTab(app, 3);
             SystemSetupTests.SelectTab(app, 0);
             RelayMonitorForm monitor = NodeMonitorTests.Open(app, SlotScript(NodeMonitorTests.Steady()));
@@ -158,7 +158,7 @@ namespace BriveNia.Tests
         {
             if (monitor != null)
                 NodeMonitorTests.Close(app, monitor);
-            SystemSetupTests.Play(File.ReadAllText(App.Sample));
+            App.SetReplies(File.ReadAllText(App.Sample));
             SystemSetupTests.SelectTab(app, 3);
             SystemSetupTests.SelectTab(app, 0);
             app.Ui(() => typeof(FrmMain).GetField("FOTARemoteSessionActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(app.Main, false));

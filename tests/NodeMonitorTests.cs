@@ -91,7 +91,7 @@ namespace BriveNia.Tests
                 Do(app, monitor, "buttonAudioMute");
                 Assert.True(SystemSetupTests.Sent("04 01 04 06 01"));
 
-                SystemSetupTests.Play(NodeReply(Steady(), "02", "01", 17, "94"));    // node 1 reports muted
+                App.SetReplies(NodeReply(Steady(), "02", "01", 17, "94"));    // node 1 reports muted
                 app.WaitFor(() => ((Iocomp.Instrumentation.Standard.Led)App.Member(monitor, "ledAudioMute")).Value.AsBoolean, "the monitor to show the node muted");
                 App.ClearLog();
                 Do(app, monitor, "buttonAudioMute");
@@ -192,7 +192,7 @@ namespace BriveNia.Tests
                 Assert.True(SystemSetupTests.Sent("04 01 06 0A 00"));
                 Assert.DoesNotContain(monitor, app.Field<System.Collections.Generic.List<RelayMonitorForm>>("window_list"));
 
-                SystemSetupTests.Play(idle);
+                App.SetReplies(idle);
                 app.WaitFor(() => App.Commands().Count(c => c.StartsWith("01 01 05")) > 10, "a few polls");
                 App.ClearLog();
                 monitor = Open(app, idle);
@@ -235,7 +235,7 @@ namespace BriveNia.Tests
         internal static RelayMonitorForm Open(App app, string script)
         {
             SystemSetupTests.WaitForBothNodes(app);
-            SystemSetupTests.Play(script);
+            App.SetReplies(script);
             Northwoods.Go.GoView view = app.Field<Northwoods.Go.GoView>("myView");
             app.Ui(() =>
             {
@@ -255,7 +255,7 @@ namespace BriveNia.Tests
                 if (!monitor.IsDisposed)
                     monitor.Close();
             });
-            SystemSetupTests.Play(File.ReadAllText(App.Sample));
+            App.SetReplies(File.ReadAllText(App.Sample));
         }
 
         private static int Segment(RelayMonitorForm monitor, string name)

@@ -166,14 +166,14 @@ namespace BriveNia.Tests
             try
             {
                 App.ClearLog();
-                Play(script);
+                App.SetReplies(script);
                 app.Click("ledLeftAntDDS");
                 Assert.True(Sent("02 02 09 00 02"));
                 app.WaitFor(() => Led("ledLeftAntDDS") && !Led("ledLeftAntOmni") && !Led("ledLeftAntNone"), "the left antenna to show as directional");
             }
             finally
             {
-                Play(File.ReadAllText(App.Sample));
+                App.SetReplies(File.ReadAllText(App.Sample));
                 app.Click("ledLeftAntOmni");
                 app.WaitFor(() => Led("ledLeftAntOmni"), "the left antenna to show as omni again");
             }
@@ -185,7 +185,7 @@ namespace BriveNia.Tests
             // The unit reports no antenna on the right (poll byte 15, bits 2-3).
             try
             {
-                Play(Reply(File.ReadAllText(App.Sample), "01 01 04 01", 15, "11"));
+                App.SetReplies(Reply(File.ReadAllText(App.Sample), "01 01 04 01", 15, "11"));
                 app.WaitFor(() => Led("ledRightAntNone"), "the right antenna to show as none");
                 App.ClearLog();
                 app.Click("ledLeftAntNone");
@@ -194,7 +194,7 @@ namespace BriveNia.Tests
             }
             finally
             {
-                Play(File.ReadAllText(App.Sample));
+                App.SetReplies(File.ReadAllText(App.Sample));
                 app.WaitFor(() => Led("ledRightAntOmni"), "the right antenna to show as omni again");
             }
         }
@@ -282,26 +282,6 @@ namespace BriveNia.Tests
             XmlDocument doc = new XmlDocument();
             doc.Load(file);
             return doc;
-        }
-
-        /// <summary>
-        /// Plays a script: App.SetReplies, tried again while the stand-in has the reply file open
-        /// (Mono then refuses the write with a sharing violation).
-        /// </summary>
-        internal static void Play(string script)
-        {
-            for (int tries = 1; ; tries++)
-            {
-                try
-                {
-                    App.SetReplies(script);
-                    return;
-                }
-                catch (IOException) when (tries < 50)
-                {
-                    System.Threading.Thread.Sleep(20);
-                }
-            }
         }
 
         /// <summary>Whether a command that starts with these bytes was sent (the log drops trailing zeros).</summary>

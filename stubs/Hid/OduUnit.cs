@@ -173,7 +173,13 @@ namespace BriveNia
             ushort newProductID = 0;
             List<ReplyLine> newLines = new List<ReplyLine>();
 
-            foreach (string rawLine in File.ReadAllLines(path))
+            List<string> rawLines = new List<string>();
+            // Shared access: the user (or a test) may be rewriting the file at the same time.
+            using (StreamReader reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
+                for (string read = reader.ReadLine(); read != null; read = reader.ReadLine())
+                    rawLines.Add(read);
+
+            foreach (string rawLine in rawLines)
             {
                 string text = rawLine;
                 int hash = text.IndexOf('#');
