@@ -631,24 +631,14 @@ namespace BriveNia
 
         public void SetCompressor()
         {
-            command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
-            command_buffer[1] = (byte)USB_CMD_TYPE.AUDIO;
-            command_buffer[2] = (byte)USB_COMMAND.CMD_AUD_SETAGC;
-            if (checkBoxAGC.Checked)
-            {
-                command_buffer[3] = (byte)0x01;
-            }
-            else
-            {
-                command_buffer[3] = (byte)0x00;
-            }
+            // The AGC settings follow the on/off byte of the AGC command.
             command_buffer[4] = AGCTargetGain;
             command_buffer[5] = AGCMaxGain;
             command_buffer[6] = AGCAttackTime;
             command_buffer[7] = AGCAttackTimeMult;
             command_buffer[8] = AGCDecayTime;
             command_buffer[9] = AGCDecayTimeMult;
-            SendReceiveUSBTransaction();
+            SetLocalAudioAGC();
         }
 
         public void SetLocalAudioOutMode(byte type)

@@ -73,15 +73,15 @@ namespace BriveNia.Tests
                 Form select = Dialogs.Find(app, f => f is FOTASelectSTUFile);
                 Assert.StartsWith("STS_test.stu", app.Ui(() => select.Controls.Find("buttonSTUFile1", true).Single().Text));
                 app.Ui(() => ((Button)select.Controls.Find("buttonSTUFile1", true).Single()).PerformClick());
-                app.WaitFor(() => SystemSetupTests.Sent("04 01 FF 01 6F 00 00 01 00 05 11 22 33 44"), "the node to be sent slot 1's file");
-                Assert.True(SystemSetupTests.Sent("02 01 0E 03 6F 00 00 06"));     // the master's session: size and slot
+                app.WaitFor(() => UnitPlay.Sent("04 01 FF 01 6F 00 00 01 00 05 11 22 33 44"), "the node to be sent slot 1's file");
+                Assert.True(UnitPlay.Sent("02 01 0E 03 6F 00 00 06"));     // the master's session: size and slot
 
                 // The node reports that it holds a valid file (poll byte 14, bit 4).
                 App.SetReplies(NodeMonitorTests.NodeReply(SlotScript(NodeMonitorTests.Steady()), "02", "01", 14, "51"));
                 app.WaitFor(() => ((Button)App.Member(monitor, "buttonProgramFirmware")).Enabled, "the program button to be enabled");
                 App.ClearLog();
                 NodeMonitorTests.Do(app, monitor, "buttonProgramFirmware");
-                Assert.True(SystemSetupTests.Sent("04 01 FF 00"));
+                Assert.True(UnitPlay.Sent("04 01 FF 00"));
                 Assert.True(app.Ui(() => monitor.IsDisposed));
             }
             finally
@@ -100,7 +100,7 @@ namespace BriveNia.Tests
                 Dialogs.Open(app, (Control)App.Member(monitor, "buttonSelectFirmwareFile"));
                 Form select = Dialogs.Find(app, f => f is FOTASelectSTUFile);
                 app.Ui(() => ((Button)select.Controls.Find("buttonSTUFile1", true).Single()).PerformClick());
-                app.WaitFor(() => SystemSetupTests.Sent("04 01 FF 01"), "the node to be sent the file");
+                app.WaitFor(() => UnitPlay.Sent("04 01 FF 01"), "the node to be sent the file");
 
                 // Node 1's FOTA answer (packet type 09) with command 6: the transfer failed.
                 string script = SlotScript(NodeMonitorTests.Steady());
@@ -108,10 +108,10 @@ namespace BriveNia.Tests
                 App.SetReplies(script.Insert(first, "01 01 05 : 00 00 01 09 01 06\n"));
                 Button program = (Button)App.Member(monitor, "buttonProgramFirmware");
                 app.WaitFor(() => program.Enabled && program.Text == "Transfer Error. Click to restart.", "the monitor to offer a restart");
-                Assert.True(SystemSetupTests.Sent("02 01 0E 00"));
+                Assert.True(UnitPlay.Sent("02 01 0E 00"));
                 App.ClearLog();
                 NodeMonitorTests.Do(app, monitor, "buttonProgramFirmware");
-                Assert.True(SystemSetupTests.Sent("04 01 FF 01 6F 00 00 01 00 05 11 22 33 44"));
+                Assert.True(UnitPlay.Sent("04 01 FF 01 6F 00 00 01 00 05 11 22 33 44"));
             }
             finally
             {

@@ -33,7 +33,7 @@ namespace BriveNia.Tests
 
                 App.ClearLog();
                 Do(app, monitor, "buttonTXchan1UP");
-                Assert.True(SystemSetupTests.Sent("04 01 05 03 01"));
+                Assert.True(UnitPlay.Sent("04 01 05 03 01"));
             }
             finally
             {
@@ -71,7 +71,7 @@ namespace BriveNia.Tests
             {
                 App.ClearLog();
                 Do(app, monitor, actions);
-                Assert.True(SystemSetupTests.Sent(command), command + " was not sent; sent: " + string.Join(" | ", App.Commands().Where(c => c.StartsWith("04"))));
+                Assert.True(UnitPlay.Sent(command), command + " was not sent; sent: " + string.Join(" | ", App.Commands().Where(c => c.StartsWith("04"))));
             }
             finally
             {
@@ -89,13 +89,13 @@ namespace BriveNia.Tests
             {
                 App.ClearLog();
                 Do(app, monitor, "buttonAudioMute");
-                Assert.True(SystemSetupTests.Sent("04 01 04 06 01"));
+                Assert.True(UnitPlay.Sent("04 01 04 06 01"));
 
                 App.SetReplies(NodeReply(Steady(), "02", "01", 17, "94"));    // node 1 reports muted
                 app.WaitFor(() => ((Iocomp.Instrumentation.Standard.Led)App.Member(monitor, "ledAudioMute")).Value.AsBoolean, "the monitor to show the node muted");
                 App.ClearLog();
                 Do(app, monitor, "buttonAudioMute");
-                Assert.True(SystemSetupTests.Sent("04 01 04 06 00"));
+                Assert.True(UnitPlay.Sent("04 01 04 06 00"));
             }
             finally
             {
@@ -118,7 +118,7 @@ namespace BriveNia.Tests
                 App.ClearLog();
                 Do(app, monitor, led);
                 if (command != null)
-                    Assert.True(SystemSetupTests.Sent(command));
+                    Assert.True(UnitPlay.Sent(command));
                 else
                     Assert.DoesNotContain(App.Commands(), c => c.StartsWith("04 01 05 0A"));
             }
@@ -146,7 +146,7 @@ namespace BriveNia.Tests
                 });
                 app.WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(dialog), "the FEM gain dialog to close");
                 if (command != null)
-                    app.WaitFor(() => SystemSetupTests.Sent(command), command);
+                    app.WaitFor(() => UnitPlay.Sent(command), command);
                 else
                 {
                     int polls = App.Commands().Count(c => c.StartsWith("05 FC"));
@@ -189,14 +189,14 @@ namespace BriveNia.Tests
             {
                 App.ClearLog();
                 Do(app, monitor, "buttonSleep");
-                Assert.True(SystemSetupTests.Sent("04 01 06 0A 00"));
+                Assert.True(UnitPlay.Sent("04 01 06 0A 00"));
                 Assert.DoesNotContain(monitor, app.Field<System.Collections.Generic.List<RelayMonitorForm>>("window_list"));
 
                 App.SetReplies(idle);
                 app.WaitFor(() => App.Commands().Count(c => c.StartsWith("01 01 05")) > 10, "a few polls");
                 App.ClearLog();
                 monitor = Open(app, idle);
-                Assert.True(SystemSetupTests.Sent("04 01 06 0A 01"));
+                Assert.True(UnitPlay.Sent("04 01 06 0A 01"));
             }
             finally
             {

@@ -168,7 +168,7 @@ namespace BriveNia.Tests
                 App.ClearLog();
                 App.SetReplies(script);
                 app.Click("ledLeftAntDDS");
-                Assert.True(Sent("02 02 09 00 02"));
+                Assert.True(UnitPlay.Sent("02 02 09 00 02"));
                 app.WaitFor(() => Led("ledLeftAntDDS") && !Led("ledLeftAntOmni") && !Led("ledLeftAntNone"), "the left antenna to show as directional");
             }
             finally
@@ -282,12 +282,6 @@ namespace BriveNia.Tests
             XmlDocument doc = new XmlDocument();
             doc.Load(file);
             return doc;
-        }
-
-        /// <summary>Whether a command that starts with these bytes was sent (the log drops trailing zeros).</summary>
-        internal static bool Sent(string command)
-        {
-            return App.Commands().Any(c => (c + string.Concat(Enumerable.Repeat(" 00", 64))).StartsWith(command));
         }
 
         /// <summary>The script with byte index of the replies to these command bytes set to value.</summary>
