@@ -398,6 +398,8 @@ namespace BriveNia
             MessageLayoutPanel.AutoSize = true;
             MessageLayoutPanel.CellBorderStyle = TableLayoutPanelCellBorderStyle.None;
             MessageLayoutPanel.TabIndex = 0;
+            // Mono's MaskedTextBox takes the group box's white text colour; the cells keep black.
+            MessageLayoutPanel.ForeColor = SystemColors.WindowText;
 
 
             MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 25));

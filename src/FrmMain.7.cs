@@ -442,6 +442,7 @@ namespace BriveNia
             switchLedZoneMuteEnabled.Text = "OFF";
             switchLedZoneMuteEnabled.Value = false;
             switchLedManualMuteEnabled.Text = "OFF";
+            switchLedManualMuteEnabled.Value = false;
             timerSchedulerTimeCheck.Enabled = false;
             ZoneLEDS(false);
             Zone1AudioON = false;
