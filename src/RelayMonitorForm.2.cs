@@ -149,6 +149,11 @@ namespace BriveNia
             FrmMy.SetNetworkNodeLogTemperature(myNodeID);     
         }
 
+        private void checkBoxPERLog_Click(object sender, EventArgs e)
+        {
+            FrmMain.net_db[myNodeID].LogPER = checkBoxPERLog.Checked;
+        }
+
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>

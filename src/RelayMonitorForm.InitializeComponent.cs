@@ -2274,6 +2274,7 @@ namespace BriveNia
             this.checkBoxPERLog.TabIndex = 124;
             this.checkBoxPERLog.Text = "Log PER";
             this.checkBoxPERLog.UseVisualStyleBackColor = true;
+            this.checkBoxPERLog.Click += new System.EventHandler(this.checkBoxPERLog_Click);
             // 
             // label38
             // 

@@ -55,6 +55,27 @@ namespace BriveNia.Tests
             }
         }
 
+        [Fact]
+        public void PerIsLoggedOnceTheMonitorsBoxIsTicked()
+        {
+            // Node 1's poll 1 replies report 15 packet errors (byte 11).
+            RelayMonitorForm monitor = NodeMonitorTests.Open(app, NodeMonitorTests.NodeReply(NodeMonitorTests.Steady(), "02", "01", 11, "0F"));
+            string log = Path.Combine(Data, "PER", app.Ui(() => FrmMain.net_db[1].node_description) + ".txt");
+            try
+            {
+                long from = Length(log);
+                Thread.Sleep(2000);
+                Assert.Equal("", AlarmTests.Tail(log, from));
+                app.Ui(() => App.Invoke(App.Member(monitor, "checkBoxPERLog"), "OnClick", EventArgs.Empty));
+                app.WaitFor(() => AlarmTests.Tail(log, from).Contains(" , "), "a PER line");
+            }
+            finally
+            {
+                app.Ui(() => FrmMain.net_db[1].LogPER = false);
+                NodeMonitorTests.Close(app, monitor);
+            }
+        }
+
         [Theory]
         [InlineData("radioButtonPollingOn", true)]
         [InlineData("radioButtonPollingOff", false)]
