@@ -1,5 +1,5 @@
 // Stand-in for the radio unit (ODU) on the USB port. There is no device here: the unit is played
-// from a reply file that the user writes (see /work/shared/NOTES.md, "The USB unit stand-in").
+// from a reply file that the user writes:
 //
 //   BRIVENIA_ODU=path      names the reply file; without it, or while the file does not exist, no
 //                          unit is attached.
