@@ -24,8 +24,8 @@ namespace BriveNia.Tests
         [Fact]
         public void DoubleClickOpensTheMonitorThatShowsAndControlsTheNode()
         {
-            // Node 1 now reports -48 dBm on its left antenna.
-            RelayMonitorForm monitor = Open(app, NodeReply(Steady(), "02", "01", 6, "30"));
+            // Node 1 now reports -48 dBm on its left antenna; it is dragged below the visible map first.
+            RelayMonitorForm monitor = Open(app, NodeReply(Steady(), "02", "01", 6, "30"), true);
             try
             {
                 Assert.Equal("2000-0000-0000-0001", app.Ui(() => ((Label)App.Member(monitor, "labelGUID")).Text));
@@ -230,17 +230,33 @@ namespace BriveNia.Tests
 
         /// <summary>
         /// Plays the script, waits for both nodes, double-clicks node 1 on the map and returns the
-        /// monitor window that opens, once it shows the node's polled readings.
+        /// monitor window that opens, once it shows the node's polled readings. Below the map, node 1
+        /// is first moved under the visible area, and the map is scrolled down to it (and back
+        /// after the click, with the node where it was).
         /// </summary>
-        internal static RelayMonitorForm Open(App app, string script)
+        internal static RelayMonitorForm Open(App app, string script, bool belowTheMap = false)
         {
             SystemSetupTests.WaitForBothNodes(app);
             App.SetReplies(script);
             Northwoods.Go.GoView view = app.Field<Northwoods.Go.GoView>("myView");
             app.Ui(() =>
             {
-                System.Drawing.PointF center = view.Document.OfType<ARLIconicNode>().Single(n => n.node_number == 1).Center;
-                App.Invoke(view, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, (int)center.X, (int)center.Y, 0));
+                ARLIconicNode node = view.Document.OfType<ARLIconicNode>().Single(n => n.node_number == 1);
+                System.Drawing.PointF before = node.Location;
+                if (belowTheMap)
+                {
+                    node.Location = new System.Drawing.PointF(before.X, before.Y + view.ClientSize.Height);
+                    Assert.True(node.Center.Y > view.ClientSize.Height && view.VerticalScroll.Visible, "no scroll bar for a node below the map");
+                    view.AutoScrollPosition = new System.Drawing.Point(0, (int)node.Center.Y - view.ClientSize.Height / 2);
+                    Assert.True(view.AutoScrollPosition.Y < 0, "the map did not scroll");
+                }
+                System.Drawing.PointF center = node.Center;
+                App.Invoke(view, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, (int)center.X + view.AutoScrollPosition.X, (int)center.Y + view.AutoScrollPosition.Y, 0));
+                if (belowTheMap)
+                {
+                    node.Location = before;
+                    view.AutoScrollPosition = System.Drawing.Point.Empty;
+                }
             });
             RelayMonitorForm monitor = app.Ui(() => Application.OpenForms.OfType<RelayMonitorForm>().Single(f => f.window_number == 1));
             app.WaitFor(() => Segment(monitor, "sevenSegmentIntegerTXchannel1") == 3, "the monitor to show the node's readings");

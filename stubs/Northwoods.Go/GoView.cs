@@ -132,10 +132,11 @@ namespace Northwoods.Go
     public enum GoViewSheetStyle { None, Sheet }
 
     /// <summary>
-    /// Draws its Document in document coordinates (links under nodes). A click selects one object,
-    /// a double-click reports it, dragging a movable node moves it.
+    /// Draws its Document (links under nodes), with scroll bars when the document reaches past the
+    /// visible area. A click selects one object, a double-click reports it, dragging a movable node
+    /// moves it.
     /// </summary>
-    public class GoView : Control
+    public class GoView : ScrollableControl
     {
         GoIconicNode dragging;
         Point lastMouse;
@@ -147,6 +148,24 @@ namespace Northwoods.Go
             Document = new GoDocument();
             Document.Changed += Document_Changed;
             Selection = new GoSelection();
+            AutoScroll = true;
+        }
+
+        /// <summary>Where the document's point (0, 0) is drawn: scrolled, and moved right and down by
+        /// as much as the document reaches left of or above it.</summary>
+        PointF DocOffset
+        {
+            get
+            {
+                RectangleF b = Document.Bounds;
+                return new PointF(AutoScrollPosition.X - Math.Min(0, b.Left), AutoScrollPosition.Y - Math.Min(0, b.Top));
+            }
+        }
+
+        PointF ToDoc(Point p)
+        {
+            PointF offset = DocOffset;
+            return new PointF(p.X - offset.X, p.Y - offset.Y);
         }
 
         /// <summary>Kept as set. No key can be checked here, so the view always runs as an unlicensed copy.</summary>
@@ -173,6 +192,8 @@ namespace Northwoods.Go
                 Select(null);
             if (DocumentChanged != null)
                 DocumentChanged(this, e);
+            RectangleF b = Document.Bounds;
+            AutoScrollMinSize = new Size((int)Math.Ceiling(b.Right - Math.Min(0, b.Left)), (int)Math.Ceiling(b.Bottom - Math.Min(0, b.Top)));
             Invalidate();
         }
 
@@ -213,7 +234,7 @@ namespace Northwoods.Go
             Focus();
             if (e.Button != MouseButtons.Left)
                 return;
-            GoObject hit = HitTest(e.Location);
+            GoObject hit = HitTest(ToDoc(e.Location));
             Select(hit);
             dragging = hit as GoIconicNode;
             if (dragging != null && !dragging.Movable)
@@ -239,7 +260,7 @@ namespace Northwoods.Go
         protected override void OnMouseDoubleClick(MouseEventArgs e)
         {
             base.OnMouseDoubleClick(e);
-            GoObject hit = HitTest(e.Location);
+            GoObject hit = HitTest(ToDoc(e.Location));
             if (hit != null && ObjectDoubleClicked != null)
                 ObjectDoubleClicked(this, new GoObjectEventArgs(hit));
         }
@@ -249,6 +270,8 @@ namespace Northwoods.Go
             base.OnPaint(e);
             Graphics g = e.Graphics;
             g.SmoothingMode = SmoothingMode.AntiAlias;
+            PointF offset = DocOffset;
+            g.TranslateTransform(offset.X, offset.Y);
             List<GoObject> all = new List<GoObject>(Document);
             foreach (GoObject o in all)
                 if (o is IGoLink)
@@ -258,6 +281,7 @@ namespace Northwoods.Go
                     o.Paint(g, this);
             foreach (GoObject o in Selection.Items)
                 o.PaintSelection(g, PrimarySelectionColor);
+            g.ResetTransform();
 
             // what an unlicensed copy shows
             using (Font font = new Font(FontFamily.GenericSansSerif, 8))
