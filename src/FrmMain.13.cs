@@ -676,14 +676,25 @@ namespace BriveNia
 
         private void MainTabs_KeyDown(object sender, KeyEventArgs e)
         {
-            // Ctrl+F opens factory test, Ctrl+S and Ctrl+N take a network snapshot, and Ctrl+D
-            // adds a demo node.
+            // Ctrl+F opens factory test, Ctrl+A the AGC window, Ctrl+S and Ctrl+N take a network
+            // snapshot, and Ctrl+D adds a demo node.
             if (e.Control == true)
             {
                 switch (e.KeyCode)
                 {
                     case Keys.F:
                         this.FactoryTestForm();
+                        break;
+
+                    case Keys.A:
+                        if (AGCWindowList.Count > 0)
+                            AGCWindowList[0].BringToFront();
+                        else
+                        {
+                            CompressorForm AGCForm = new CompressorForm(this);
+                            AGCWindowList.Add(AGCForm);
+                            AGCForm.Show();
+                        }
                         break;
 
                     case Keys.S:

@@ -9,7 +9,7 @@ using Xunit;
 namespace BriveNia.Tests
 {
     /// <summary>
-    /// J14 factory test window (Ctrl+F), J16 AGC window, J17 demo node (Ctrl+D).
+    /// J14 factory test window (Ctrl+F), J16 AGC window (Ctrl+A), J17 demo node (Ctrl+D).
     /// </summary>
     [Collection("app")]
     public class FactoryAgcDemoTests
@@ -57,16 +57,12 @@ namespace BriveNia.Tests
         }
 
         [Fact]
-        public void AgcSliderSendsItsValueToTheUnit()
+        public void CtrlAOpensOneAgcWindowWhoseSliderSendsItsValueToTheUnit()
         {
-            CompressorForm form = app.Ui(() =>
-            {
-                CompressorForm f = new CompressorForm(app.Main);
-                f.Show();
-                return f;
-            });
+            CompressorForm form = OpenAgc();
             try
             {
+                Assert.Same(form, OpenAgc());
                 Slider slider = app.Ui(() => (Slider)App.Member(form, "sliderMaxGain"));
                 App.ClearLog();
                 Release(slider, 30);
@@ -77,6 +73,9 @@ namespace BriveNia.Tests
             {
                 app.Ui(() => form.Close());
             }
+            CompressorForm again = OpenAgc();
+            app.Ui(() => again.Close());
+            Assert.NotSame(form, again);
         }
 
         [Theory]
@@ -85,12 +84,7 @@ namespace BriveNia.Tests
         [InlineData(7, "00")]
         public void AgcTargetGainPositionIsSentInverted(int position, string sent)
         {
-            CompressorForm form = app.Ui(() =>
-            {
-                CompressorForm f = new CompressorForm(app.Main);
-                f.Show();
-                return f;
-            });
+            CompressorForm form = OpenAgc();
             try
             {
                 Control slider = app.Ui(() => (Control)App.Member(form, "switchSliderTargetGain"));
@@ -171,6 +165,13 @@ namespace BriveNia.Tests
         {
             app.WaitFor(() => app.Field<int>("NumberOfConnectedNodes") == 2 && FrmMain.net_db[1].net_id == 1 && FrmMain.net_db[2].net_id == 2
                               && FrmMain.net_db[3].net_id == 0, "both nodes to join", 60);
+        }
+
+        /// <summary>Presses Ctrl+A on the main tabs and returns the AGC window that is open.</summary>
+        private CompressorForm OpenAgc()
+        {
+            app.Call("MainTabs_KeyDown", app.Find<TabControl>("MainTabs"), new KeyEventArgs(Keys.Control | Keys.A));
+            return app.Ui(() => Application.OpenForms.OfType<CompressorForm>().Single());
         }
 
         /// <summary>Moves a slider to a value and lets go of it, as the mouse does.</summary>
