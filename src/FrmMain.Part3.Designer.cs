@@ -4,9 +4,6 @@ namespace BriveNia
     {
         #region Windows Form Designer generated code
 
-        /// <summary>
-        /// The Y axis of the missed polls plot, the Master Summary, Scheduler and Messages tabs.
-        /// </summary>
         [System.Diagnostics.DebuggerStepThrough]
         private void InitializeComponentPart3()
         {
@@ -196,9 +193,6 @@ namespace BriveNia
             this.groupBoxScheduler.TabStop = false;
             this.groupBoxScheduler.Text = "Zone Scheduler";
             // 
-            // The six zone LEDs sit above the six columns of the time grid (SchedulerMatrix, placed
-            // by InitScheduler at 250, 73 with 100 pixel columns).
-            // 
             // ledZone6
             // 
             this.ledZone6.LoadingBegin();
@@ -264,9 +258,6 @@ namespace BriveNia
             this.ledZone1.TabIndex = 15;
             this.ledZone1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.ledZone1_MouseClick);
             this.ledZone1.LoadingEnd();
-            // 
-            // Start and Stop labels, right of the grid: grid rows are 40 pixels apart from y 74,
-            // Monday's start row first and Sunday's stop row last (see TimerSchedulerTimeCheck_Tick).
             // 
             // label90
             // 
@@ -450,8 +441,6 @@ namespace BriveNia
             this.label76.Text = "Stop";
             this.label76.LoadingEnd();
             // 
-            // Day labels, one per pair of grid rows.
-            // 
             // label74
             // 
             this.label74.LoadingBegin();
@@ -543,8 +532,6 @@ namespace BriveNia
             this.label68.Text = "Sunday";
             this.label68.LoadingEnd();
             // 
-            // Zone labels, one above each grid column.
-            // 
             // label67
             // 
             this.label67.LoadingBegin();
@@ -622,8 +609,6 @@ namespace BriveNia
             this.labelZone1.TabIndex = 9;
             this.labelZone1.Text = "Zone 1";
             this.labelZone1.LoadingEnd();
-            // 
-            // Mode switches and the clock, left of the grid.
             // 
             // label131
             // 

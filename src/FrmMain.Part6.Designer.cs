@@ -4,9 +4,6 @@ namespace BriveNia
     {
         #region Windows Form Designer generated code
 
-        /// <summary>
-        /// The rest of the Relay Mode plots, the Spectrum Monitor tab and the System Setup tab.
-        /// </summary>
         [System.Diagnostics.DebuggerStepThrough]
         private void InitializeComponentPart6()
         {
@@ -28,7 +25,7 @@ namespace BriveNia
             Iocomp.Classes.PlotXAxis plotXAxis4 = new Iocomp.Classes.PlotXAxis();
             Iocomp.Classes.PlotYAxis plotYAxis5 = new Iocomp.Classes.PlotYAxis();
             // 
-            // plotYAxis3 (plotPER: the packet error rate is plotted as a fraction, 0 to 1)
+            // plotYAxis3
             // 
             plotYAxis3.CanFocus = false;
             plotYAxis3.ContextMenuEnabled = false;
@@ -204,8 +201,7 @@ namespace BriveNia
             this.plot1SpectrumAnalyzer.LoadingBegin();
             this.plot1SpectrumAnalyzer.BackColor = System.Drawing.Color.MidnightBlue;
             // 
-            // plot1SpectrumAnalyzer.Channels: Bar[0] is the non-managed node scan, Bar[1] the
-            // managed network scan (InitSpectrumAnalyzer seeds both with X 0 to 10).
+            // plot1SpectrumAnalyzer.Channels
             // 
             plotChannelBar1.CanFocus = false;
             plotChannelBar1.Color = System.Drawing.Color.Red;
@@ -279,9 +275,7 @@ namespace BriveNia
             plotYAxis5.UserCanEdit = false;
             this.plot1SpectrumAnalyzer.YAxes.Add(plotYAxis5);
             // 
-            // plot1SpectrumAnalyzer.Annotations: text box j (0 to 9) names the signal over bar
-            // X j + 1, line j + 16 marks that bar's peak and line j + 32 its average
-            // (timerSweepTimer_Tick moves them). All start at the "no signal" level, -99.
+            // plot1SpectrumAnalyzer.Annotations
             // 
             for (int j = 0; j < 10; j++)
             {
@@ -589,7 +583,7 @@ namespace BriveNia
             this.ledLeftAntNone.Click += new System.EventHandler(this.ledLeftAntNone_Click);
             this.ledLeftAntNone.LoadingEnd();
             // 
-            // groupBoxFOTAUpgrades (its buttons, LEDs and labels are set in InitializeComponentPart7)
+            // groupBoxFOTAUpgrades
             // 
             this.groupBoxFOTAUpgrades.Controls.Add(this.buttonSTUFile4);
             this.groupBoxFOTAUpgrades.Controls.Add(this.buttonSTUFile3);

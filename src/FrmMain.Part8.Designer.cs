@@ -4,10 +4,6 @@ namespace BriveNia
     {
         #region Windows Form Designer generated code
 
-        /// <summary>
-        /// The rest of the USB Setup box, the timers, dialogs and context menus, and the form itself;
-        /// ends the layout suspended in InitializeComponent.
-        /// </summary>
         [System.Diagnostics.DebuggerStepThrough]
         private void InitializeComponentPart8()
         {
@@ -79,11 +75,6 @@ namespace BriveNia
             this.txtProductID.Text = "";
             this.txtProductID.TextChanged += new System.EventHandler(this.txtProductID_TextChanged);
             // 
-            // label114: InitializeComponentPart7 leaves it above the top of groupBoxFOTAUpgrades,
-            // where it cannot be seen; it goes under the four STU file buttons.
-            // 
-            this.label114.Location = new System.Drawing.Point(39, 208);
-            // 
             // labelSTUFileLoaded
             // 
             this.labelSTUFileLoaded.LoadingBegin();
@@ -108,23 +99,17 @@ namespace BriveNia
             this.buttonEnableServer.UseVisualStyleBackColor = true;
             this.SystemSetup.Controls.Add(this.buttonEnableServer);
             // 
-            // button2 (opens the demo node dialog)
-            // 
-            this.button2.Click += new System.EventHandler(this.button2_Click);
-            // 
-            // timerSweepTimer (timerSweepTimer_Tick resets the interval from the
-            // spectrum sweep box, whose first value is 200)
+            // timerSweepTimer
             // 
             this.timerSweepTimer.Interval = 200;
             this.timerSweepTimer.Tick += new System.EventHandler(this.timerSweepTimer_Tick);
             // 
-            // timerPollNetworkTimer (frmMain_Load starts it; with no unit attached it polls
-            // every 2000 ms, see UpdateUSBLeds)
+            // timerPollNetworkTimer
             // 
             this.timerPollNetworkTimer.Interval = 2000;
             this.timerPollNetworkTimer.Tick += new System.EventHandler(this.timerPollNetworkTimer_Tick);
             // 
-            // timerUSBScan (runs from the start; txtProductID_TextChanged turns it back on)
+            // timerUSBScan
             // 
             this.timerUSBScan.Enabled = true;
             this.timerUSBScan.Interval = 1000;
@@ -140,7 +125,7 @@ namespace BriveNia
             this.timerUSBTransactionTimeout.Interval = 2000;
             this.timerUSBTransactionTimeout.Tick += new System.EventHandler(this.timerUSBTransactionTimeout_Tick);
             // 
-            // contextMenuStrip1 (on the GUID cells of the configuration database)
+            // contextMenuStrip1
             // 
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MoveUp,
@@ -194,7 +179,7 @@ namespace BriveNia
             this.timerRoverPollTimer.Interval = 500;
             this.timerRoverPollTimer.Tick += new System.EventHandler(this.timerRoverPollTimer_Tick);
             // 
-            // contextMenuStrip2 (on the scheduler's time pickers)
+            // contextMenuStrip2
             // 
             this.contextMenuStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.enableToolStripMenuItem,
@@ -220,7 +205,7 @@ namespace BriveNia
             // 
             this.openFileDialogMessageFileName.Filter = "WAV Files (*.wav)|*.wav";
             // 
-            // contextMenuStripAudioPlayer (on the message file name boxes)
+            // contextMenuStripAudioPlayer
             // 
             this.contextMenuStripAudioPlayer.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.loadToolStripMenuItem,
@@ -250,7 +235,7 @@ namespace BriveNia
             this.deleteToolStripMenuItem.Text = "Delete";
             this.deleteToolStripMenuItem.Click += new System.EventHandler(this.deleteToolStripMenuItem_Click);
             // 
-            // timerFOTAImageTransferCheck (checks every 500 ms whether the transfer has finished)
+            // timerFOTAImageTransferCheck
             // 
             this.timerFOTAImageTransferCheck.Interval = 500;
             this.timerFOTAImageTransferCheck.Tick += new System.EventHandler(this.timerFOTAImageTransferCheck_Tick);
@@ -259,19 +244,18 @@ namespace BriveNia
             // 
             this.openFileDialogFOTAFile.Filter = "STU firmware files (*.stu)|*.stu";
             // 
-            // timerSchedulerTimeCheck (switched on and off with the scheduler)
+            // timerSchedulerTimeCheck
             // 
             this.timerSchedulerTimeCheck.Interval = 1000;
             this.timerSchedulerTimeCheck.Tick += new System.EventHandler(this.TimerSchedulerTimeCheck_Tick);
             // 
-            // timerLogTimer (one tick a minute: the logging interval box counts minutes, and
-            // nothing else starts it)
+            // timerLogTimer
             // 
             this.timerLogTimer.Enabled = true;
             this.timerLogTimer.Interval = 60000;
             this.timerLogTimer.Tick += new System.EventHandler(this.timerLogTimer_Tick);
             // 
-            // timerAlarmProcessor (switched on and off with the alarms)
+            // timerAlarmProcessor
             // 
             this.timerAlarmProcessor.Interval = 1000;
             this.timerAlarmProcessor.Tick += new System.EventHandler(this.timerAlarmProcessor_Tick);

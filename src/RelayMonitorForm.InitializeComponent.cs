@@ -1,11 +1,7 @@
-// Layout of the relay monitor window: the controls declared in RelayMonitorForm.cs, grouped as
-// audio, receive, transmit, channel select and antenna configuration, with a tab control holding
-// the PER/RSSI plots, the battery pages and the settings page.
 namespace BriveNia
 {
     public partial class RelayMonitorForm
     {
-        // Node commands whose handlers RelayMonitorForm.Designer.cs holds
         private System.Windows.Forms.Button buttonALO;
         private System.Windows.Forms.Button buttonALO_RescanReq;
         private System.Windows.Forms.TextBox textBoxALOthresholdSet;
