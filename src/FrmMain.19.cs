@@ -162,31 +162,44 @@ namespace BriveNia
             return boxes[alarm - 1].Checked;
         }
 
-        private ref bool AlarmPendingFlag(int alarm)
+        private bool AlarmPendingFlag(int alarm)
+        {
+            bool[] pending = { Alarm1Pending, Alarm2Pending, Alarm3Pending, Alarm4Pending, Alarm5Pending, Alarm6Pending, Alarm7Pending };
+            return pending[alarm - 1];
+        }
+
+        private void SetAlarmPendingFlag(int alarm, bool value)
         {
             switch (alarm)
             {
-                case 1: return ref Alarm1Pending;
-                case 2: return ref Alarm2Pending;
-                case 3: return ref Alarm3Pending;
-                case 4: return ref Alarm4Pending;
-                case 5: return ref Alarm5Pending;
-                case 6: return ref Alarm6Pending;
-                default: return ref Alarm7Pending;
+                case 1: Alarm1Pending = value; break;
+                case 2: Alarm2Pending = value; break;
+                case 3: Alarm3Pending = value; break;
+                case 4: Alarm4Pending = value; break;
+                case 5: Alarm5Pending = value; break;
+                case 6: Alarm6Pending = value; break;
+                default: Alarm7Pending = value; break;
             }
         }
 
-        private ref bool AlarmRegisteredFlag(int alarm, int node)
+        private bool AlarmRegisteredFlag(int alarm, int node)
+        {
+            bool[] registered = { net_db[node].Alarm1Registered, net_db[node].Alarm2Registered, net_db[node].Alarm3Registered, net_db[node].Alarm4Registered,
+                                  net_db[node].Alarm5Registered, net_db[node].Alarm6Registered, net_db[node].Alarm7Registered };
+            return registered[alarm - 1];
+        }
+
+        private void SetAlarmRegisteredFlag(int alarm, int node, bool value)
         {
             switch (alarm)
             {
-                case 1: return ref net_db[node].Alarm1Registered;
-                case 2: return ref net_db[node].Alarm2Registered;
-                case 3: return ref net_db[node].Alarm3Registered;
-                case 4: return ref net_db[node].Alarm4Registered;
-                case 5: return ref net_db[node].Alarm5Registered;
-                case 6: return ref net_db[node].Alarm6Registered;
-                default: return ref net_db[node].Alarm7Registered;
+                case 1: net_db[node].Alarm1Registered = value; break;
+                case 2: net_db[node].Alarm2Registered = value; break;
+                case 3: net_db[node].Alarm3Registered = value; break;
+                case 4: net_db[node].Alarm4Registered = value; break;
+                case 5: net_db[node].Alarm5Registered = value; break;
+                case 6: net_db[node].Alarm6Registered = value; break;
+                default: net_db[node].Alarm7Registered = value; break;
             }
         }
 
@@ -207,12 +220,11 @@ namespace BriveNia
             if (node != 0 && !net_db[node].alarmEnabled)
                 return;
 
-            ref bool registered = ref AlarmRegisteredFlag(alarm, node);
-            if (registered)
+            if (AlarmRegisteredFlag(alarm, node))
                 return;
 
-            registered = true;
-            AlarmPendingFlag(alarm) = true;
+            SetAlarmRegisteredFlag(alarm, node, true);
+            SetAlarmPendingFlag(alarm, true);
             net_db[node].AlarmLED = true;
             AlarmLamp(alarm).Value = true;
 
@@ -226,11 +238,10 @@ namespace BriveNia
         /// </summary>
         private void ClearAlarm(int alarm, int node)
         {
-            ref bool registered = ref AlarmRegisteredFlag(alarm, node);
-            if (!registered)
+            if (!AlarmRegisteredFlag(alarm, node))
                 return;
 
-            registered = false;
+            SetAlarmRegisteredFlag(alarm, node, false);
             net_db[node].AlarmLED = net_db[node].Alarm1Registered | net_db[node].Alarm2Registered | net_db[node].Alarm3Registered |
                                     net_db[node].Alarm4Registered | net_db[node].Alarm5Registered | net_db[node].Alarm6Registered |
                                     net_db[node].Alarm7Registered;
@@ -239,7 +250,7 @@ namespace BriveNia
                 if (AlarmRegisteredFlag(alarm, i))
                     return;
 
-            AlarmPendingFlag(alarm) = false;
+            SetAlarmPendingFlag(alarm, false);
             AlarmLamp(alarm).Value = false;
         }
 

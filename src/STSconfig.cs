@@ -64,15 +64,11 @@ namespace BriveNia
                     return;
 
                 XmlDocument xmlNodeConfig = new XmlDocument();
-                xmlNodeConfig.XmlResolver = null;
                 xmlNodeConfig.Load(fileName);
 
                 int row = 0;
                 foreach (XmlNode node in xmlNodeConfig.SelectNodes("/NodeConfigFile/Node"))
                 {
-                    if (row >= FrmMain.MAX_NETWORK_NODES)
-                        break;
-
                     NodeConfigRecord record = FrmMain.myNodeConfig[row];
                     record.GUID = ReadText(node, "GUID");
                     record.description = ReadText(node, "description");
@@ -146,7 +142,6 @@ namespace BriveNia
                     return;
 
                 XmlDocument xmlSchedulerConfig = new XmlDocument();
-                xmlSchedulerConfig.XmlResolver = null;
                 xmlSchedulerConfig.Load(SchedulerConfigFileName);
 
                 int row = 0;
