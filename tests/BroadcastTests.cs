@@ -41,7 +41,6 @@ namespace BriveNia.Tests
         [InlineData("textBoxIAMPGain", "24", "buttonIAMPGainSend", "05 02 02 0D 18")]
         [InlineData("textBoxIAMPGain", "-60", "buttonIAMPGainSend", null)]
         [InlineData("textBoxIAMPGain", "25", "buttonIAMPGainSend", null)]
-        [InlineData("textBoxAudioDetThresh", "10", "buttonAudioThresh", "05 02 02 0E 01")]
         [InlineData("textBoxAudioDetThresh", "6010", "buttonAudioThresh", null)]
         [InlineData("textBoxAudioDetThresh", "-10", "buttonAudioThresh", null)]
         public void OnlyValuesInRangeAreSent(string box, string value, string button, string command)

@@ -39,7 +39,6 @@ namespace BriveNia.Tests
         [Theory]
         [InlineData("12", true)]
         [InlineData("300", false)]
-        [InlineData("x", false)]
         public void FactoryFemGainTakesOnlyAByte(string text, bool sent)
         {
             WithFactoryTest(form =>

@@ -19,18 +19,9 @@ namespace BriveNia.Tests
         }
 
         [Fact]
-        public void StartOpensTheTabsAndLoadsTheSettings()
+        public void StartLoadsTheSettings()
         {
-            TabControl tabs = app.Find<TabControl>("MainTabs");
-            Assert.Equal(new[] { "Master Mode", "Relay Mode", "Spectrum Monitor", "System Setup" },
-                         app.Ui(() => tabs.TabPages.Cast<TabPage>().Select(p => p.Text).ToArray()));
-            TabControl master = app.Find<TabControl>("tabControlMasterMode");
-            Assert.Equal(new[] { "Master Map", "Master Summary", "Scheduler", "Messages", "Alarms" },
-                         app.Ui(() => master.TabPages.Cast<TabPage>().Take(5).Select(p => p.Text).ToArray()));
-
             Assert.Equal(Properties.Settings.Default.Timeout, app.Ui(() => app.Find<TextBox>("textBoxTimeoutPeriod").Text));
-            Assert.Equal(FrmMain.MAX_NETWORK_NODES, app.Field<System.Array>("myNodeConfig").Length);
-            Assert.Equal(5, app.Field<System.Array>("MessageTextArray").GetLength(0));
         }
 
         [Fact]

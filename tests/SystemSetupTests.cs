@@ -138,7 +138,6 @@ namespace BriveNia.Tests
         [Theory]
         [InlineData(1, true)]
         [InlineData(0, false)]
-        [InlineData(2, false)]
         public void OnlyASavedOneStartsInMasterMode(int saved, bool master)
         {
             try

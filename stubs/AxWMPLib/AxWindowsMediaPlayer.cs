@@ -88,11 +88,6 @@ namespace AxWMPLib
         }
 
         /// <summary>
-        /// Kept for the designer; not used.
-        /// </summary>
-        public AxHost.State OcxState { get; set; }
-
-        /// <summary>
         /// Setting the URL starts playing the file.
         /// </summary>
         public string URL

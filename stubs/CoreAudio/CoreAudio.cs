@@ -2,7 +2,7 @@
 // enumerator, audio session manager, per-application volume) used to find a browser's audio
 // session and turn it down or mute it. The Windows audio service is not here: the default render
 // device has one audio session for each running process, and each session's volume (starting at
-// 1.0) and mute are kept in memory. Sessions of the same process share one SimpleAudioVolume.
+// 1.0) is kept in memory. Sessions of the same process share one SimpleAudioVolume.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -66,7 +66,7 @@ namespace CoreAudio
             get { return sessions; }
         }
 
-        public void RefreshSessions()
+        private void RefreshSessions()
         {
             List<AudioSessionControl2> found = new List<AudioSessionControl2>();
             foreach (Process process in Process.GetProcesses())
@@ -95,11 +95,6 @@ namespace CoreAudio
         {
             this.processID = processID;
             this.displayName = displayName;
-        }
-
-        public uint GetProcessID
-        {
-            get { return processID; }
         }
 
         /// <summary>
@@ -139,7 +134,5 @@ namespace CoreAudio
         /// Volume from 0.0 to 1.0.
         /// </summary>
         public float MasterVolume { get; set; }
-
-        public bool Mute { get; set; }
     }
 }
