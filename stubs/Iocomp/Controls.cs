@@ -503,11 +503,12 @@ namespace Iocomp.Instrumentation.Standard
         }
     }
 
-    public class SevenSegmentInteger : SevenSegmentDisplay
+    /// <summary>Common part of the numeric seven-segment displays: the value, its digits and sign.</summary>
+    public abstract class SevenSegmentNumber : SevenSegmentDisplay
     {
         private readonly ValueDouble value = new ValueDouble();
 
-        public SevenSegmentInteger()
+        protected SevenSegmentNumber()
         {
             value.Changed = Invalidate;
         }
@@ -521,45 +522,25 @@ namespace Iocomp.Instrumentation.Standard
         public int DigitCount { get; set; } = 4;
         public bool ShowSign { get; set; } = true;
 
-        internal override string DisplayText
+        internal string Sign(double shown)
         {
-            get
-            {
-                int v = value.AsInteger;
-                string digits = Math.Abs((long)v).ToString(CultureInfo.InvariantCulture).PadLeft(DigitCount);
-                string sign = v < 0 ? "-" : (ShowSign ? " " : "");
-                return sign + digits;
-            }
+            return shown < 0 ? "-" : (ShowSign ? " " : "");
         }
     }
 
-    public class SevenSegmentAnalog : SevenSegmentDisplay
+    public class SevenSegmentInteger : SevenSegmentNumber
     {
-        private readonly ValueDouble value = new ValueDouble();
-
-        public SevenSegmentAnalog()
-        {
-            value.Changed = Invalidate;
-        }
-
-        public ValueDouble Value
-        {
-            get { return value; }
-            set { this.value.AsDouble = value; }
-        }
-
-        public int DigitCount { get; set; } = 4;
-        public bool ShowSign { get; set; } = true;
-
         internal override string DisplayText
         {
-            get
-            {
-                double v = value.AsDouble;
-                string digits = Math.Abs(v).ToString("0.00", CultureInfo.InvariantCulture).PadLeft(DigitCount + 3);
-                string sign = v < 0 ? "-" : (ShowSign ? " " : "");
-                return sign + digits;
-            }
+            get { return Sign(Value.AsInteger) + Math.Abs((long)Value.AsInteger).ToString(CultureInfo.InvariantCulture).PadLeft(DigitCount); }
+        }
+    }
+
+    public class SevenSegmentAnalog : SevenSegmentNumber
+    {
+        internal override string DisplayText
+        {
+            get { return Sign(Value.AsDouble) + Math.Abs(Value.AsDouble).ToString("0.00", CultureInfo.InvariantCulture).PadLeft(DigitCount + 3); }
         }
     }
 
