@@ -388,7 +388,7 @@ namespace BriveNia
 
 		public void DisplayAlarmLED (bool state)
 		{
-		    if (state && ledAlarm.Value == false)
+		    if (state)
 		    {
 		        ledAlarm.Value = true;
 		        ledAlarm.BlinkerEnabled = true;
@@ -422,7 +422,7 @@ namespace BriveNia
 
 		public void DisplayFOTAProgress (int progress)
 		{
-			if (progress < 100)
+			if (progress <= 100)
 				progressBarFOTA.Value = progress;
 		}
 		//  **************************************************************************
@@ -582,7 +582,7 @@ namespace BriveNia
 		{
 			int int_part = (int) number;
 			float mantissa_float = 10*(number - int_part);
-			int mantissa = (int) mantissa_float;
+			int mantissa = (int) Math.Round (mantissa_float);
 
 			int_part = int_part << 4;
 			return (byte) (int_part | mantissa);
@@ -830,6 +830,7 @@ namespace BriveNia
 				progressBarFOTA.Value = 0;
 				FrmMy.FOTA_RemoteLoadFirmware(myNodeID, FOTASourceSector, FOTADestinationSector);
 			}
+			selectFileForm.Dispose();
 		}
 		//  **************************************************************************
 		public int FEMGain
@@ -866,6 +867,7 @@ namespace BriveNia
 				{
 				}
 			}
+			femGainForm.Dispose();
 		}
 		
 	

@@ -342,11 +342,11 @@ namespace BriveNia
 
         private void pictureBoxSun_Paint(object sender, PaintEventArgs e)
         {
-            // The font is disposed after each paint. The brush is created per paint and is not
-            // disposed here.
+            // The font and the brush are disposed after each paint.
             using (Font myFont = new Font("Arial", 10))
+            using (SolidBrush myBrush = new SolidBrush(Color.FromArgb(0, 0, 255)))
             {
-                e.Graphics.DrawString(SunIntensity, myFont, new SolidBrush(Color.FromArgb(0, 0, 255)), new Point(18, 21));
+                e.Graphics.DrawString(SunIntensity, myFont, myBrush, new Point(18, 21));
             }
         }
         /// <summary>
@@ -450,10 +450,10 @@ namespace BriveNia
 
         private void buttonBatteryCount_Click(object sender, EventArgs e)
         {
-            // Convert.ToInt32 throws on empty or non-numeric text, so nothing is sent and the box
-            // is not cleared when the entry is bad.
-            int value = System.Convert.ToInt32(textBoxBatteryCount.Text);
-            FrmMy.SetNetworkBatteryCount(myNodeID, value);
+            // Empty or non-numeric text sends nothing; the box is cleared either way.
+            int value;
+            if (int.TryParse(textBoxBatteryCount.Text, out value))
+                FrmMy.SetNetworkBatteryCount(myNodeID, value);
             // The box is cleared only after the send call returns. The label is updated only when
             // the node reports the new count through BatteryCount.
             textBoxBatteryCount.Text = "";
@@ -488,14 +488,15 @@ namespace BriveNia
         {
             float value = 0;
             int value2 = 0;
-            // Convert.ToSingle throws a FormatException on text that is not a number, including an
-            // empty box. An empty box is not turned into zero here.
-            value = System.Convert.ToSingle(textBoxChargeCurrent.Text);
+            // Text that is not a number, including an empty box, sends nothing; the box is
+            // cleared either way.
+            bool valid = float.TryParse(textBoxChargeCurrent.Text, out value);
             // Inverse of the ChargeCurrent display rule: amps = (raw + 1) / 10, so raw = amps * 10
             // - 1. Entering 2.0 sends 19. The cast truncates toward zero, so 0.25 gives 1.5 and
             // sends 1, which then reads back as 0.2A.
             value2 = (int)(value * 10 - 1);
-            FrmMy.SetNetworkChargeCurrent(myNodeID, value2);
+            if (valid)
+                FrmMy.SetNetworkChargeCurrent(myNodeID, value2);
             textBoxChargeCurrent.Text = "";
         }
 
@@ -634,8 +635,7 @@ namespace BriveNia
 
         /// <summary>
         /// This turns off every antenna LED and greys the panel. ColorInactiveAuto has to be
-        /// cleared first, or the explicit inactive colour does not take effect. The right-side LED
-        /// values are not reset here.
+        /// cleared first, or the explicit inactive colour does not take effect.
         /// </summary>
         public void HideAntennaConfigIndicators()
         {
@@ -653,6 +653,10 @@ namespace BriveNia
             ledLeftAntDDS.Indicator.ColorInactive = SystemColors.InactiveCaption;
             ledLeftAntDUS.Indicator.ColorInactive = SystemColors.InactiveCaption;
 
+            ledRightAntNone.Value = false;
+            ledRightAntOmni.Value = false;
+            ledRightAntDUS.Value = false;
+            ledRightAntDDS.Value = false;
             ledRightAntNone.Indicator.ColorInactiveAuto = false;
             ledRightAntOmni.Indicator.ColorInactiveAuto = false;
             ledRightAntDDS.Indicator.ColorInactiveAuto = false;

@@ -81,6 +81,61 @@ namespace BriveNia.Tests
             }
         }
 
+        [Theory]
+        [InlineData("textBoxBatteryCount=;buttonBatteryCount", "04 01 06 07")]
+        [InlineData("textBoxChargeCurrent=2A;buttonChargeCurrent", "04 01 06 06")]
+        public void ABadBoxSendsNothing(string actions, string command)
+        {
+            RelayMonitorForm monitor = Open(app, Steady());
+            try
+            {
+                App.ClearLog();
+                Do(app, monitor, actions);
+                Assert.DoesNotContain(App.Commands(), c => c.StartsWith(command));
+            }
+            finally
+            {
+                Close(app, monitor);
+            }
+        }
+
+        [Fact]
+        public void AnActiveAlarmKeepsTheAlarmLedLitPollAfterPoll()
+        {
+            RelayMonitorForm monitor = Open(app, Steady());
+            var led = (Iocomp.Instrumentation.Standard.Led)App.Member(monitor, "ledAlarm");
+            try
+            {
+                app.Ui(() => FrmMain.net_db[1].AlarmLED = true);
+                app.WaitFor(() => led.Value.AsBoolean, "the alarm LED to light");
+                int polls = App.Commands().Count(c => c.StartsWith("01 01 05"));
+                app.WaitFor(() =>
+                {
+                    Assert.True(led.Value.AsBoolean, "the alarm LED went out while the alarm is active");
+                    return App.Commands().Count(c => c.StartsWith("01 01 05")) > polls + 3;
+                }, "a few polls");
+            }
+            finally
+            {
+                app.Ui(() => FrmMain.net_db[1].AlarmLED = false);
+                Close(app, monitor);
+            }
+        }
+
+        [Fact]
+        public void TheAloThresholdKeepsItsTenths()
+        {
+            RelayMonitorForm monitor = Open(app, Steady());
+            try
+            {
+                Assert.Equal((byte)0x13, app.Ui(() => (byte)App.Invoke(monitor, "Float2BCD", 1.3F)));
+            }
+            finally
+            {
+                Close(app, monitor);
+            }
+        }
+
         [Fact]
         public void MuteSendsTheOppositeOfWhatTheNodeReports()
         {
