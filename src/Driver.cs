@@ -535,10 +535,9 @@ namespace BriveNia
 
             LogMessagePlay(labelAudioFileName.Text);
 
-            //default level if none is entered
-            if (MessageTextArray[(row - 1), 5].Text == "") MessageTextArray[(row - 1), 5].Text = "50";
-            // Convert.ToInt32 throws on non-numeric volume text; nothing here catches it, so the
-            // timer tick would fault.
+            //default level if none or no number is entered
+            int volume;
+            if (!int.TryParse(MessageTextArray[(row - 1), 5].Text, out volume)) MessageTextArray[(row - 1), 5].Text = "50";
             axWindowsMediaPlayer1.settings.volume = Convert.ToInt32(MessageTextArray[(row - 1), 5].Text);
             // Setting URL starts playback; MessagePlaying stays true until something else clears
             // it, so no other message plays until then.
@@ -646,9 +645,8 @@ namespace BriveNia
             MessageTextArray[row, 2].Text = "";
             MessageTextArray[row, 3].Text = "";
             MessageTextArray[row, 4].Text = "";
-            // Resets columns 5 to 11 only, so the Sunday cell in column 12 keeps its colour, and
-            // column 5 is the volume box rather than a day.
-            for (int i = 0; i < 7; i++) MessageTextArray[row, i + 5].BackColor = Color.White;
+            // Resets the day cells, columns 6 to 12.
+            for (int i = 0; i < 7; i++) MessageTextArray[row, i + 6].BackColor = Color.White;
             axWindowsMediaPlayer1.Ctlcontrols.stop();
         }
 
@@ -801,10 +799,11 @@ namespace BriveNia
                 // scheduled.
                 string minutes = start_time.Substring(3, 2);
                 string hours = start_time.Substring(0, 2);
-                string add_hour = "0";
+                string add_hour = "23";
                 // A repeat interval of "0" builds a single daily fire, e.g. start 08:15 on TUE
-                // gives "0 15 08 ? * TUE"; any other text, including an empty one, is pasted into
-                // the cron unchecked and an invalid cron is swallowed by the catch.
+                // gives "0 15 08 ? * TUE"; any other repeats from the start hour to the last hour
+                // of the day, e.g. "0 15/5 08-23 ? * TUE". Any other text, including an empty one,
+                // is pasted into the cron unchecked and an invalid cron is swallowed by the catch.
                 if (repeat_interval == "0")
                     cron = "0 " + minutes + " " + hours + " ? * " + jobday;
                 else
@@ -852,8 +851,8 @@ namespace BriveNia
 
                             if (next.HasValue)
                             {
-                                // Next fire time is shown in UTC with a 12-hour clock.
-                                MessageJobWin.AppendText(trigger.Key.Name + " " + next.Value.ToString("MM:dd:yyyy - hh:mm:tt") + " ** \n");
+                                // Next fire time is shown in local time with a 12-hour clock.
+                                MessageJobWin.AppendText(trigger.Key.Name + " " + next.Value.ToLocalTime().ToString("MM:dd:yyyy - hh:mm:tt") + " ** \n");
                             }
                         }
                     }

@@ -92,7 +92,7 @@ namespace BriveNia.Tests
                     window.Close();
                     return text;
                 });
-                Assert.Contains("Message 1 -" + day + " " + due.ToUniversalTime().ToString("MM:dd:yyyy - hh:mm:tt"), jobs);
+                Assert.Contains("Message 1 -" + day + " " + due.ToString("MM:dd:yyyy - hh:mm:tt"), jobs);
                 Assert.Contains("Message 2 -" + day, jobs);
 
                 app.Ui(() => player.PlayStateChange += onChange);
@@ -154,7 +154,7 @@ namespace BriveNia.Tests
 
         [Theory]
         [InlineData("0", "0815", "0 15 08 ? * TUE")]
-        [InlineData("5", "0815", "0 15/5 08-0 ? * TUE")]
+        [InlineData("5", "0815", "0 15/5 08-23 ? * TUE")]
         [InlineData("0", "", null)]
         public void AGridRowBecomesACronTriggerForEachOfItsDays(string repeat, string start, string cron)
         {
@@ -260,6 +260,24 @@ namespace BriveNia.Tests
                 });
                 File.WriteAllText(file, text);
             });
+        }
+
+        [Fact]
+        public void AMessageWithANonNumericVolumePlaysAtTheDefaultVolume()
+        {
+            var player = app.Field<AxWMPLib.AxWindowsMediaPlayer>("axWindowsMediaPlayer1");
+            using (KeepRows(4))
+            {
+                app.Ui(() =>
+                {
+                    player.settings.volume = 10;
+                    Grid[4, 1].Text = Wav("third.wav");
+                    Grid[4, 5].Text = "loud";
+                    App.Invoke(app.Main, "PlayMessageFile", 5);
+                });
+                Assert.Equal("50 third.wav", app.Ui(() => player.settings.volume + " " + Path.GetFileName(player.URL)));
+                app.Ui(() => player.Ctlcontrols.stop());
+            }
         }
     }
 }
