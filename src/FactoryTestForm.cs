@@ -70,14 +70,16 @@ namespace BriveNia
 
     private void radioButtonSetupradioButtonAutoChanSel_CheckedChanged(object sender, EventArgs e)
     {
-      // CheckedChanged fires on both the button being checked and the one being cleared. Each
-      // switch therefore runs both handlers, whatever the Checked state.
-      FrmMy.FT_SetChannelSelectMode(1);
+      // CheckedChanged fires on both the button being checked and the one being cleared; only
+      // the checked one sends its mode.
+      if (radioButtonSetupradioButtonAutoChanSel.Checked)
+        FrmMy.FT_SetChannelSelectMode(1);
     }
 
     private void radioButtonSetupradioButtonManualChanSel_CheckedChanged(object sender, EventArgs e)
     {
-      FrmMy.FT_SetChannelSelectMode(0);
+      if (radioButtonSetupradioButtonManualChanSel.Checked)
+        FrmMy.FT_SetChannelSelectMode(0);
     }
 
     private void buttonTXchUP_Click(object sender, EventArgs e)
