@@ -370,8 +370,6 @@ namespace BriveNia
                 ledFOTAFile3.Value = true;
                 FOTAMasterFileLoaded = true;
             }
-            // Slot 4 does not set FOTAMasterFileLoaded, so a valid file only in this slot leaves
-            // it false.
             GetLocalSTUFileHeader(4);
             buttonSTUFile4.Text = "No File Loaded";
             ledFOTAFile4.Value = false;
@@ -395,6 +393,7 @@ namespace BriveNia
                 stuFile4.STUFileChecksum[3] = FOTAFileHeader[51];
                 ledFOTAFile4.Value = true;
                 buttonSTUFile4.Text = stuFile4.STUFileName + newLine + stuFile4.STUFileDate;
+                FOTAMasterFileLoaded = true;
             }
         }
 
@@ -489,7 +488,7 @@ namespace BriveNia
                     // remain.
                     while (bytesRemaining > 0)
                     {
-                        int n = stream.Read(STUFileArray, bytesRead, STUFileSize); 
+                        int n = stream.Read(STUFileArray, bytesRead, bytesRemaining);
                         if (n == 0)
                         {
                             break;
@@ -498,9 +497,9 @@ namespace BriveNia
                         bytesRemaining -= n;
                     }
                     string fileID = "";
-                    fileID = STUFileArray[0].ToString();
-                    fileID += STUFileArray[1].ToString();
-                    fileID += STUFileArray[2].ToString();
+                    fileID = ((char)STUFileArray[0]).ToString();
+                    fileID += ((char)STUFileArray[1]).ToString();
+                    fileID += ((char)STUFileArray[2]).ToString();
                     if (fileID == "STS") wrongFile = false;
                     else wrongFile = true;
                 }
