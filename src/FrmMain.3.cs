@@ -517,8 +517,10 @@ namespace BriveNia
             STUFileName = fileName;
             FOTAFormUpdate("Transferring to Master");
             FOTAMasterSessionActive = true;
-            // Cleared so the check timer does not act on a file from an earlier transfer.
+            // Cleared so the check timer does not act on a file or a completion from an earlier
+            // transfer.
             FOTAMasterFileLoaded = false;
+            FOTAFileTransferToMasterRAMCompleted = false;
             // Timers are stopped before the thread starts so no polling shares the USB buffer
             // during the transfer.
             TimersOff();
@@ -591,14 +593,20 @@ namespace BriveNia
 
             //Open FOTAProgressForm
 
-            FOTAProgressForm FOTAProgressForm = new FOTAProgressForm();
-            FOTAProgressForm.StartPosition = FormStartPosition.CenterScreen;
-            FOTAProgressForm.Show();
-            FOTAProgressForm.FileName = STUFileName;
+            // This runs on the transfer thread, so the windows are made and changed on the UI
+            // thread through Invoke.
+            FOTAProgressForm FOTAProgressForm = null;
+            Invoke((MethodInvoker)delegate
+            {
+                FOTAProgressForm = new FOTAProgressForm();
+                FOTAProgressForm.StartPosition = FormStartPosition.CenterScreen;
+                FOTAProgressForm.Show();
+                FOTAProgressForm.FileName = STUFileName;
 
-            //Clear any existing file name, force load of this file and clear progress bar
-            labelSTUFileLoaded.Text = "No FOTA file loaded.";
-            labelFOTAFileLoadedMaster.Text = "No FOTA file loaded.";
+                //Clear any existing file name, force load of this file and clear progress bar
+                labelSTUFileLoaded.Text = "No FOTA file loaded.";
+                labelFOTAFileLoadedMaster.Text = "No FOTA file loaded.";
+            });
 
             // The reset and the header session step come before session mode 2, which carries the
             // file size.
@@ -609,41 +617,53 @@ namespace BriveNia
             SetLocalSystemFOTASession(2, STUFileSize, 0);
             // Packet 1 is the file header, so data packets start counting after it.
             STUPacketCount = 1; // start with one because of the header packet
-            // The loop ends when the whole file has been read into packets or when another path
-            // clears FOTAMasterSessionActive.
+            // The loop ends when the whole file has been read into packets, when a packet fails or
+            // when another path clears FOTAMasterSessionActive.
             while (STUFilePointer < STUFileSize && FOTAMasterSessionActive == true)    // if file pointer >  filesize no more to load so break out
             {
                 if (FOTA_SendPacketToMaster())
                 {
                     // For example 25000 of 100000 bytes sent gives 25 percent on the bar.
                     percentComplete = (100f * STUFilePointer / STUFileSize);
-                    FOTAProgressForm.progressBar1.Value = (int)percentComplete;
-                    FOTAProgressForm.labelBytes.Text = "Bytes Transferred: " + STUFilePointer.ToString();
+                    Invoke((MethodInvoker)delegate
+                    {
+                        FOTAProgressForm.progressBar1.Value = (int)percentComplete;
+                        FOTAProgressForm.labelBytes.Text = "Bytes Transferred: " + STUFilePointer.ToString();
+                    });
                     Application.DoEvents();
                 }
+                else
+                    break;
             }
             // Only an exact match of pointer and size counts as success; this is what the 500 ms
             // check timer waits for.
             if (STUFilePointer == STUFileSize)
             {
-                FOTAFileTransferToMasterRAMCompleted = true;
-                FOTAMasterFileLoaded = true;
-                labelSTUFileLoaded.Text = STUFileName;
-                labelFOTAFileLoadedMaster.Text = STUFileName;
-                FOTAProgressForm.labelBytes.Text = "Transfer completed successfully";
+                Invoke((MethodInvoker)delegate
+                {
+                    FOTAFileTransferToMasterRAMCompleted = true;
+                    FOTAMasterFileLoaded = true;
+                    labelSTUFileLoaded.Text = STUFileName;
+                    labelFOTAFileLoadedMaster.Text = STUFileName;
+                    FOTAProgressForm.labelBytes.Text = "Transfer completed successfully";
+                });
             }
             else
             {
-                FOTAFormUpdate("File Transfer Interrupted");
-                FOTAFormUpdate("***********************************");
-                FOTAFormUpdate("");
-                FOTAProgressForm.labelBytes.Text = "File transfer error";
+                Invoke((MethodInvoker)delegate
+                {
+                    FOTAFormUpdate("File Transfer Interrupted");
+                    FOTAFormUpdate("***********************************");
+                    FOTAFormUpdate("");
+                    FOTAProgressForm.labelBytes.Text = "File transfer error";
+                });
             }
         }
 
         private bool FOTA_SendPacketToMaster()    // 50 bytes MAX to ensure no buffer overrun
         {
             int retryCount = 3; //try sending three times before failing
+            int packetStart = STUFilePointer;
 
             // Packet layout is command byte, packet number high then low, then up to
             // STUUSBPacketSize payload bytes from offset 3.
@@ -651,8 +671,8 @@ namespace BriveNia
             command_buffer[1] = (byte)(STUPacketCount >> 8); //pkt hi, start of data 1
             command_buffer[2] = (byte)STUPacketCount;        //pkt low
 
-            // STUFilePointer moves forward as bytes are copied, so a failed send does not roll it
-            // back and those bytes are not resent.
+            // STUFilePointer moves forward as bytes are copied; a failed send moves it back below,
+            // so those bytes are not counted as sent.
             for (int i = 0; i < STUUSBPacketSize; i++)  //load the payload
             {
                 if (STUFilePointer < STUFileSize)
@@ -667,8 +687,7 @@ namespace BriveNia
                 }
 
             }
-            // With no device detected the packet is dropped and false is returned, but the file
-            // pointer has already moved.
+            // With no device detected the packet is dropped and false is returned.
             if (myDeviceDetected == true)
             {
                 // Each try resends the same buffer; the packet count only goes up after a
@@ -685,11 +704,10 @@ namespace BriveNia
                
                 if (USBTransactionSuccessful)
                     return true;
-                else
-                    return false;
             }
-            else
-                return false;
+            STUBytesToSend += STUFilePointer - packetStart;
+            STUFilePointer = packetStart;
+            return false;
 
         }
 

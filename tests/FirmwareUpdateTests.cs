@@ -49,15 +49,64 @@ namespace BriveNia.Tests
                 progress = app.Ui(() => Application.OpenForms.OfType<FOTAProgressForm>().Single());
                 Assert.Equal("Transfer completed successfully", app.Ui(() => progress.labelBytes.Text));
                 Assert.Equal(100, app.Ui(() => progress.progressBar1.Value));
+                Assert.False(app.Ui(() => progress.InvokeRequired));    // the window is the UI thread's, not the transfer's
             }
             finally
             {
-                app.Ui(() =>
+                CloseFotaForms();
+            }
+        }
+
+        [Fact]
+        public void ASecondTransferAlsoHasTheMasterLoadTheSlot()
+        {
+            try
+            {
+                SystemSetupTests.SelectTab(app, 3);
+                for (int transfer = 1; transfer <= 2; transfer++)
                 {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is FOTAProgressForm || f is FOTAFindMasterFileForm).ToList())
-                        form.Close();
+                    App.ClearLog();
+                    app.Ui(() =>
+                    {
+                        App.Invoke(app.Main, "FOTA_Host_LoadSTUFile", StuFile);
+                        App.Invoke(app.Main, "FOTA_Host_TransferFileToMasterRAMThread", StuFile);
+                        App.Invoke(app.Main, "timerFOTAImageTransferCheck_Tick", null, EventArgs.Empty);    // a check while it runs
+                    });
+                    app.WaitFor(() => App.Commands().Any(c => c.StartsWith("02 01 08")), "transfer " + transfer + " to be loaded");
+                }
+            }
+            finally
+            {
+                CloseFotaForms();
+            }
+        }
+
+        [Fact]
+        public void ATransferWithNoUnitEndsInAnError()
+        {
+            try
+            {
+                SystemSetupTests.SelectTab(app, 3);
+                string shown = app.Ui(() =>
+                {
+                    App.Invoke(app.Main, "FOTA_Host_LoadSTUFile", StuFile);
+                    FrmMain.FOTAMasterSessionActive = true;
+                    FrmMain.myDeviceDetected = false;
+                    try
+                    {
+                        App.Invoke(app.Main, "FOTA_Host_TransferFileToMasterRAM");
+                    }
+                    finally
+                    {
+                        FrmMain.myDeviceDetected = true;
+                    }
+                    return Application.OpenForms.OfType<FOTAProgressForm>().Last().labelBytes.Text;
                 });
-                SystemSetupTests.SelectTab(app, 0);
+                Assert.Equal("File transfer error", shown);
+            }
+            finally
+            {
+                CloseFotaForms();
             }
         }
 
@@ -137,6 +186,16 @@ namespace BriveNia.Tests
                 SystemSetupTests.SelectTab(app, 3);
                 SystemSetupTests.SelectTab(app, 0);
             }
+        }
+
+        private void CloseFotaForms()
+        {
+            app.Ui(() =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f is FOTAProgressForm || f is FOTAFindMasterFileForm).ToList())
+                    form.Close();
+            });
+            SystemSetupTests.SelectTab(app, 0);
         }
 
         /// <summary>
