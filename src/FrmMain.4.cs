@@ -55,11 +55,10 @@ namespace BriveNia
                                 var nextFireTimeUtc = trigger.GetNextFireTimeUtc();
                                 if (nextFireTimeUtc != null)
                                 {
-                                    // Both checks are needed because the fire time is compared in
-                                    // UTC against the local DateTime.Now, so near midnight a play
-                                    // that is local "today" can be dropped or a play for tomorrow
-                                    // shown.
-                                    if ((nextFireTimeUtc.Value.DayOfWeek == DateTime.Now.DayOfWeek) && (nextFireTimeUtc.Value.Date == DateTime.Now.Date))     // Must be for the current day
+                                    // The fire time is turned to local time before it is compared
+                                    // with the local DateTime.Now, so a play near midnight falls on
+                                    // the right day.
+                                    if ((nextFireTimeUtc.Value.LocalDateTime.DayOfWeek == DateTime.Now.DayOfWeek) && (nextFireTimeUtc.Value.LocalDateTime.Date == DateTime.Now.Date))     // Must be for the current day
                                     {
                                         // The cast is only reached after the null check above, so
                                         // the nullable value is known to be present here.

@@ -201,6 +201,41 @@ namespace BriveNia.Tests
             }
         }
 
+        [Fact]
+        public void TodaysPlaysAreListedInATimeZoneAwayFromUtc()
+        {
+            // Half a day off UTC, so the local date is not the UTC date (and not near midnight).
+            string zone = DateTime.UtcNow.Hour < 10 ? "Etc/GMT+12" : "Etc/GMT-14";
+            string tz = Environment.GetEnvironmentVariable("TZ");
+            IDisposable rows = KeepRows(4);
+            try
+            {
+                Environment.SetEnvironmentVariable("TZ", zone);
+                TimeZoneInfo.ClearCachedData();
+                DateTime due = DateTime.Now.AddMinutes(2);
+                string shown = app.Ui(() =>
+                {
+                    Grid[4, 3].Text = "0";
+                    Grid[4, 4].Text = due.ToString("HHmm");
+                    for (int c = 6; c <= 12; c++)
+                        Grid[4, c].BackColor = Color.White;
+                    App.Invoke(Grid[4, 6 + ((int)due.DayOfWeek + 6) % 7], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    var zoneOn = typeof(FrmMain).GetField("ZoneON", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    zoneOn.SetValue(app.Main, true);
+                    App.Invoke(app.Main, "UpdateMessageJobsWindow", App.Member(app.Main, "MessageScheduler"));
+                    zoneOn.SetValue(app.Main, false);
+                    return ((Control)App.Member(app.Main, "textBoxMessageSchedule")).Text;
+                });
+                Assert.Contains("Message 5 -" + due.DayOfWeek.ToString().Substring(0, 3) + " " + due.ToString("MM:dd:yyyy - hh:mm:tt"), shown);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", tz);
+                TimeZoneInfo.ClearCachedData();
+                rows.Dispose();
+            }
+        }
+
         // ---- helpers ----
 
         private static int Count(List<string> seen)
