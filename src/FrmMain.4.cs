@@ -381,8 +381,10 @@ namespace BriveNia
                 SS2Array[i, 8] = nodeStatusLabel;
                 // RSSI LED Meter
                 var rssiMeter1 = new LedBar();
-                // The same color section objects are changed and added to every meter in every
-                // row, so the last values set win for all meters that share them.
+                // Each meter gets new color section objects, so meters do not share their stops.
+                colorSectionRSSI1 = new Iocomp.Classes.ColorSection();
+                colorSectionRSSI2 = new Iocomp.Classes.ColorSection();
+                colorSectionRSSI3 = new Iocomp.Classes.ColorSection();
                 colorSectionRSSI1.Color = Color.Red;
                 colorSectionRSSI2.Color = Color.Yellow;
                 colorSectionRSSI3.Color = Color.Lime;
@@ -402,8 +404,11 @@ namespace BriveNia
 
                 // Large RSSI LED Meter
                 var rssiMeter2 = new LedBar();
-                // Changing these stops for the large meter changes the sections already added to
-                // the small meter too, since both hold the same objects.
+                // The large meter gets sections of its own, so its stops leave the small meter's
+                // as they are.
+                colorSectionRSSI1 = new Iocomp.Classes.ColorSection();
+                colorSectionRSSI2 = new Iocomp.Classes.ColorSection();
+                colorSectionRSSI3 = new Iocomp.Classes.ColorSection();
                 colorSectionRSSI1.Color = Color.Red;
                 colorSectionRSSI2.Color = Color.Yellow;
                 colorSectionRSSI3.Color = Color.Lime;

@@ -251,7 +251,7 @@ namespace BriveNia
                 // at run time.
                 SummaryScreen2.RowCount = MAX_NETWORK_NODES;
 
-                for (int iRow = 0; iRow < MAX_NETWORK_NODES-1; ++iRow) 
+                for (int iRow = 0; iRow < MAX_NETWORK_NODES; ++iRow) 
                 {
                     SummaryScreen2.RowStyles.Add(new RowStyle(SizeType.Absolute, RowSize));
                     // Cell [row, col] of SS2Array goes to column col, row iRow. Each update method
@@ -332,8 +332,8 @@ namespace BriveNia
             /// <summary>
             /// Finds a node's grid row by matching its GUID against the text in column 2. The first
             /// matching row wins. If no row matches, the search stops at NumberOfRegisteredNodes,
-            /// one past the last registered row. If the registered count is 0 or has reached
-            /// MAX_NETWORK_NODES, it returns row 0 without searching.
+            /// one past the last registered row, or at the last row when all rows are registered.
+            /// If the registered count is 0, it returns row 0 without searching.
             /// </summary>
             public int GetSS2ArrayIndex(int node_id) {
 
@@ -341,11 +341,11 @@ namespace BriveNia
 
                 // GUID based search
 
-                if (NumberOfRegisteredNodes > 0 && NumberOfRegisteredNodes < MAX_NETWORK_NODES)
+                if (NumberOfRegisteredNodes > 0 && NumberOfRegisteredNodes <= MAX_NETWORK_NODES)
                 {
                     // Relies on column 2 holding the GUID text that RebuildSummaryScreen2 or
                     // UpdateSummaryScreen2Node wrote there.
-                    while ((SS2Array[ss2_array_index, 2].Text != net_db[node_id].GUIDstring) && (ss2_array_index < NumberOfRegisteredNodes))
+                    while ((SS2Array[ss2_array_index, 2].Text != net_db[node_id].GUIDstring) && (ss2_array_index < NumberOfRegisteredNodes) && (ss2_array_index < MAX_NETWORK_NODES - 1))
                     {
                         ss2_array_index += 1;
                     }

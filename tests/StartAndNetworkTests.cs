@@ -66,5 +66,26 @@ namespace BriveNia.Tests
             Assert.Contains("2000-0000-0000-0001", text);
             Assert.Contains("2000-0000-0000-0002", text);
         }
+
+        [Fact]
+        public void AFullNodeDatabaseShowsEachNodeInItsOwnRow()
+        {
+            // 50 registered nodes, relay 1 in row 40 and relay 2 in row 41.
+            string file = Path.Combine(App.Dir, "full-nodes.xml");
+            File.WriteAllText(file, "<NodeConfigFile>" + string.Concat(Enumerable.Range(0, 50).Select(i => "<Node><GUID>"
+                + (i == 0 ? "1000-0000-0000-0001" : i == 40 ? "2000-0000-0000-0001" : i == 41 ? "2000-0000-0000-0002" : "4000-0000-0000-" + i.ToString("D4"))
+                + "</GUID><description>n" + i + "</description></Node>")) + "</NodeConfigFile>");
+            string before = SystemSetupTests.SnapshotNodeConfig();
+            try
+            {
+                SystemSetupTests.LoadNodeFile(app, file);
+                var grid = FrmMain.SS2Array;
+                app.WaitFor(() => grid[40, 0].Text == "1" && grid[41, 0].Text == "2", "the relays to show in rows 40 and 41", 60);
+            }
+            finally
+            {
+                SystemSetupTests.RestoreNodeConfig(app, before);
+            }
+        }
     }
 }
