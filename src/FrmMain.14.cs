@@ -488,7 +488,10 @@ namespace BriveNia
                 if (x != null)
                 {
                     if (x.node_number == net_id)
+                    {
                         myView.Document.Remove(x);
+                        break;
+                    }
                 }
             }
             int count = myView.Document.Count;
