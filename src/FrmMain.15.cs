@@ -546,21 +546,23 @@ namespace BriveNia
             int col = ((Indices)textBox.Tag).col;
             int row = ((Indices)textBox.Tag).row;
 
-            // The cell colour is the toggle state, so the config flag and net_db[row].alarmEnabled
-            // stay in step with what is shown. The row also indexes net_db, so the two arrays must
-            // line up by row.
+            // The cell colour is the toggle state, so the config flag and the alarmEnabled flag of
+            // the net_db entry that holds this row's GUID stay in step with what is shown. The row
+            // need not match the network ID, so the entry is found by its GUID.
             if (textBox.BackColor == Color.Lime)
             {
                 textBox.BackColor = Color.LightGray;
                 myNodeConfig[row].alarm = false;
-                net_db[row].alarmEnabled = false;            
             }
             else
             {
                 textBox.BackColor = Color.Lime;
                 myNodeConfig[row].alarm = true;
-                net_db[row].alarmEnabled = true;
             }
+
+            for (int i = 0; i < MAX_NETWORK_NODES; i++)
+                if (net_db[i].GUIDstring == myNodeConfig[row].GUID)
+                    net_db[i].alarmEnabled = myNodeConfig[row].alarm;
 
             STSconfig.SaveNodeConfigFile(BriveNia.STSconfig.DefaultNodeConfigFileName);
         }
@@ -867,8 +869,7 @@ namespace BriveNia
 
         /// <summary>
         /// Shifts every following record up by one, so registered rows stay packed. The last slot
-        /// is then cleared. The record shifted into the next-to-last slot is the same object as the
-        /// last one, so clearing the last slot also clears the next-to-last.
+        /// then gets a new, empty record, so it shares nothing with the next-to-last.
         /// </summary>
         private void DeleteNode(int node)
         {
@@ -879,6 +880,7 @@ namespace BriveNia
                 }
                 else
                 {
+                    myNodeConfig[i] = new STSconfig.NodeConfigRecord();
                     myNodeConfig[i].description = "";
                     myNodeConfig[i].GUID = "";
                     myNodeConfig[i].zone1 = false;
@@ -969,9 +971,7 @@ namespace BriveNia
 
         private void ClearAllNetDBAlarms()
         {
-            // The loop stops before the last index, so the last net_db entry keeps its alarm
-            // flags.
-            for (int i = 0; i < MAX_NETWORK_NODES - 1; i++)
+            for (int i = 0; i < MAX_NETWORK_NODES; i++)
             {
                 net_db[i].Alarm1Registered = false;
                 net_db[i].Alarm2Registered = false;

@@ -21,9 +21,8 @@ namespace BriveNia.Tests
     {
         private readonly App app;
         private readonly Dictionary<Control, object> saved = new Dictionary<Control, object>();
-        private static readonly string NodeConfig = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "WeldaRia", "STSNodeConfig.xml");
         private TextBox flagged;
-        private byte[] nodeConfig;
+        private string nodeConfig;
 
         public AlarmTests(App app)
         {
@@ -132,6 +131,24 @@ namespace BriveNia.Tests
             }
         }
 
+        [Fact]
+        public void TheAlarmCellFlagsTheNodeWithTheGuidOfItsRow()
+        {
+            string file = Path.Combine(App.Dir, "node2-in-row1.xml");
+            File.WriteAllText(file, "<NodeConfigFile><Node><GUID>1000-0000-0000-0001</GUID></Node><Node><GUID>2000-0000-0000-0002</GUID></Node></NodeConfigFile>");
+            try
+            {
+                WaitForNodes();
+                FlagNode1(file);
+                Assert.True(app.Ui(() => FrmMain.net_db[2].alarmEnabled));
+                Assert.False(app.Ui(() => FrmMain.net_db[1].alarmEnabled));
+            }
+            finally
+            {
+                Restore();
+            }
+        }
+
         [Theory]
         [InlineData(5, 1, true)]
         [InlineData(7, 0, true)]
@@ -206,12 +223,14 @@ namespace BriveNia.Tests
         }
 
         /// <summary>
-        /// Clicks node 1's alarm cell on the System Setup grid (row 1 is net_db[1] there); the
-        /// click saves the node configuration, whose file is put back afterwards.
+        /// Loads a node file (tests/data/nodes.xml, whose row 1 is node 1, unless another is given)
+        /// and clicks row 1's alarm cell on the System Setup grid; the node configuration is put
+        /// back afterwards.
         /// </summary>
-        private void FlagNode1()
+        private void FlagNode1(string file = null)
         {
-            nodeConfig = File.Exists(NodeConfig) ? File.ReadAllBytes(NodeConfig) : null;
+            nodeConfig = SystemSetupTests.SnapshotNodeConfig();
+            SystemSetupTests.LoadNodeFile(app, file ?? Path.Combine(Path.GetDirectoryName(App.Sample), "..", "tests", "data", "nodes.xml"));
             flagged = app.Ui(() => app.Field<TextBox[,]>("NodeDescriptionArray")[1, 0]);
             Press(flagged);
         }
@@ -246,10 +265,7 @@ namespace BriveNia.Tests
             if (flagged != null)
             {
                 Press(flagged);
-                if (nodeConfig == null)
-                    File.Delete(NodeConfig);
-                else
-                    File.WriteAllBytes(NodeConfig, nodeConfig);
+                SystemSetupTests.RestoreNodeConfig(app, nodeConfig);
                 flagged = null;
             }
         }

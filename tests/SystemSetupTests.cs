@@ -107,6 +107,11 @@ namespace BriveNia.Tests
                 Assert.Equal(new[] { "2000-0000-0000-0001", "1000-0000-0000-0001", "", "3000-0000-0000-0003", "" },
                              app.Ui(() => Enumerable.Range(0, 5).Select(r => grid[r, 1].Text).ToArray()));
                 Assert.Equal(3, Xml(STSconfig.DefaultNodeConfigFileName).SelectNodes("/NodeConfigFile/Node/GUID[text()]").Count);
+
+                // After the delete, the last two rows are still rows of their own.
+                app.Ui(() => grid[48, 2].Text = "Store");
+                app.Ui(() => App.Invoke(grid[48, 2], "OnKeyDown", new KeyEventArgs(Keys.Return)));
+                Assert.Equal("Store|", FrmMain.myNodeConfig[48].description + "|" + FrmMain.myNodeConfig[49].description);
             }
             finally
             {
