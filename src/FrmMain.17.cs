@@ -750,7 +750,8 @@ namespace BriveNia
         /// <summary>
         /// Returns the slot of the matching GUID with new_node set to false. Otherwise it returns
         /// the first free slot, found where net_id is 0, with new_node set to true. It returns
-        /// MAX_NETWORK_NODES when the table is full. Slot 0 is never searched.
+        /// MAX_NETWORK_NODES when the table is full. Slot 0 is never searched. Free slots do not
+        /// end the scan, so a GUID stored after a hole in the table is still found.
         /// </summary>
         private int ParseNetDB()
         {
@@ -764,12 +765,10 @@ namespace BriveNia
 
             for (counter = 1; counter < MAX_NETWORK_NODES; counter++)
             {
-                // The scan stops at the first empty slot. A GUID stored after a hole in the table
-                // will not be found, and is treated as new.
                 if (net_db[counter].net_id == 0)
                 {
-                    EmptyArrayLocation = counter;
-                    break;
+                    if (EmptyArrayLocation == MAX_NETWORK_NODES)
+                        EmptyArrayLocation = counter;
                 }
                 else if ((net_db[counter].guid_byte0 == RequestingNode.guid_byte0) &
                          (net_db[counter].guid_byte1 == RequestingNode.guid_byte1) &
@@ -849,7 +848,7 @@ namespace BriveNia
 
 
         /// <summary>
-        /// Finds the first node whose DSPList holds dl_node_id in positions 0..8, then shifts the
+        /// Finds the first node whose DSPList holds dl_node_id in positions 0..9, then shifts the
         /// later entries down one place and zeroes the last one. target_DSPList is then copied to
         /// match. Only the first list that holds the node is changed, because counter1 is forced
         /// past the end.
@@ -860,11 +859,9 @@ namespace BriveNia
             int counter2 = 0;
             while (counter1 < MAX_NETWORK_NODES - 1)
             {
-                // Position 9 is never checked, so an id held only in the last entry is not
-                // removed.
-                while ((counter2 < 9) && ((net_db[counter1].DSPList[counter2] != dl_node_id)))
+                while ((counter2 < 10) && ((net_db[counter1].DSPList[counter2] != dl_node_id)))
                     counter2++;
-                if (counter2 < 9)
+                if (counter2 < 10)
                 {
                     previous_link.UplinkNode = counter1;
                     while (counter2 < 9)

@@ -66,5 +66,30 @@ namespace BriveNia.Tests
             Assert.Contains("2000-0000-0000-0001", text);
             Assert.Contains("2000-0000-0000-0002", text);
         }
+
+        [Fact]
+        public void ANodeAfterAHoleIsKnownWhenItAsksAgain()
+        {
+            // Node 1 leaves, then node 2 (net ID 2) asks to join again: as a known node it is
+            // taken down, not given net ID 1 as well.
+            byte[] request = { 0x00, 0x00, 0x01, 0x01, 0x20, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x02, 0xFF, 0x01, 0x04, 0x05, 0x1B, 0x00 };
+            try
+            {
+                SystemSetupTests.WaitForBothNodes(app);
+                app.WaitFor(() => app.Field<bool>("WaitTimerTimeout"), "the connection hold-off to end");
+                app.Ui(() =>
+                {
+                    App.Invoke(app.Main, "DeAssignNetID", 1);
+                    request.CopyTo(app.Field<byte[]>("USBResponse"), 0);
+                    App.Invoke(app.Main, "ProcessConnectionRequest");
+                });
+                Assert.Equal(0, app.Ui(() => FrmMain.net_db.Count(n => n.net_id != 0 && n.GUIDstring == "2000-0000-0000-0002")));
+            }
+            finally
+            {
+                SystemSetupTests.SelectTab(app, 3);
+                SystemSetupTests.SelectTab(app, 0);
+            }
+        }
     }
 }
