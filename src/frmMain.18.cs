@@ -689,6 +689,7 @@ namespace BriveNia
                                     myWeldaRiaDevice[NumberOfUSBDevicesFound].Node_no = NumberOfUSBDevicesFound;
                                     NumberOfUSBDevicesFound++;
                                     myDeviceDetected = true;
+                                    hidHandle.Close();
                                 }
                                 else
                                 {
@@ -750,6 +751,9 @@ namespace BriveNia
             }
             else
             {
+                // The handles and notification of a device selected before are closed first.
+                USBShutdown();
+
                 // This handle has no read or write access. It serves capability queries and is
                 // passed to the asynchronous read.
                 hidHandle = FileIO.CreateFile(myWeldaRiaDevice[memberIndex].PathName, 0, 3, IntPtr.Zero, 3, 0, 0);
@@ -974,10 +978,11 @@ namespace BriveNia
             }
             catch (Exception ex)
             {
+                // A failed read marks the device lost, like a failed exchange. Nothing is rethrown
+                // on this thread-pool thread, where no caller could catch it.
                 transaction_in_progress = false;
                 myDeviceDetected = false;
                 DisplayException(this.Name, ex);
-                throw;
             }
         }
 
@@ -1136,7 +1141,8 @@ namespace BriveNia
             string caption = null;
 
             // Shows the module, the exception message and the failing method name in a modal box,
-            // and writes the same text to debug output. Callers rethrow after this returns.
+            // and writes the same text to debug output. Callers other than the read callback
+            // rethrow after this returns.
             message = "Exception: " + e.Message + "\nModule: " + moduleName + "\nMethod: " + e.TargetSite.Name;
             caption = "Unexpected Exception";
 
