@@ -86,9 +86,11 @@ namespace BriveNia
 
             MasterSilenceDetectionStopwatch.Reset();
 
-            // Convert.ToInt32 throws on empty or non-numeric text, and that would stop the rest of
-            // the initialization, including filling the carrier lists.
-            TimeoutPeriod = Convert.ToInt32(textBoxTimeoutPeriod.Text);
+            // Empty or non-numeric text keeps the current period, as textBoxTimeoutPeriod_Validated
+            // does, so the rest of the initialization, including filling the carrier lists, still runs.
+            int period;
+            if (int.TryParse(textBoxTimeoutPeriod.Text, out period))
+                TimeoutPeriod = period;
 
             // The gateway domains are added in a fixed order because the saved carrier setting is
             // an index into this list, not the domain text.
@@ -240,9 +242,11 @@ namespace BriveNia
 
             EmailStatus emailstatus = new EmailStatus();
 
-            // Only failures are reported. A successful send shows nothing.
+            // Only failures are reported, and they leave the pending alarms unsent so that they
+            // are notified again. A successful send shows nothing.
             if (e.Error != null)
             {
+                ClearAlarmMessageSent();
                 emailstatus.ShowMessage(e.Error.ToString());
                 emailstatus.StartPosition = FormStartPosition.CenterScreen;
                 emailstatus.Show();
@@ -251,15 +255,20 @@ namespace BriveNia
 
         private void SendAlarmNotification()
         {
-            // Only alarms pending at this moment are marked as sent. An alarm that becomes pending
-            // later still has its sent flag false, so it can trigger a new notification.
-            if (Alarm1Pending) Alarm1MessageSent = true;
-            if (Alarm2Pending) Alarm2MessageSent = true;
-            if (Alarm3Pending) Alarm3MessageSent = true;
-            if (Alarm4Pending) Alarm4MessageSent = true;
-            if (Alarm5Pending) Alarm5MessageSent = true;
-            if (Alarm6Pending) Alarm6MessageSent = true;
-            if (Alarm7Pending) Alarm7MessageSent = true;
+            // Only alarms pending at this moment are marked as sent, and only when no earlier send
+            // is busy (a busy send skips this one). An alarm that becomes pending later still has
+            // its sent flag false, so it can trigger a new notification; a failed send clears the
+            // flags again.
+            if (!EmailBusy)
+            {
+                if (Alarm1Pending) Alarm1MessageSent = true;
+                if (Alarm2Pending) Alarm2MessageSent = true;
+                if (Alarm3Pending) Alarm3MessageSent = true;
+                if (Alarm4Pending) Alarm4MessageSent = true;
+                if (Alarm5Pending) Alarm5MessageSent = true;
+                if (Alarm6Pending) Alarm6MessageSent = true;
+                if (Alarm7Pending) Alarm7MessageSent = true;
+            }
 
             mtoEmail1 = textBoxEmailAddress1.Text;
             mtoEmail2 = textBoxEmailAddress2.Text;
@@ -273,9 +282,10 @@ namespace BriveNia
             // The body joins the three notification texts and the network location with no
             // separators, so each part must carry its own line breaks.
             string mbody = TransientAlarmNotificationMessage + StaticAlarmNotificationMessage + SchedulerEventNotificationMessage + textBoxAlarmNetworkLocation.Text;
-            // Convert.ToInt32 throws FormatException on a non-numeric port. That is outside the
-            // try block, so it is not caught here.
-            int mPort = Convert.ToInt32(textBoxSMTPPort.Text);
+            // A port that is empty or not a number stays 0, which client.Port rejects inside the
+            // try below, so it shows in EmailStatus like the other send errors.
+            int mPort;
+            int.TryParse(textBoxSMTPPort.Text, out mPort);
             string mSMTPEmail = textBoxSMTPEmail.Text;
             string mSMTPPassword = textBoxSMTPPassword.Text;
 
@@ -396,9 +406,10 @@ namespace BriveNia
                 emailstatus.ShowMessage(fe.Message);
                 emailstatus.StartPosition = FormStartPosition.CenterScreen;
                 emailstatus.Show();
-                // EmailBusy is cleared here so that a failure while building or starting a send
-                // does not block every later notification.
+                // EmailBusy and the sent flags are cleared here so that a failure while building or
+                // starting a send does not block every later notification.
                 EmailBusy = false;
+                ClearAlarmMessageSent();
             }
             catch (SmtpException se)
             {
@@ -407,6 +418,7 @@ namespace BriveNia
                 emailstatus.StartPosition = FormStartPosition.CenterScreen;
                 emailstatus.Show();
                 EmailBusy = false;
+                ClearAlarmMessageSent();
             }
             catch (System.Exception e)
             {
@@ -415,6 +427,7 @@ namespace BriveNia
                 emailstatus.StartPosition = FormStartPosition.CenterScreen;
                 emailstatus.Show();
                 EmailBusy = false;
+                ClearAlarmMessageSent();
             }
         } 
 
@@ -529,7 +542,7 @@ namespace BriveNia
                 if (checkBoxMasterAudioInputAlarm.Checked) ledMasterAudioAlarm.Indicator.ColorInactive = Color.LimeGreen;
                 else ledMasterAudioAlarm.Indicator.ColorInactive = Color.DarkGreen;
             }
-            else ledMasterAudioAlarm.Indicator.ColorActive = Color.DarkGreen;
+            else ledMasterAudioAlarm.Indicator.ColorInactive = Color.DarkGreen;
         }
 
         private void checkBoxRemoteAudioOutputAlarm_CheckedChanged(object sender, EventArgs e)
@@ -539,7 +552,7 @@ namespace BriveNia
                 if (checkBoxRemoteAudioOutputAlarm.Checked) ledRemoteAudioAlarm.Indicator.ColorInactive = Color.LimeGreen;
                 else ledRemoteAudioAlarm.Indicator.ColorInactive = Color.DarkGreen;
             }
-            else ledRemoteAudioAlarm.Indicator.ColorActive = Color.DarkGreen;
+            else ledRemoteAudioAlarm.Indicator.ColorInactive = Color.DarkGreen;
         }
 
         private void checkBoxRemoteLostLockAlarm_CheckedChanged(object sender, EventArgs e)
@@ -549,7 +562,7 @@ namespace BriveNia
                 if (checkBoxRemoteLostLockAlarm.Checked) ledRemoteLockLostAlarm.Indicator.ColorInactive = Color.LimeGreen;
                 else ledRemoteLockLostAlarm.Indicator.ColorInactive = Color.DarkGreen;
             }
-            else ledRemoteLockLostAlarm.Indicator.ColorActive = Color.DarkGreen;
+            else ledRemoteLockLostAlarm.Indicator.ColorInactive = Color.DarkGreen;
         }
 
         private void checkBoxRemotePacketLossAlarm_CheckedChanged(object sender, EventArgs e)
@@ -559,7 +572,7 @@ namespace BriveNia
                 if (checkBoxRemotePacketLossAlarm.Checked) ledRemotePacketLossAlarm.Indicator.ColorInactive = Color.LimeGreen;
                 else ledRemotePacketLossAlarm.Indicator.ColorInactive = Color.DarkGreen;
             }
-            else ledRemotePacketLossAlarm.Indicator.ColorActive = Color.DarkGreen;
+            else ledRemotePacketLossAlarm.Indicator.ColorInactive = Color.DarkGreen;
         }
 
         private void checkBoxRemoteTempAlarm_CheckedChanged(object sender, EventArgs e)
@@ -569,7 +582,7 @@ namespace BriveNia
                 if (checkBoxRemoteTempAlarm.Checked) ledRemoteTemperatureAlarm.Indicator.ColorInactive = Color.LimeGreen;
                 else ledRemoteTemperatureAlarm.Indicator.ColorInactive = Color.DarkGreen;
             }
-            else ledRemoteTemperatureAlarm.Indicator.ColorActive = Color.DarkGreen;
+            else ledRemoteTemperatureAlarm.Indicator.ColorInactive = Color.DarkGreen;
         }
 
         private void checkBoxRemoteRSSIAlarm_CheckedChanged(object sender, EventArgs e)
@@ -579,7 +592,7 @@ namespace BriveNia
                 if (checkBoxRemoteRSSIAlarm.Checked) ledRemoteRSSIAlarm.Indicator.ColorInactive = Color.LimeGreen;
                 else ledRemoteRSSIAlarm.Indicator.ColorInactive = Color.DarkGreen;
             }
-            else ledRemoteRSSIAlarm.Indicator.ColorActive = Color.DarkGreen;
+            else ledRemoteRSSIAlarm.Indicator.ColorInactive = Color.DarkGreen;
         }
 
         private void checkBoxMasterUSB_CheckedChanged(object sender, EventArgs e)
@@ -589,7 +602,7 @@ namespace BriveNia
                 if (checkBoxMasterUSB.Checked) ledMasterUSB.Indicator.ColorInactive = Color.LimeGreen;
                 else ledMasterUSB.Indicator.ColorInactive = Color.DarkGreen;
             }
-            else ledMasterUSB.Indicator.ColorActive = Color.DarkGreen;
+            else ledMasterUSB.Indicator.ColorInactive = Color.DarkGreen;
         }
 
         /// <summary>
@@ -603,7 +616,7 @@ namespace BriveNia
                 if (checkBoxEnableSchedulerEvents.Checked) ledSchedulerEventAlarm.Indicator.ColorInactive = Color.LimeGreen;
                 else ledSchedulerEventAlarm.Indicator.ColorInactive = Color.DarkGreen;
             }
-            else ledSchedulerEventAlarm.Indicator.ColorActive = Color.DarkGreen;
+            else ledSchedulerEventAlarm.Indicator.ColorInactive = Color.DarkGreen;
         }
 
         /// <summary>
