@@ -295,7 +295,8 @@ namespace BriveNia
                     net_db[node_id].audio_average_zero_count = 0;
                 // The silence alarm counts consecutive polls with a zero average. It clears on the
                 // first poll that has sound.
-                if (net_db[node_id].audio_average_zero_count > Convert.ToInt32(textBoxAudioSilenceTimeoutPeriod.Text))
+                int silenceTimeout;
+                if (int.TryParse(textBoxAudioSilenceTimeoutPeriod.Text, out silenceTimeout) && net_db[node_id].audio_average_zero_count > silenceTimeout)
                     SetAlarm(2, node_id);
                 else
                     ClearAlarm(2, node_id);

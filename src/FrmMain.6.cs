@@ -686,11 +686,11 @@ namespace BriveNia
                 scaling_factor = peak_Value/peak_PER;
                 audio_peak_right = audio_peak_right * scaling_factor;
                 ledBarAudioLevelRight.Value.AsInteger = (int)audio_peak_right;
-                // The right channel writes the shared peak bar and clip LEDs after the left one,
-                // so its value is the one that stays.
+                // The right channel writes the shared peak bar after the left one, so its value is
+                // the one that stays. The shared clip LEDs light when either channel clips.
                 ledBarAudioPeakRelay.Value.AsInteger = (int)audio_peak_right;
 
-                if (audio_peak_right >= 99.0f)
+                if (audio_peak_right >= 99.0f || audio_peak_left >= 99.0f)
                 {
                     ledMasterAudioClip.Value = ledRelayAudioClip.Value = true;
                 }
@@ -715,9 +715,10 @@ namespace BriveNia
                         MasterSilenceDetectionStopwatch.Restart();
                     else
                     {
-                        // Convert.ToInt32 throws on text in the timeout box that isn't an integer,
-                        // and the tick stops there.
-                        if ((MasterSilenceDetectionStopwatch.ElapsedMilliseconds / 1000) > Convert.ToInt32(textBoxAudioSilenceTimeoutPeriod.Text))
+                        // Text in the timeout box that isn't an integer raises no alarm.
+                        int silenceTimeout;
+                        if (int.TryParse(textBoxAudioSilenceTimeoutPeriod.Text, out silenceTimeout) &&
+                            (MasterSilenceDetectionStopwatch.ElapsedMilliseconds / 1000) > silenceTimeout)
                             SetAlarm(1, 0);
                         else
                             ClearAlarm(1, 0); //do all nodes idu level
