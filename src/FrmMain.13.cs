@@ -396,6 +396,7 @@ namespace BriveNia
             BriveNia.Properties.Settings.Default.txtVendorID = this.txtVendorID.Text;
             BriveNia.Properties.Settings.Default.Message = this.textBoxAlarmNetworkLocation.Text;
             BriveNia.Properties.Settings.Default.SenderEmail = this.textBoxSenderEmailAddress.Text;
+            BriveNia.Properties.Settings.Default.SubjectLine = this.textBoxSubjectLine.Text;
             BriveNia.Properties.Settings.Default.SenderServer = this.textBoxEmailServer.Text;
             BriveNia.Properties.Settings.Default.SenderServerPort = this.textBoxSMTPPort.Text;
             BriveNia.Properties.Settings.Default.AuthEmail = this.textBoxSMTPEmail.Text;
@@ -635,13 +636,14 @@ namespace BriveNia
         {
             int wholePart = (int)number;
             float tenths = 10f * (number - wholePart);
-            int tenthsDigit = (int)tenths;
+            int tenthsDigit = (int)Math.Round(tenths);
             wholePart <<= 4;
             return (byte)(wholePart | tenthsDigit);
         }
 
         /// <summary>
-        /// Spins until the timer Tick handler sets WaitTimerTimeout.
+        /// Waits until the timer Tick handler sets WaitTimerTimeout, letting the window handle its
+        /// messages meanwhile.
         /// </summary>
         private void WaitTimer(int time)
         {
@@ -651,6 +653,7 @@ namespace BriveNia
             timerWaitTimer.Start();
             while (WaitTimerTimeout == false)
             {
+                Application.DoEvents();
             }
         }
 
@@ -832,9 +835,12 @@ namespace BriveNia
             if (openfiledailog.ShowDialog() == DialogResult.OK)
             {
                 // The path is kept so the background can be loaded again. A cancelled dialog
-                // clears the path but leaves the current image on the view.
+                // clears the path but leaves the current image on the view. The image it replaces
+                // is disposed, which frees its file.
                 BackgroundImagePath = openfiledailog.FileName;
+                Image previousImage = myView.BackgroundImage;
                 myView.BackgroundImage = Image.FromFile(BackgroundImagePath, true);
+                if (previousImage != null) previousImage.Dispose();
             }
             else
             {
@@ -857,10 +863,6 @@ namespace BriveNia
                 UpdateConfigDisplay();
                 ClearAllNodesSummaryScreen2();
                 RebuildSummaryScreen2();
-            }
-            else
-            {
-                BackgroundImagePath = "";
             }
         }
 
