@@ -68,9 +68,10 @@ namespace BriveNia.Tests
         }
 
         [Theory]
-        [InlineData("127.0.0.1", 1)]
-        [InlineData("", 0)]
-        public void SendTestEmailUsesTheServerOfTheAlarmsTab(string server, int mails)
+        [InlineData("127.0.0.1", null, 1)]
+        [InlineData("", null, 0)]
+        [InlineData("127.0.0.1", "", 0)]
+        public void SendTestEmailUsesTheServerOfTheAlarmsTab(string server, string port, int mails)
         {
             using (SmtpSink sink = new SmtpSink())
             {
@@ -79,6 +80,8 @@ namespace BriveNia.Tests
                 try
                 {
                     Fill(sink, server);
+                    if (port != null)
+                        Set("textBoxSMTPPort", port);
                     Press(send);
                     if (mails == 1)
                         app.WaitFor(() => sink.Count == 1, "the test mail", 15);
@@ -133,10 +136,11 @@ namespace BriveNia.Tests
         }
 
         [Theory]
-        [InlineData(5, 1, true)]
-        [InlineData(7, 0, true)]
-        [InlineData(5, 1, false)]
-        public void SendOnceSendsOneMailPerAlarm(int alarm, int node, bool sendOnce)
+        [InlineData(5, 1, true, false)]
+        [InlineData(7, 0, true, false)]
+        [InlineData(5, 1, false, false)]
+        [InlineData(5, 1, true, true)]
+        public void SendOnceSendsOneMailPerAlarm(int alarm, int node, bool sendOnce, bool earlierSendBusy)
         {
             using (SmtpSink sink = new SmtpSink())
             {
@@ -144,7 +148,15 @@ namespace BriveNia.Tests
                 {
                     Arm(sink);
                     Set("checkBoxSendOnce", sendOnce);
+                    // An earlier send still busy when the timeout runs out: this alarm goes out after it.
+                    SetEmailBusy(earlierSendBusy);
                     app.Call("SetAlarm", alarm, node);
+                    if (earlierSendBusy)
+                    {
+                        Thread.Sleep(3000);
+                        Assert.Equal(0, sink.Count);
+                        SetEmailBusy(false);
+                    }
                     if (sendOnce)
                     {
                         app.WaitFor(() => sink.Count == 1, "the alarm mail", 15);
@@ -156,8 +168,85 @@ namespace BriveNia.Tests
                 }
                 finally
                 {
+                    SetEmailBusy(false);
                     Disarm();
                 }
+            }
+        }
+
+        [Fact]
+        public void ATypeCheckedWhileDisarmedKeepsItsLampRedForAlarms()
+        {
+            Led lamp = app.Find<Led>("ledRemoteRSSIAlarm");
+            Assert.False(app.Ui(() => app.Find<SwitchLed>("switchLedAlarmsEnable").Value.AsBoolean));
+            try
+            {
+                Set("checkBoxRemoteRSSIAlarm", false);
+                Set("checkBoxRemoteRSSIAlarm", true);
+                Assert.Equal(System.Drawing.Color.Red, app.Ui(() => lamp.Indicator.ColorActive));
+                Assert.Equal(System.Drawing.Color.DarkGreen, app.Ui(() => lamp.Indicator.ColorInactive));
+            }
+            finally
+            {
+                Restore();
+            }
+        }
+
+        [Fact]
+        public void AnEmptyTimeoutBoxStillLetsInitAlarmsFillTheCarrierLists()
+        {
+            TextBox box = app.Find<TextBox>("textBoxTimeoutPeriod");
+            ComboBox[] lists = { app.Find<ComboBox>("comboBoxCarriers1"), app.Find<ComboBox>("comboBoxCarriers2") };
+            int[] counts = app.Ui(() => lists.Select(l => l.Items.Count).ToArray());
+            int[] selected = app.Ui(() => lists.Select(l => l.SelectedIndex).ToArray());
+            string text = app.Ui(() => box.Text);
+            try
+            {
+                app.Ui(() => box.Text = "");
+                app.Call("InitAlarms");
+                Assert.Equal(counts.Select(c => 2 * c), app.Ui(() => lists.Select(l => l.Items.Count).ToArray()));
+            }
+            finally
+            {
+                app.Ui(() =>
+                {
+                    for (int i = 0; i < lists.Length; i++)
+                    {
+                        while (lists[i].Items.Count > counts[i])
+                            lists[i].Items.RemoveAt(counts[i]);
+                        lists[i].SelectedIndex = selected[i];
+                    }
+                    box.Text = text;
+                });
+                app.Call("SaveProgramSettings");
+            }
+        }
+
+        [Fact]
+        public void MasterSilenceWithAnEmptySilenceTimeoutBoxKeepsThePollGoing()
+        {
+            TextBox box = app.Find<TextBox>("textBoxAudioSilenceTimeoutPeriod");
+            string text = app.Ui(() => box.Text);
+            App.SetReplies(UnitPlay.Script(UnitPlay.With(UnitPlay.MasterPoll, 9, "00", 19, "00")));
+            try
+            {
+                app.WaitFor(() => app.Field<System.Diagnostics.Stopwatch>("MasterSilenceDetectionStopwatch").IsRunning, "the master's silence", 60);
+                app.Ui(() =>
+                {
+                    box.Text = "";
+                    try
+                    {
+                        App.Invoke(app.Main, "PollLocalDevice");
+                    }
+                    finally
+                    {
+                        box.Text = text;
+                    }
+                });
+            }
+            finally
+            {
+                App.SetReplies(File.ReadAllText(App.Sample));
             }
         }
 
@@ -173,6 +262,11 @@ namespace BriveNia.Tests
             FlagNode1();
             Press(app.Find<Control>("switchLedAlarmsEnable"));
             Press(app.Find<Control>("switchLedNotificationsEnable"));
+        }
+
+        private void SetEmailBusy(bool busy)
+        {
+            app.Ui(() => typeof(FrmMain).GetField("EmailBusy", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(app.Main, busy));
         }
 
         /// <summary>What was added to a shared log file after the given length.</summary>

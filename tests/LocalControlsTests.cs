@@ -160,6 +160,31 @@ namespace BriveNia.Tests
             }
         }
 
+        [Fact]
+        public void LeftChannelClippingLightsTheClipLamps()
+        {
+            Led master = app.Find<Led>("ledMasterAudioClip");
+            Led relay = app.Find<Led>("ledRelayAudioClip");
+            // poll 1 byte 9 the left audio peak at the clip level, byte 19 the right one well below
+            App.SetReplies(UnitPlay.Script(UnitPlay.With(UnitPlay.MasterPoll, 9, "79")));
+            try
+            {
+                app.WaitFor(() => master.Value.AsBoolean && relay.Value.AsBoolean, "the clip lamps");
+            }
+            finally
+            {
+                App.SetReplies(File.ReadAllText(App.Sample));
+            }
+        }
+
+        [Theory]
+        [InlineData(1.3f, 0x13)]
+        [InlineData(0.7f, 0x07)]
+        public void Float2BCDKeepsTheTenths(float value, int bcd)
+        {
+            Assert.Equal((byte)bcd, app.Call("Float2BCD", value));
+        }
+
         /// <summary>Works a control as the user does; returns what puts its value back.</summary>
         private Action Drive(string name, string value)
         {

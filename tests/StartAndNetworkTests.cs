@@ -25,6 +25,17 @@ namespace BriveNia.Tests
         }
 
         [Fact]
+        public void TheWindowAnswersWhileWaitTimerWaits()
+        {
+            bool waited = false, answered = false;
+            app.Main.BeginInvoke(new System.Action(() => { App.Invoke(app.Main, "WaitTimer", 3000); waited = true; }));
+            app.Main.BeginInvoke(new System.Action(() => answered = !waited));
+            System.Threading.Thread.Sleep(1500);
+            Assert.True(answered, "the window did not answer during the wait");
+            app.WaitFor(() => waited, "the wait to end");
+        }
+
+        [Fact]
         public void TheUnitIsFoundShownAndLost()
         {
             app.WaitFor(() => app.Field<bool>("myDeviceDetected"), "the unit to be found");
