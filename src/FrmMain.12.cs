@@ -1040,10 +1040,10 @@ namespace BriveNia
                 if (net_db[0].msp_firmware_version > 3.2)
                 {
                     sliderMasterAudioGainLeft.Value = inputReportBuffer[17];
-                    // In the 3.2-and-later layout the signed gain is read through the index
-                    // SS2Cols, while the slider above takes byte 17; the cast to sbyte reads
-                    // values 128 to 255 as negative, so 0xF6 becomes -10.
-                    audioGain = (sbyte)inputReportBuffer[SS2Cols];
+                    // In the 3.2-and-later layout the signed gain is byte 17, the byte the
+                    // slider above takes; the cast to sbyte reads values 128 to 255 as
+                    // negative, so 0xF6 becomes -10.
+                    audioGain = (sbyte)inputReportBuffer[17];
                     sevenSegmentIntegerMasterAudioGain.Value.AsInteger = audioGain;
                     net_db[0].audio_output_gain = audioGain;
 

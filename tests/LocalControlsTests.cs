@@ -160,6 +160,24 @@ namespace BriveNia.Tests
             }
         }
 
+        [Fact]
+        public void EnteringMasterModeTakesTheGainFromSystemDetailsByte17()
+        {
+            // firmware 4.5: byte 17 is the gain (14 = 20 dB), byte 18 is not part of it
+            App.SetReplies(string.Join("\n", File.ReadAllLines(App.Sample).Select(l => l.StartsWith("01 01 01 ")
+                ? "01 01 01 : 00 00 10 00 00 00 00 00 00 01 04 05 01 02 0B 00 00 14 03" : l)) + "\n");
+            try
+            {
+                UnitPlay.SelectTab(app, 1);
+                UnitPlay.SelectTab(app, 0);
+                Assert.Equal(20, app.Ui(() => Convert.ToInt32(App.Member(app.Field<Array>("net_db").GetValue(0), "audio_output_gain"))));
+            }
+            finally
+            {
+                UnitPlay.BackToMaster(app);
+            }
+        }
+
         /// <summary>Works a control as the user does; returns what puts its value back.</summary>
         private Action Drive(string name, string value)
         {
