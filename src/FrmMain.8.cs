@@ -193,26 +193,25 @@ namespace BriveNia
             SendReceiveUSBTransaction();
         }
         /// <summary>
-        /// Requests one channel above the value shown on the display. The cast to byte wraps, so
-        /// 255 + 1 is sent as 0.
+        /// Steps the channel one up; byte 3 is the direction, as for the RX channel.
         /// </summary>
         public void SetLocalRadioUCCChannelUP()
         {
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_RXCHANGE;
-            command_buffer[3] = (byte)((int)sevenSegmentIntegerUCC_master.Value + 1);
+            command_buffer[3] = 0x01;
             SendReceiveUSBTransaction();
         }
         /// <summary>
-        /// Requests one channel below the displayed value. A display of 0 wraps and is sent as 255.
+        /// Steps the channel one down.
         /// </summary>
         public void SetLocalRadioUCCChannelDN()
         {
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_RXCHANGE;
-            command_buffer[3] = (byte)((int)sevenSegmentIntegerUCC_master.Value - 1);
+            command_buffer[3] = 0x00;
             SendReceiveUSBTransaction();
         }
         /// <summary>
