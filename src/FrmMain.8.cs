@@ -869,13 +869,13 @@ namespace BriveNia
             }
         }
         /// <summary>
-        /// Broadcasts a poll to every node. Byte 2 is not written, so it carries whatever the
-        /// previous command left there.
+        /// Broadcasts a poll to every node.
         /// </summary>
         private void PollAllNodes(byte PollType)
         {
             command_buffer[0] = (byte)5;
             command_buffer[1] = (byte)NET_MGR_ADDR.ALL_NODES;
+            command_buffer[2] = (byte)API_COMMAND.API_POLL;
             command_buffer[3] = PollType;
             SendReceiveUSBTransaction();
         }

@@ -57,7 +57,7 @@ namespace BriveNia.Tests
             Assert.True(app.Ui(() => view.Document.OfType<ARLLink>().Count()) >= 2);
 
             App.ClearLog();
-            app.WaitFor(() => App.Commands().Any(c => c.StartsWith("05 FC 05 01")), "the network-wide poll");
+            app.WaitFor(() => App.Commands().Any(c => c.StartsWith("05 FC 02 01")), "the network-wide poll");
 
             string snapshot = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), "WeldaRia", "net_snapshot.txt");
             File.Delete(snapshot);
