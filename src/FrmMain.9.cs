@@ -225,6 +225,7 @@ namespace BriveNia {
     private void SetNetworkMuteAll() {
       command_buffer[0] = (byte)0x05;
       command_buffer[1] = (byte)LINK_EXT_COMMANDS.BROADCAST_CMD;
+      command_buffer[2] = (byte)BROADCAST_COMMANDS.AUDIO_CMD;
       command_buffer[3] = (byte)BROADCAST_COMMANDS.MUTE_CMD;
       command_buffer[4] = (byte)0x01; // On
       SendReceiveUSBTransaction();

@@ -36,6 +36,17 @@ namespace BriveNia.Tests
             }
         }
 
+        [Fact]
+        public void MuteAllIsABroadcastAudioCommand()
+        {
+            using (ZoneSchedulerTests.Keep(app))
+            {
+                app.Ui(App.ClearLog);
+                app.Click("buttonMuteAll");
+                Assert.Equal(new[] { "05 02 02 06 01" }, App.Commands().Where(c => c.StartsWith("05 02")).ToArray());
+            }
+        }
+
         [Theory]
         [InlineData("textBoxIAMPGain", "-59", "buttonIAMPGainSend", "05 02 02 0D C5")]
         [InlineData("textBoxIAMPGain", "24", "buttonIAMPGainSend", "05 02 02 0D 18")]
