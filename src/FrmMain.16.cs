@@ -119,8 +119,8 @@ namespace BriveNia {
 
             // The sweep timer stays off while the USB transaction runs and is re-armed only at the
             // end, so a slow transaction cannot let ticks overlap. The interval is read back from
-            // the text box each time, which means a non-numeric entry throws from Convert.ToInt32
-            // and the timer is never re-enabled.
+            // the text box each time; an entry that is not a positive number keeps the previous
+            // interval.
             timerSweepTimer.Enabled = false;
             // Each poll returns five channels, so poll 1 fills slots 0-4 and poll 2 fills slots
             // 5-9 (offset (2-1)*5 = 5). Poll 3 would give an offset of 10, past the ten slots,
@@ -266,7 +266,9 @@ namespace BriveNia {
                     }
                 }
             }
-            timerSweepTimer.Interval = Convert.ToInt32(textBoxSpectAnalSweepTime.Text);
+            int sweepTime;
+            if (int.TryParse(textBoxSpectAnalSweepTime.Text, out sweepTime) && sweepTime > 0)
+                timerSweepTimer.Interval = sweepTime;
             timerSweepTimer.Enabled = true;
         }
 

@@ -164,6 +164,28 @@ namespace BriveNia.Tests
             }
         }
 
+        [Theory]
+        [InlineData("abc")]
+        [InlineData("0")]
+        public void ABadSweepTimeDoesNotStopTheSweep(string time)
+        {
+            TextBox box = app.Find<TextBox>("textBoxSpectAnalSweepTime");
+            string before = app.Ui(() => box.Text);
+            App.SetReplies(Sweep("1E 01"));
+            try
+            {
+                EnterSpectrum();
+                app.Ui(() => box.Text = time);
+                App.ClearLog();
+                app.WaitFor(() => Sweeps() >= 3, "three more sweeps");
+            }
+            finally
+            {
+                app.Ui(() => box.Text = before);
+                UnitPlay.BackToMaster(app);
+            }
+        }
+
         /// <summary>The sweep replies (value, id per channel; 63 = -99 dBm is nothing): channel 1 as
         /// given, channel 10 -50 dBm from id 7.</summary>
         private static string[] SweepLines(string channel1)
