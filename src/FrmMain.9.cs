@@ -86,11 +86,14 @@ namespace BriveNia {
       SendReceiveUSBTransaction();
     }
     public void SetNetworkBeep(byte node) {
+      byte atten;
+      if(!byte.TryParse(textBoxBeepAtten.Text, out atten))
+        return;
       command_buffer[0] = (byte)COMMANDS.LINK_EXT_CMD;
       command_buffer[1] = net_db[node].net_id;
       command_buffer[2] = (byte)0x04;
       command_buffer[3] = (byte)0x0C;
-      command_buffer[4] = Convert.ToByte(textBoxBeepAtten.Text);
+      command_buffer[4] = atten;
       SendReceiveUSBTransaction();
     }
     public void SetNetworkIAMPGain(sbyte gain, byte node) {
