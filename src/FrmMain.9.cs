@@ -188,7 +188,7 @@ namespace BriveNia {
     private void SetMCLKOut(int state) {
       command_buffer[0] = (byte)COMMANDS.LOCAL_CMD;
       command_buffer[1] = (byte)LOCAL_COMMANDS.TEST_CMD;
-      command_buffer[2] = (byte)LOCAL_TEST_COMMANDS.STANDBY_MODE;
+      command_buffer[2] = SET_LOCAL_NODE_SYSTEM_MCLK;
       if(state == (int)ON_OFF.ON)
         command_buffer[3] = 0x01;
       else

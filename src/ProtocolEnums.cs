@@ -175,7 +175,7 @@ namespace BriveNia
     // Local system test items (SET_LOCAL_NODE, SET_LOCAL_NODE_SYSTEM, item).
     public enum LOCAL_TEST_COMMANDS : byte
     {
-        STANDBY_MODE = 0x0F,    // = SET_LOCAL_NODE_SYSTEM_MCLK (SetMCLKOut sends it with on/off)
+        STANDBY_MODE = 0x0F,    // = SET_LOCAL_NODE_SYSTEM_MCLK, sent by SetStandbyMode with no argument
         TEST_OUT = 0x10         // = SET_LOCAL_NODE_SYSTEM_SET_TEST_PORT
     }
 
