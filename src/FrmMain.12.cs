@@ -1029,6 +1029,9 @@ namespace BriveNia
                 //	12 - TXRX200
                 //	13 - RAMP220
 
+                // The poll list count starts over, so this first poll ends with the system details
+                // read whose bytes are taken below, not with the poll list read of every fifth poll.
+                LocalNodePollCounter = 0;
                 PollLocalDevice();
 
                 sbyte audioGain;

@@ -192,7 +192,13 @@ namespace BriveNia.Tests
             try
             {
                 UnitPlay.SelectTab(app, 1);
-                UnitPlay.SelectTab(app, 0);
+                // entered when the local poll is due to end with the poll list read (every fifth)
+                TabControl tabs = app.Find<TabControl>("MainTabs");
+                app.Ui(() =>
+                {
+                    typeof(FrmMain).GetField("LocalNodePollCounter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(app.Main, 5);
+                    tabs.SelectedIndex = 0;
+                });
                 Assert.Equal(20, app.Ui(() => Convert.ToInt32(App.Member(app.Field<Array>("net_db").GetValue(0), "audio_output_gain"))));
             }
             finally
