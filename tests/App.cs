@@ -61,19 +61,11 @@ namespace BriveNia.Tests
             return dir;
         }
 
-        /// <summary>
-        /// Replaces the unit's script in one step, so the stand-in never reads it half written; it
-        /// reloads it on its next exchange.
-        /// </summary>
+        /// <summary>Replaces the unit's script; the stand-in reloads it on its next exchange.</summary>
         public static void SetReplies(string text)
         {
-            string next = ReplyFile + ".new";
-            File.WriteAllText(next, text);
-            File.SetLastWriteTimeUtc(next, DateTime.UtcNow.AddSeconds(++writes));
-            if (File.Exists(ReplyFile))
-                File.Replace(next, ReplyFile, null);
-            else
-                File.Move(next, ReplyFile);
+            File.WriteAllText(ReplyFile, text);
+            File.SetLastWriteTimeUtc(ReplyFile, DateTime.UtcNow.AddSeconds(++writes));
         }
 
         private static long logStart;
