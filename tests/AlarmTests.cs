@@ -166,13 +166,13 @@ namespace BriveNia.Tests
                     Arm(sink);
                     Set("checkBoxSendOnce", sendOnce);
                     // An earlier send still busy when the timeout runs out: this alarm goes out after it.
-                    SetEmailBusy(earlierSendBusy);
+                    app.SetField("EmailBusy", earlierSendBusy);
                     app.Call("SetAlarm", alarm, node);
                     if (earlierSendBusy)
                     {
                         Thread.Sleep(3000);
                         Assert.Equal(0, sink.Count);
-                        SetEmailBusy(false);
+                        app.SetField("EmailBusy", false);
                     }
                     if (sendOnce)
                     {
@@ -185,7 +185,7 @@ namespace BriveNia.Tests
                 }
                 finally
                 {
-                    SetEmailBusy(false);
+                    app.SetField("EmailBusy", false);
                     Disarm();
                 }
             }
@@ -279,11 +279,6 @@ namespace BriveNia.Tests
             FlagNode1();
             Press(app.Find<Control>("switchLedAlarmsEnable"));
             Press(app.Find<Control>("switchLedNotificationsEnable"));
-        }
-
-        private void SetEmailBusy(bool busy)
-        {
-            app.Ui(() => typeof(FrmMain).GetField("EmailBusy", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(app.Main, busy));
         }
 
         /// <summary>What was added to a shared log file after the given length.</summary>

@@ -108,6 +108,12 @@ namespace BriveNia.Tests
             return Ui(() => (T)Member(Main, name));
         }
 
+        /// <summary>Sets a private field of the main window on its UI thread.</summary>
+        public void SetField(string name, object value)
+        {
+            Ui(() => Main.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Main, value));
+        }
+
         public static object Member(object target, string name)
         {
             Type type = target.GetType();

@@ -220,7 +220,7 @@ namespace BriveNia.Tests
             App.SetReplies(File.ReadAllText(App.Sample));
             SystemSetupTests.SelectTab(app, 3);
             SystemSetupTests.SelectTab(app, 0);
-            app.Ui(() => typeof(FrmMain).GetField("FOTARemoteSessionActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(app.Main, false));
+            app.SetField("FOTARemoteSessionActive", false);
         }
 
         /// <summary>

@@ -196,7 +196,7 @@ namespace BriveNia.Tests
                 TabControl tabs = app.Find<TabControl>("MainTabs");
                 app.Ui(() =>
                 {
-                    typeof(FrmMain).GetField("LocalNodePollCounter", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(app.Main, 5);
+                    app.SetField("LocalNodePollCounter", 5);
                     tabs.SelectedIndex = 0;
                 });
                 Assert.Equal(20, app.Ui(() => Convert.ToInt32(App.Member(app.Field<Array>("net_db").GetValue(0), "audio_output_gain"))));

@@ -220,10 +220,9 @@ namespace BriveNia.Tests
                     for (int c = 6; c <= 12; c++)
                         Grid[4, c].BackColor = Color.White;
                     App.Invoke(Grid[4, 6 + ((int)due.DayOfWeek + 6) % 7], "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                    var zoneOn = typeof(FrmMain).GetField("ZoneON", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    zoneOn.SetValue(app.Main, true);
+                    app.SetField("ZoneON", true);
                     App.Invoke(app.Main, "UpdateMessageJobsWindow", App.Member(app.Main, "MessageScheduler"));
-                    zoneOn.SetValue(app.Main, false);
+                    app.SetField("ZoneON", false);
                     return ((Control)App.Member(app.Main, "textBoxMessageSchedule")).Text;
                 });
                 Assert.Contains("Message 5 -" + due.DayOfWeek.ToString().Substring(0, 3) + " " + due.ToString("MM:dd:yyyy - hh:mm:tt"), shown);
