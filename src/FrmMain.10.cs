@@ -512,7 +512,7 @@ namespace BriveNia
             this.checkBoxAGC.AutoSize = true;
             this.checkBoxAGC.Location = new System.Drawing.Point(103, 305);
             this.checkBoxAGC.Name = "checkBoxAGC";
-            this.checkBoxAGC.Size = new Size(49, SS2Cols);
+            this.checkBoxAGC.Size = new Size(49, 18);
             this.checkBoxAGC.TabIndex = 187;
             this.checkBoxAGC.Text = "AGC";
             this.checkBoxAGC.UseVisualStyleBackColor = true;
@@ -552,7 +552,7 @@ namespace BriveNia
             this.labelAudioPeak.TabIndex = 181;
             this.labelAudioPeak.Text = "Audio Peak";
             this.labelAudioAverageLeft.AutoSize = true;
-            this.labelAudioAverageLeft.Location = new System.Drawing.Point(SS2Cols, 292);
+            this.labelAudioAverageLeft.Location = new System.Drawing.Point(18, 292);
             this.labelAudioAverageLeft.Name = "labelAudioAverageLeft";
             this.labelAudioAverageLeft.Size = new Size(28, 14);
             this.labelAudioAverageLeft.TabIndex = 171;
@@ -652,7 +652,7 @@ namespace BriveNia
             this.switchLedAutoLayout.Location = new System.Drawing.Point(515, 586);
             this.switchLedAutoLayout.Name = "switchLedAutoLayout";
             this.switchLedAutoLayout.Size = new Size(74, 64);
-            this.switchLedAutoLayout.TabIndex = MAX_AUDIO_DELAY_COUNT;
+            this.switchLedAutoLayout.TabIndex = 160;
             this.switchLedAutoLayout.Text = "Auto Layout ON";
             this.toolTip1.SetToolTip(this.switchLedAutoLayout, "When enabled, the nodes on the Master Map tab\r\nwill automatically be arranged to f" +
         "it on the screen.");

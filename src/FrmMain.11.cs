@@ -437,7 +437,7 @@ namespace BriveNia
             // 
             // textBoxAlarmNotificationMessage
             // 
-            this.textBoxAlarmNotificationMessage.Location = new System.Drawing.Point(6, SS2Cols);
+            this.textBoxAlarmNotificationMessage.Location = new System.Drawing.Point(6, 18);
             this.textBoxAlarmNotificationMessage.Multiline = true;
             this.textBoxAlarmNotificationMessage.Name = "textBoxAlarmNotificationMessage";
             this.textBoxAlarmNotificationMessage.Size = new System.Drawing.Size(343, 165);
@@ -472,7 +472,7 @@ namespace BriveNia
             this.switchLedSendTestEmail.Location = new System.Drawing.Point(911, 69);
             this.switchLedSendTestEmail.MomentaryStyle = Iocomp.Types.SwitchMomentaryStyle.ToggleOnMouseUp;
             this.switchLedSendTestEmail.Name = "switchLedSendTestEmail";
-            this.switchLedSendTestEmail.Size = new System.Drawing.Size(ColVolSlider, 50);
+            this.switchLedSendTestEmail.Size = new System.Drawing.Size(80, 50);
             this.switchLedSendTestEmail.TabIndex = 55;
             this.switchLedSendTestEmail.Text = "Send";
             this.switchLedSendTestEmail.Click += new System.EventHandler(this.switchLedSendTestEmail_Click);
@@ -510,7 +510,7 @@ namespace BriveNia
             this.labelNotificationPending.ForeColor = System.Drawing.Color.White;
             this.labelNotificationPending.Location = new System.Drawing.Point(465, 70);
             this.labelNotificationPending.Name = "labelNotificationPending";
-            this.labelNotificationPending.Size = new System.Drawing.Size(238, SS2Cols);
+            this.labelNotificationPending.Size = new System.Drawing.Size(238, 18);
             this.labelNotificationPending.TabIndex = 48;
             this.labelNotificationPending.Text = "Alarm Notification Pending";
             this.labelNotificationPending.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -546,7 +546,7 @@ namespace BriveNia
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(30, ColAutoMan);
+            this.label3.Location = new System.Drawing.Point(30, 47);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(166, 16);
             this.label3.TabIndex = 22;
@@ -582,7 +582,7 @@ namespace BriveNia
             this.textBoxHighTemperatureThreshold.Location = new System.Drawing.Point(254, 69);
             this.textBoxHighTemperatureThreshold.Name = "textBoxHighTemperatureThreshold";
             this.textBoxHighTemperatureThreshold.Size = new System.Drawing.Size(40, 22);
-            this.textBoxHighTemperatureThreshold.TabIndex = SS2Cols;
+            this.textBoxHighTemperatureThreshold.TabIndex = 18;
             // 
             // label100
             // 

@@ -10,7 +10,7 @@ namespace BriveNia
             // 
             // buttonSTUFile4
             //
-            this.buttonSTUFile4.Location = new System.Drawing.Point(ColAppFW, 164);
+            this.buttonSTUFile4.Location = new System.Drawing.Point(38, 164);
             this.buttonSTUFile4.Name = "buttonSTUFile4";
             this.buttonSTUFile4.Size = new System.Drawing.Size(130, 40);
             this.buttonSTUFile4.TabIndex = 231;
@@ -20,7 +20,7 @@ namespace BriveNia
             // 
             // buttonSTUFile3
             //
-            this.buttonSTUFile3.Location = new System.Drawing.Point(ColAppFW, 121);
+            this.buttonSTUFile3.Location = new System.Drawing.Point(38, 121);
             this.buttonSTUFile3.Name = "buttonSTUFile3";
             this.buttonSTUFile3.Size = new System.Drawing.Size(130, 40);
             this.buttonSTUFile3.TabIndex = 230;
@@ -30,7 +30,7 @@ namespace BriveNia
             // 
             // buttonSTUFile2
             //
-            this.buttonSTUFile2.Location = new System.Drawing.Point(ColAppFW, 78);
+            this.buttonSTUFile2.Location = new System.Drawing.Point(38, 78);
             this.buttonSTUFile2.Name = "buttonSTUFile2";
             this.buttonSTUFile2.Size = new System.Drawing.Size(130, 40);
             this.buttonSTUFile2.TabIndex = 229;
@@ -40,7 +40,7 @@ namespace BriveNia
             // 
             // buttonSTUFile1
             //
-            this.buttonSTUFile1.Location = new System.Drawing.Point(ColAppFW, 35);
+            this.buttonSTUFile1.Location = new System.Drawing.Point(38, 35);
             this.buttonSTUFile1.Name = "buttonSTUFile1";
             this.buttonSTUFile1.Size = new System.Drawing.Size(130, 40);
             this.buttonSTUFile1.TabIndex = 218;
@@ -118,7 +118,7 @@ namespace BriveNia
             this.radioButtonDefaultModeRelay.AutoSize = true;
             this.radioButtonDefaultModeRelay.Location = new System.Drawing.Point(50, 59);
             this.radioButtonDefaultModeRelay.Name = "radioButtonDefaultModeRelay";
-            this.radioButtonDefaultModeRelay.Size = new System.Drawing.Size(52, SS2Cols);
+            this.radioButtonDefaultModeRelay.Size = new System.Drawing.Size(52, 18);
             this.radioButtonDefaultModeRelay.TabIndex = 1;
             this.radioButtonDefaultModeRelay.TabStop = true;
             this.radioButtonDefaultModeRelay.Text = "Relay";
@@ -130,7 +130,7 @@ namespace BriveNia
             this.radioButtonDefaultModeMaster.Checked = true;
             this.radioButtonDefaultModeMaster.Location = new System.Drawing.Point(50, 30);
             this.radioButtonDefaultModeMaster.Name = "radioButtonDefaultModeMaster";
-            this.radioButtonDefaultModeMaster.Size = new System.Drawing.Size(58, SS2Cols);
+            this.radioButtonDefaultModeMaster.Size = new System.Drawing.Size(58, 18);
             this.radioButtonDefaultModeMaster.TabIndex = 0;
             this.radioButtonDefaultModeMaster.TabStop = true;
             this.radioButtonDefaultModeMaster.Text = "Master";
@@ -578,7 +578,7 @@ namespace BriveNia
             this.checkBoxLogCommands.AutoSize = true;
             this.checkBoxLogCommands.Location = new System.Drawing.Point(21, 62);
             this.checkBoxLogCommands.Name = "checkBoxLogCommands";
-            this.checkBoxLogCommands.Size = new System.Drawing.Size(COL5, SS2Cols);
+            this.checkBoxLogCommands.Size = new System.Drawing.Size(100, 18);
             this.checkBoxLogCommands.TabIndex = 179;
             this.checkBoxLogCommands.Text = "Log Commands";
             this.checkBoxLogCommands.UseVisualStyleBackColor = true;
@@ -611,7 +611,7 @@ namespace BriveNia
             this.radioButtonPPS3.Checked = true;
             this.radioButtonPPS3.Location = new System.Drawing.Point(50, 78);
             this.radioButtonPPS3.Name = "radioButtonPPS3";
-            this.radioButtonPPS3.Size = new System.Drawing.Size(52, SS2Cols);
+            this.radioButtonPPS3.Size = new System.Drawing.Size(52, 18);
             this.radioButtonPPS3.TabIndex = 2;
             this.radioButtonPPS3.TabStop = true;
             this.radioButtonPPS3.Text = "3 pps";
@@ -622,7 +622,7 @@ namespace BriveNia
             this.radioButtonPPS5.AutoSize = true;
             this.radioButtonPPS5.Location = new System.Drawing.Point(50, 54);
             this.radioButtonPPS5.Name = "radioButtonPPS5";
-            this.radioButtonPPS5.Size = new System.Drawing.Size(52, SS2Cols);
+            this.radioButtonPPS5.Size = new System.Drawing.Size(52, 18);
             this.radioButtonPPS5.TabIndex = 1;
             this.radioButtonPPS5.Text = "5 pps";
             this.radioButtonPPS5.UseVisualStyleBackColor = true;
@@ -632,7 +632,7 @@ namespace BriveNia
             this.radioButtonPPS10.AutoSize = true;
             this.radioButtonPPS10.Location = new System.Drawing.Point(50, 30);
             this.radioButtonPPS10.Name = "radioButtonPPS10";
-            this.radioButtonPPS10.Size = new System.Drawing.Size(58, SS2Cols);
+            this.radioButtonPPS10.Size = new System.Drawing.Size(58, 18);
             this.radioButtonPPS10.TabIndex = 0;
             this.radioButtonPPS10.Text = "10 pps";
             this.radioButtonPPS10.UseVisualStyleBackColor = true;
@@ -902,7 +902,7 @@ namespace BriveNia
             this.groupBox3.Controls.Add(this.txtVendorID);
             this.groupBox3.Controls.Add(this.lblProductID);
             this.groupBox3.Controls.Add(this.txtProductID);
-            this.groupBox3.Location = new System.Drawing.Point(797, MAX_AUDIO_DELAY_COUNT);
+            this.groupBox3.Location = new System.Drawing.Point(797, 160);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(179, 113);
             this.groupBox3.TabIndex = 108;

@@ -710,7 +710,7 @@ namespace BriveNia
             // ledODU.Indicator
             // 
             this.ledODU.Indicator.ColorActive = System.Drawing.Color.Red;
-            this.ledODU.Location = new System.Drawing.Point(SS2Cols, ColAppFW);
+            this.ledODU.Location = new System.Drawing.Point(18, 38);
             this.ledODU.Name = "ledODU";
             this.ledODU.Size = new System.Drawing.Size(24, 24);
             this.ledODU.LoadingEnd();
@@ -722,7 +722,7 @@ namespace BriveNia
             // ledIDU.Indicator
             // 
             this.ledIDU.Indicator.ColorActive = System.Drawing.Color.Red;
-            this.ledIDU.Location = new System.Drawing.Point(SS2Cols, 14);
+            this.ledIDU.Location = new System.Drawing.Point(18, 14);
             this.ledIDU.Name = "ledIDU";
             this.ledIDU.Size = new System.Drawing.Size(24, 24);
             this.ledIDU.LoadingEnd();

@@ -41,7 +41,7 @@ namespace BriveNia
             // 
             this.textBoxRecipientPhone2.Location = new System.Drawing.Point(40, 75);
             this.textBoxRecipientPhone2.Name = "textBoxRecipientPhone2";
-            this.textBoxRecipientPhone2.Size = new System.Drawing.Size(COL5, 22);
+            this.textBoxRecipientPhone2.Size = new System.Drawing.Size(100, 22);
             this.textBoxRecipientPhone2.TabIndex = 7;
             // 
             // checkBoxEnableText2
@@ -67,7 +67,7 @@ namespace BriveNia
             this.label62.AutoSize = true;
             this.label62.Location = new System.Drawing.Point(152, 20);
             this.label62.Name = "label62";
-            this.label62.Size = new System.Drawing.Size(MAX_AUDIO_DELAY_COUNT, 16);
+            this.label62.Size = new System.Drawing.Size(160, 16);
             this.label62.TabIndex = 2;
             this.label62.Text = "Recipient\'s cellular carrier:";
             this.label62.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -75,7 +75,7 @@ namespace BriveNia
             // comboBoxCarriers1
             // 
             this.comboBoxCarriers1.FormattingEnabled = true;
-            this.comboBoxCarriers1.Location = new System.Drawing.Point(150, ColAppFW);
+            this.comboBoxCarriers1.Location = new System.Drawing.Point(150, 38);
             this.comboBoxCarriers1.Name = "comboBoxCarriers1";
             this.comboBoxCarriers1.Size = new System.Drawing.Size(199, 24);
             this.comboBoxCarriers1.TabIndex = 3;
@@ -94,7 +94,7 @@ namespace BriveNia
             // 
             this.textBoxRecipientPhone1.Location = new System.Drawing.Point(40, 39);
             this.textBoxRecipientPhone1.Name = "textBoxRecipientPhone1";
-            this.textBoxRecipientPhone1.Size = new System.Drawing.Size(COL5, 22);
+            this.textBoxRecipientPhone1.Size = new System.Drawing.Size(100, 22);
             this.textBoxRecipientPhone1.TabIndex = 1;
             // 
             // RelayMode
@@ -432,7 +432,7 @@ namespace BriveNia
             this.label8.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label8.Location = new System.Drawing.Point(182, 101);
             this.label8.Name = "label8";
-            this.label8.Size = new System.Drawing.Size(ColAppFW, 16);
+            this.label8.Size = new System.Drawing.Size(38, 16);
             this.label8.TabIndex = 73;
             this.label8.Text = "Right";
             // 
@@ -593,7 +593,7 @@ namespace BriveNia
             this.ledBarAudioPeakRelay.ColorSections.Add(colorSection7);
             this.ledBarAudioPeakRelay.ColorSections.Add(colorSection8);
             this.ledBarAudioPeakRelay.ColorSections.Add(colorSection9);
-            this.ledBarAudioPeakRelay.Location = new System.Drawing.Point(193, ColAppFW);
+            this.ledBarAudioPeakRelay.Location = new System.Drawing.Point(193, 38);
             this.ledBarAudioPeakRelay.Name = "ledBarAudioPeakRelay";
             this.ledBarAudioPeakRelay.Segments.CountDesired = 77;
             this.ledBarAudioPeakRelay.Segments.Width = 24;
@@ -612,7 +612,7 @@ namespace BriveNia
             // 
             this.label36.AutoSize = true;
             this.label36.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label36.Location = new System.Drawing.Point(ColAppFW, 82);
+            this.label36.Location = new System.Drawing.Point(38, 82);
             this.label36.Name = "label36";
             this.label36.Size = new System.Drawing.Size(35, 16);
             this.label36.TabIndex = 147;
@@ -656,7 +656,7 @@ namespace BriveNia
             // 
             this.sevenSegmentIntegerAudioVolume.LoadingBegin();
             this.sevenSegmentIntegerAudioVolume.DigitCount = 2;
-            this.sevenSegmentIntegerAudioVolume.Location = new System.Drawing.Point(24, COL5);
+            this.sevenSegmentIntegerAudioVolume.Location = new System.Drawing.Point(24, 100);
             this.sevenSegmentIntegerAudioVolume.Name = "sevenSegmentIntegerAudioVolume";
             this.sevenSegmentIntegerAudioVolume.Segment.ShowOffSegments = false;
             this.sevenSegmentIntegerAudioVolume.Size = new System.Drawing.Size(57, 31);
@@ -757,7 +757,7 @@ namespace BriveNia
             // ledTXDiversityRelay
             // 
             this.ledTXDiversityRelay.LoadingBegin();
-            this.ledTXDiversityRelay.Location = new System.Drawing.Point(201, COL5);
+            this.ledTXDiversityRelay.Location = new System.Drawing.Point(201, 100);
             this.ledTXDiversityRelay.Name = "ledTXDiversityRelay";
             this.ledTXDiversityRelay.Size = new System.Drawing.Size(25, 25);
             this.ledTXDiversityRelay.LoadingEnd();
@@ -788,7 +788,7 @@ namespace BriveNia
             // buttonTXchan2UP
             // 
             this.buttonTXchan2UP.Font = new System.Drawing.Font("Arial", 6F);
-            this.buttonTXchan2UP.Location = new System.Drawing.Point(MAX_AUDIO_DELAY_COUNT, 42);
+            this.buttonTXchan2UP.Location = new System.Drawing.Point(160, 42);
             this.buttonTXchan2UP.Name = "buttonTXchan2UP";
             this.buttonTXchan2UP.Size = new System.Drawing.Size(20, 20);
             this.buttonTXchan2UP.TabIndex = 120;
@@ -799,7 +799,7 @@ namespace BriveNia
             // buttonTXchan2DN
             // 
             this.buttonTXchan2DN.Font = new System.Drawing.Font("Arial", 6F);
-            this.buttonTXchan2DN.Location = new System.Drawing.Point(MAX_AUDIO_DELAY_COUNT, 62);
+            this.buttonTXchan2DN.Location = new System.Drawing.Point(160, 62);
             this.buttonTXchan2DN.Name = "buttonTXchan2DN";
             this.buttonTXchan2DN.Size = new System.Drawing.Size(20, 20);
             this.buttonTXchan2DN.TabIndex = 121;
@@ -832,7 +832,7 @@ namespace BriveNia
             // ledTXEnable
             // 
             this.ledTXEnable.LoadingBegin();
-            this.ledTXEnable.Location = new System.Drawing.Point(49, COL5);
+            this.ledTXEnable.Location = new System.Drawing.Point(49, 100);
             this.ledTXEnable.Name = "ledTXEnable";
             this.ledTXEnable.Size = new System.Drawing.Size(25, 25);
             this.ledTXEnable.LoadingEnd();
@@ -1009,14 +1009,14 @@ namespace BriveNia
             this.label54.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label54.Location = new System.Drawing.Point(168, 15);
             this.label54.Name = "label54";
-            this.label54.Size = new System.Drawing.Size(MAX_AUDIO_DELAY_COUNT, 16);
+            this.label54.Size = new System.Drawing.Size(160, 16);
             this.label54.TabIndex = 130;
             this.label54.Text = "Node Description/Location";
             // 
             // textBoxDescription
             // 
             this.textBoxDescription.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBoxDescription.Location = new System.Drawing.Point(93, ColAppFW);
+            this.textBoxDescription.Location = new System.Drawing.Point(93, 38);
             this.textBoxDescription.Name = "textBoxDescription";
             this.textBoxDescription.Size = new System.Drawing.Size(322, 35);
             this.textBoxDescription.TabIndex = 129;
@@ -1026,7 +1026,7 @@ namespace BriveNia
             // 
             this.labelGUIDRelay.AutoSize = true;
             this.labelGUIDRelay.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelGUIDRelay.Location = new System.Drawing.Point(173, ColVolSlider);
+            this.labelGUIDRelay.Location = new System.Drawing.Point(173, 80);
             this.labelGUIDRelay.Name = "labelGUIDRelay";
             this.labelGUIDRelay.Size = new System.Drawing.Size(139, 16);
             this.labelGUIDRelay.TabIndex = 128;
