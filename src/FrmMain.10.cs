@@ -13,10 +13,10 @@ namespace BriveNia
     internal partial class FrmMain : System.Windows.Forms.Form, IFormAdministrator
     {
 
-        #region InitializeComponentPart2
+        #region Windows Form Designer generated code
 
         [System.Diagnostics.DebuggerStepThrough()]
-        private void InitializeComponentPart2()
+        private void InitializeMasterMapTab()
         {
             Iocomp.Classes.PlotChannelTrace PlotChannelTrace1 = new Iocomp.Classes.PlotChannelTrace();
             Iocomp.Classes.PlotChannelTrace PlotChannelTrace2 = new Iocomp.Classes.PlotChannelTrace();

@@ -12,13 +12,13 @@ namespace BriveNia
 {
     internal partial class FrmMain : Form, IFormAdministrator
     {
-        #region Declaraions
+        #region Windows Form Designer generated code
         /// <summary>
         /// Lays out the message schedule and alarm controls; the debugger steps over this method
         /// rather than into it.
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
-        private void InitializeComponentPart4()
+        private void InitializeAlarmsTab()
         {
             this.groupBoxMessageSchedule.Controls.Add(this.label123);
             this.groupBoxMessageSchedule.Controls.Add(this.label122);

@@ -1043,13 +1043,13 @@ namespace BriveNia
             this.textBoxIAMPGain.Size = new System.Drawing.Size(33, 21);
             this.textBoxIAMPGain.TabIndex = 1;
             this.textBoxIAMPGain.Text = "0";
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
-            this.InitializeComponentPart7();
-            this.InitializeComponentPart8();
+            this.InitializeMasterMapTab();
+            this.InitializeSchedulerTab();
+            this.InitializeAlarmsTab();
+            this.InitializeRelayModeTab();
+            this.InitializeSpectrumMonitorTab();
+            this.InitializeSystemSetupTab();
+            this.InitializeTimersMenusAndForm();
         }
 
         #endregion

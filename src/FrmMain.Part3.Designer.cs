@@ -5,7 +5,7 @@ namespace BriveNia
         #region Windows Form Designer generated code
 
         [System.Diagnostics.DebuggerStepThrough]
-        private void InitializeComponentPart3()
+        private void InitializeSchedulerTab()
         {
             Iocomp.Classes.PlotYAxis plotYAxis2 = new Iocomp.Classes.PlotYAxis();
             // 

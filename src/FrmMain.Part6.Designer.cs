@@ -5,7 +5,7 @@ namespace BriveNia
         #region Windows Form Designer generated code
 
         [System.Diagnostics.DebuggerStepThrough]
-        private void InitializeComponentPart6()
+        private void InitializeSpectrumMonitorTab()
         {
             Iocomp.Classes.PlotYAxis plotYAxis3 = new Iocomp.Classes.PlotYAxis();
             Iocomp.Classes.PlotChannelTrace plotChannelTrace4 = new Iocomp.Classes.PlotChannelTrace();

@@ -5,7 +5,7 @@ namespace BriveNia
         #region Windows Form Designer generated code
 
         [System.Diagnostics.DebuggerStepThrough]
-        private void InitializeComponentPart8()
+        private void InitializeTimersMenusAndForm()
         {
             // 
             // labelMSP

@@ -3,7 +3,7 @@ namespace BriveNia
     partial class FrmMain
     {
         [System.Diagnostics.DebuggerStepThrough]
-        private void InitializeComponentPart5()
+        private void InitializeRelayModeTab()
         {
             this.buttonRXchanUP = new System.Windows.Forms.Button();
             this.buttonRXchanDN = new System.Windows.Forms.Button();
