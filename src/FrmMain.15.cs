@@ -33,7 +33,7 @@ namespace BriveNia
                     monitor_window.NodeID = current_node_id;
                     monitor_window.DisplayRSSIValues(net_db[current_node_id].rx_rssi_left_ant, net_db[current_node_id].rx_rssi_right_ant);
                     monitor_window.DisplayPER(net_db[current_node_id].packet_error_rate, net_db[current_node_id].Burst2_per_sec, scaleMax);
-                    monitor_window.DisplayCurentAnt(net_db[current_node_id].current_ant);
+                    monitor_window.DisplayCurrentAnt(net_db[current_node_id].current_ant);
                     // The boot version is built as "V" + major + "." + minor, so major 1 and minor
                     // 3 read "V1.3".
                     monitor_window.BootFWVersion = @"V" + Convert.ToString(net_db[current_node_id].boot_firmware_version_major) + "." +

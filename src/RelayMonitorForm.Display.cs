@@ -83,7 +83,7 @@ namespace BriveNia
 		}
 		//  **************************************************************************
 
-		public void DisplayCurentAnt (int selected_ant)
+		public void DisplayCurrentAnt (int selected_ant)
 		{
 			if (selected_ant == 1)
 			{
@@ -947,7 +947,7 @@ namespace BriveNia
 			return message;
 		}
 
-		void ShowAntConfigVioation(int message)
+		void ShowAntConfigViolation(int message)
 		{
 			if (message == 1)
 				FrmMy.OSDMessage("Illegal Antenna Configuration", Color.Red);
@@ -966,7 +966,7 @@ namespace BriveNia
 				if (m == 0)
 					FrmMy.SetNetworkLeftAntConfig(NodeNumber, AntennaType.AntTypeNone);
 				else
-					ShowAntConfigVioation(m);
+					ShowAntConfigViolation(m);
 			}
 			else if (ledRightAntNone.Value == false)
 				FrmMy.SetNetworkLeftAntEnable(myNodeID, false);
@@ -982,7 +982,7 @@ namespace BriveNia
 				if (m == 0)
 					FrmMy.SetNetworkLeftAntConfig(NodeNumber, AntennaType.AntTypeOmni);
 				else
-					ShowAntConfigVioation(m);
+					ShowAntConfigViolation(m);
 			}
 			else 
 				FrmMy.SetNetworkLeftAntEnable(myNodeID, true);
@@ -999,7 +999,7 @@ namespace BriveNia
 				if (m == 0)
 					FrmMy.SetNetworkLeftAntConfig(NodeNumber, AntennaType.AntTypeDirDS);
 				else
-					ShowAntConfigVioation(m);
+					ShowAntConfigViolation(m);
 			}
 			else
 				FrmMy.OSDMessage("Not supported by this firmware version", Color.Red);
@@ -1016,7 +1016,7 @@ namespace BriveNia
 				if (m == 0)
 					FrmMy.SetNetworkLeftAntConfig(NodeNumber, AntennaType.AntTypeDirUS);
 				else
-					ShowAntConfigVioation(m);
+					ShowAntConfigViolation(m);
 			}
 			else
 				FrmMy.OSDMessage("Not supported by this firmware version", Color.Red);

@@ -25,7 +25,7 @@ namespace BriveNia
                 if (ret == 0)
                     FrmMy.SetNetworkRightAntConfig(NodeNumber, AntennaType.AntTypeNone);
                 else
-                    ShowAntConfigVioation(ret);
+                    ShowAntConfigViolation(ret);
             }
             else
             {
@@ -45,7 +45,7 @@ namespace BriveNia
                 if (ret == 0)
                     FrmMy.SetNetworkRightAntConfig(NodeNumber, AntennaType.AntTypeOmni);
                 else
-                    ShowAntConfigVioation(ret);
+                    ShowAntConfigViolation(ret);
             }
             else
             {
@@ -64,7 +64,7 @@ namespace BriveNia
                 if (ret == 0)
                     FrmMy.SetNetworkRightAntConfig(NodeNumber, AntennaType.AntTypeDirDS);
                 else
-                    ShowAntConfigVioation(ret);
+                    ShowAntConfigViolation(ret);
             }
             else
             {
@@ -83,7 +83,7 @@ namespace BriveNia
                 if (ret == 0)
                     FrmMy.SetNetworkRightAntConfig(NodeNumber, AntennaType.AntTypeDirUS);
                 else
-                    ShowAntConfigVioation(ret);
+                    ShowAntConfigViolation(ret);
             }
             else
             {
