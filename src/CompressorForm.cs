@@ -32,7 +32,7 @@ namespace BriveNia
         private Iocomp.Instrumentation.Standard.SwitchSlider switchSliderTargetGain;
         private GroupBox groupBox4;
         private GroupBox groupBox5;
-        private Iocomp.Instrumentation.Standard.SwitchSlider switchSliderNoiseHystersis;
+        private Iocomp.Instrumentation.Standard.SwitchSlider switchSliderNoiseHysteresis;
         private GroupBox groupBox1;
         private GroupBox groupBox2;
         private Iocomp.Instrumentation.Standard.SwitchSlider switchSliderNoiseThreshold;
@@ -311,7 +311,7 @@ namespace BriveNia
             this.switchSliderTargetGain = new Iocomp.Instrumentation.Standard.SwitchSlider();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
-            this.switchSliderNoiseHystersis = new Iocomp.Instrumentation.Standard.SwitchSlider();
+            this.switchSliderNoiseHysteresis = new Iocomp.Instrumentation.Standard.SwitchSlider();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.switchSliderNoiseThreshold = new Iocomp.Instrumentation.Standard.SwitchSlider();
@@ -503,7 +503,7 @@ namespace BriveNia
             // 
             // groupBox5
             // 
-            this.groupBox5.Controls.Add( this.switchSliderNoiseHystersis );
+            this.groupBox5.Controls.Add( this.switchSliderNoiseHysteresis );
             this.groupBox5.Location = new System.Drawing.Point( 307, 349 );
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Size = new System.Drawing.Size( 85, 291 );
@@ -511,22 +511,22 @@ namespace BriveNia
             this.groupBox5.TabStop = false;
             this.groupBox5.Text = "Noise Hysteresis";
             // 
-            // switchSliderNoiseHystersis
+            // switchSliderNoiseHysteresis
             // 
-            ( (Iocomp.Classes.ControlBase)this.switchSliderNoiseHystersis ).LoadingBegin();
+            ( (Iocomp.Classes.ControlBase)this.switchSliderNoiseHysteresis ).LoadingBegin();
             scaleDiscreetItem13.Text = "Off";
             scaleDiscreetItem14.Text = "1.0dB";
             scaleDiscreetItem15.Text = "2.0dB";
             scaleDiscreetItem16.Text = "4.0dB";
-            this.switchSliderNoiseHystersis.Items.Add( scaleDiscreetItem13 );
-            this.switchSliderNoiseHystersis.Items.Add( scaleDiscreetItem14 );
-            this.switchSliderNoiseHystersis.Items.Add( scaleDiscreetItem15 );
-            this.switchSliderNoiseHystersis.Items.Add( scaleDiscreetItem16 );
-            this.switchSliderNoiseHystersis.Location = new System.Drawing.Point( 2, 40 );
-            this.switchSliderNoiseHystersis.Name = "switchSliderNoiseHystersis";
-            ( (Iocomp.Classes.ControlBase)this.switchSliderNoiseHystersis ).Size = new System.Drawing.Size( 70, 245 );
-            this.switchSliderNoiseHystersis.TabIndex = 178;
-            ( (Iocomp.Classes.ControlBase)this.switchSliderNoiseHystersis ).LoadingEnd();
+            this.switchSliderNoiseHysteresis.Items.Add( scaleDiscreetItem13 );
+            this.switchSliderNoiseHysteresis.Items.Add( scaleDiscreetItem14 );
+            this.switchSliderNoiseHysteresis.Items.Add( scaleDiscreetItem15 );
+            this.switchSliderNoiseHysteresis.Items.Add( scaleDiscreetItem16 );
+            this.switchSliderNoiseHysteresis.Location = new System.Drawing.Point( 2, 40 );
+            this.switchSliderNoiseHysteresis.Name = "switchSliderNoiseHysteresis";
+            ( (Iocomp.Classes.ControlBase)this.switchSliderNoiseHysteresis ).Size = new System.Drawing.Size( 70, 245 );
+            this.switchSliderNoiseHysteresis.TabIndex = 178;
+            ( (Iocomp.Classes.ControlBase)this.switchSliderNoiseHysteresis ).LoadingEnd();
             // 
             // groupBox1
             // 

@@ -177,7 +177,7 @@ namespace BriveNia
             this.labelIbatVal = new System.Windows.Forms.Label();
             this.label99 = new System.Windows.Forms.Label();
             this.labelTabsorbTimerVal = new System.Windows.Forms.Label();
-            this.labePbat = new System.Windows.Forms.Label();
+            this.labelPbat = new System.Windows.Forms.Label();
             this.labelPbatVal = new System.Windows.Forms.Label();
             this.labelChargerStatus = new System.Windows.Forms.Label();
             this.labelCstatus = new System.Windows.Forms.Label();
@@ -1643,7 +1643,7 @@ namespace BriveNia
             this.tabPageBattery.Controls.Add(this.labelIbatVal);
             this.tabPageBattery.Controls.Add(this.label99);
             this.tabPageBattery.Controls.Add(this.labelTabsorbTimerVal);
-            this.tabPageBattery.Controls.Add(this.labePbat);
+            this.tabPageBattery.Controls.Add(this.labelPbat);
             this.tabPageBattery.Controls.Add(this.labelPbatVal);
             this.tabPageBattery.Controls.Add(this.labelChargerStatus);
             this.tabPageBattery.Controls.Add(this.labelCstatus);
@@ -1905,13 +1905,13 @@ namespace BriveNia
             this.labelTabsorbTimerVal.TabIndex = 92;
             this.labelTabsorbTimerVal.Text = "0";
             // 
-            // labePbat
+            // labelPbat
             // 
-            this.labePbat.Location = new System.Drawing.Point(145, 272);
-            this.labePbat.Name = "labePbat";
-            this.labePbat.Size = new System.Drawing.Size(45, 15);
-            this.labePbat.TabIndex = 93;
-            this.labePbat.Text = "Pbat";
+            this.labelPbat.Location = new System.Drawing.Point(145, 272);
+            this.labelPbat.Name = "labelPbat";
+            this.labelPbat.Size = new System.Drawing.Size(45, 15);
+            this.labelPbat.TabIndex = 93;
+            this.labelPbat.Text = "Pbat";
             // 
             // labelPbatVal
             // 

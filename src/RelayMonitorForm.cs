@@ -174,7 +174,7 @@ namespace BriveNia
         private System.Windows.Forms.Label labelPin;
         private GaugeAngular gaugeAngularVbat;
         private System.Windows.Forms.Label labelPbatVal;
-        private System.Windows.Forms.Label labePbat;
+        private System.Windows.Forms.Label labelPbat;
         private GaugeAngular gaugeAngularVin;
         private System.Windows.Forms.Label label22;
         private System.Windows.Forms.Label label19;
