@@ -55,8 +55,8 @@ namespace BriveNia
       this.labelSent = new System.Windows.Forms.Label();
       this.ledDSPLoopback = new Iocomp.Instrumentation.Standard.Led();
       this.button1 = new System.Windows.Forms.Button();
-      this.radioButtonSetupradioButtonAutoChanSel = new System.Windows.Forms.RadioButton();
-      this.radioButtonSetupradioButtonManualChanSel = new System.Windows.Forms.RadioButton();
+      this.radioButtonAutoChanSel = new System.Windows.Forms.RadioButton();
+      this.radioButtonManualChanSel = new System.Windows.Forms.RadioButton();
       this.label1 = new System.Windows.Forms.Label();
       this.groupBox1 = new System.Windows.Forms.GroupBox();
       this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -485,29 +485,29 @@ namespace BriveNia
       this.button1.UseVisualStyleBackColor = true;
       this.button1.Click += new System.EventHandler(this.buttonDSPLoopback_Click);
       // 
-      // radioButtonSetupradioButtonAutoChanSel
+      // radioButtonAutoChanSel
       // 
-      this.radioButtonSetupradioButtonAutoChanSel.AutoSize = true;
-      this.radioButtonSetupradioButtonAutoChanSel.Checked = true;
-      this.radioButtonSetupradioButtonAutoChanSel.Location = new System.Drawing.Point(17, 21);
-      this.radioButtonSetupradioButtonAutoChanSel.Name = "radioButtonSetupradioButtonAutoChanSel";
-      this.radioButtonSetupradioButtonAutoChanSel.Size = new System.Drawing.Size(47, 17);
-      this.radioButtonSetupradioButtonAutoChanSel.TabIndex = 148;
-      this.radioButtonSetupradioButtonAutoChanSel.TabStop = true;
-      this.radioButtonSetupradioButtonAutoChanSel.Text = "Auto";
-      this.radioButtonSetupradioButtonAutoChanSel.UseVisualStyleBackColor = true;
-      this.radioButtonSetupradioButtonAutoChanSel.CheckedChanged += new System.EventHandler(this.radioButtonSetupradioButtonAutoChanSel_CheckedChanged);
+      this.radioButtonAutoChanSel.AutoSize = true;
+      this.radioButtonAutoChanSel.Checked = true;
+      this.radioButtonAutoChanSel.Location = new System.Drawing.Point(17, 21);
+      this.radioButtonAutoChanSel.Name = "radioButtonAutoChanSel";
+      this.radioButtonAutoChanSel.Size = new System.Drawing.Size(47, 17);
+      this.radioButtonAutoChanSel.TabIndex = 148;
+      this.radioButtonAutoChanSel.TabStop = true;
+      this.radioButtonAutoChanSel.Text = "Auto";
+      this.radioButtonAutoChanSel.UseVisualStyleBackColor = true;
+      this.radioButtonAutoChanSel.CheckedChanged += new System.EventHandler(this.radioButtonAutoChanSel_CheckedChanged);
       // 
-      // radioButtonSetupradioButtonManualChanSel
+      // radioButtonManualChanSel
       // 
-      this.radioButtonSetupradioButtonManualChanSel.AutoSize = true;
-      this.radioButtonSetupradioButtonManualChanSel.Location = new System.Drawing.Point(82, 21);
-      this.radioButtonSetupradioButtonManualChanSel.Name = "radioButtonSetupradioButtonManualChanSel";
-      this.radioButtonSetupradioButtonManualChanSel.Size = new System.Drawing.Size(60, 17);
-      this.radioButtonSetupradioButtonManualChanSel.TabIndex = 147;
-      this.radioButtonSetupradioButtonManualChanSel.Text = "Manual";
-      this.radioButtonSetupradioButtonManualChanSel.UseVisualStyleBackColor = true;
-      this.radioButtonSetupradioButtonManualChanSel.CheckedChanged += new System.EventHandler(this.radioButtonSetupradioButtonManualChanSel_CheckedChanged);
+      this.radioButtonManualChanSel.AutoSize = true;
+      this.radioButtonManualChanSel.Location = new System.Drawing.Point(82, 21);
+      this.radioButtonManualChanSel.Name = "radioButtonManualChanSel";
+      this.radioButtonManualChanSel.Size = new System.Drawing.Size(60, 17);
+      this.radioButtonManualChanSel.TabIndex = 147;
+      this.radioButtonManualChanSel.Text = "Manual";
+      this.radioButtonManualChanSel.UseVisualStyleBackColor = true;
+      this.radioButtonManualChanSel.CheckedChanged += new System.EventHandler(this.radioButtonManualChanSel_CheckedChanged);
       // 
       // label1
       // 
@@ -519,8 +519,8 @@ namespace BriveNia
       // 
       // groupBox1
       // 
-      this.groupBox1.Controls.Add(this.radioButtonSetupradioButtonManualChanSel);
-      this.groupBox1.Controls.Add(this.radioButtonSetupradioButtonAutoChanSel);
+      this.groupBox1.Controls.Add(this.radioButtonManualChanSel);
+      this.groupBox1.Controls.Add(this.radioButtonAutoChanSel);
       this.groupBox1.Location = new System.Drawing.Point(12, 12);
       this.groupBox1.Name = "groupBox1";
       this.groupBox1.Size = new System.Drawing.Size(168, 51);
@@ -644,8 +644,8 @@ namespace BriveNia
     private Iocomp.Instrumentation.Standard.Led ledAntRight;
     private System.Windows.Forms.Button buttonAntLeft;
     private System.Windows.Forms.Button buttonAntRight;
-    private System.Windows.Forms.RadioButton radioButtonSetupradioButtonAutoChanSel;
-    private System.Windows.Forms.RadioButton radioButtonSetupradioButtonManualChanSel;
+    private System.Windows.Forms.RadioButton radioButtonAutoChanSel;
+    private System.Windows.Forms.RadioButton radioButtonManualChanSel;
     private System.Windows.Forms.Panel panel9;
     private Iocomp.Instrumentation.Standard.Led ledModPackets;
     private System.Windows.Forms.Label label11;

@@ -68,17 +68,17 @@ namespace BriveNia
 
     
 
-    private void radioButtonSetupradioButtonAutoChanSel_CheckedChanged(object sender, EventArgs e)
+    private void radioButtonAutoChanSel_CheckedChanged(object sender, EventArgs e)
     {
       // CheckedChanged fires on both the button being checked and the one being cleared; only
       // the checked one sends its mode.
-      if (radioButtonSetupradioButtonAutoChanSel.Checked)
+      if (radioButtonAutoChanSel.Checked)
         FrmMy.FT_SetChannelSelectMode(1);
     }
 
-    private void radioButtonSetupradioButtonManualChanSel_CheckedChanged(object sender, EventArgs e)
+    private void radioButtonManualChanSel_CheckedChanged(object sender, EventArgs e)
     {
-      if (radioButtonSetupradioButtonManualChanSel.Checked)
+      if (radioButtonManualChanSel.Checked)
         FrmMy.FT_SetChannelSelectMode(0);
     }
 
