@@ -123,7 +123,6 @@ namespace BriveNia
                         switchSliderTargetGain.Value.AsInteger = 0x00;
                         break;
                 }
-                return;
             }
             // This is the same inversion as the setter, so setting and then reading a value from 0
             // to 7 gives back that value.

@@ -629,8 +629,7 @@ namespace BriveNia
             if (FrmMain.ClosingAllWindows) return;   // If Closing All Connectors, relay_monitor_window_FormClosing will be called for each window 
 
             // The cast assumes this handler is only wired to RelayMonitorForm instances.
-            RelayMonitorForm TheForm = (RelayMonitorForm)sender;
-            FrmMain.RemoveRelayMonitorWindow(TheForm);
+            FrmMain.RemoveRelayMonitorWindow((RelayMonitorForm)sender);
         }
 
         /// <summary>
@@ -819,10 +818,10 @@ namespace BriveNia
         public void DisplayRSSIValues(int Left, int Right)
         {
             // invert when writing to instrumentation
-            gaugeRSSILeftAnt.Value.AsDouble = (double)(-Left);
+            gaugeRSSILeftAnt.Value.AsDouble = -Left;
             sevenSegmentIntegerRSSILeft.Value.AsInteger = -Left;
 
-            gaugeRSSIRightAnt.Value.AsDouble = (double)(-Right);
+            gaugeRSSIRightAnt.Value.AsDouble = -Right;
             sevenSegmentIntegerRSSIRight.Value.AsInteger = -Right;
             // The shared counter is the plot X value and only advances while plotting is on. It is
             // also used by the PER plot, so RSSI and PER points share one X sequence.
