@@ -476,27 +476,27 @@ namespace BriveNia
         {
             set
             {
-                float value2 = 0;
+                float amps = 0;
                 // The node reports charge current as an encoded step: shown amps = (raw + 1) / 10,
                 // so raw 19 reads as 2A and raw 0 as 0.1A.
-                value2 = ((float)value + 1) / 10;
-                labelChargeCurrent.Text = Convert.ToString(value2) + "A";
+                amps = ((float)value + 1) / 10;
+                labelChargeCurrent.Text = Convert.ToString(amps) + "A";
             }
         }
 
         private void buttonChargeCurrent_Click(object sender, EventArgs e)
         {
-            float value = 0;
-            int value2 = 0;
+            float amps = 0;
+            int raw = 0;
             // Text that is not a number, including an empty box, sends nothing; the box is
             // cleared either way.
-            bool valid = float.TryParse(textBoxChargeCurrent.Text, out value);
+            bool valid = float.TryParse(textBoxChargeCurrent.Text, out amps);
             // Inverse of the ChargeCurrent display rule: amps = (raw + 1) / 10, so raw = amps * 10
             // - 1. Entering 2.0 sends 19. The cast truncates toward zero, so 0.25 gives 1.5 and
             // sends 1, which then reads back as 0.2A.
-            value2 = (int)(value * 10 - 1);
+            raw = (int)(amps * 10 - 1);
             if (valid)
-                FrmMy.SetNetworkChargeCurrent(myNodeID, value2);
+                FrmMy.SetNetworkChargeCurrent(myNodeID, raw);
             textBoxChargeCurrent.Text = "";
         }
 
