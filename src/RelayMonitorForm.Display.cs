@@ -535,28 +535,28 @@ namespace BriveNia
 		private void buttonAudioOutLeftAndRight_Click(object sender, EventArgs e)
 		{
 			CurrentOutputConnectorState = OutputConnectorState.AUDIO_OUT_LEFT_AND_RIGHT;
-			FrmMy.SetNetworkAudioOutConnector (1, NodeNumber);
+			FrmMy.SetNetworkAudioOutConnector ((int) OutputConnectorState.AUDIO_OUT_LEFT_AND_RIGHT, NodeNumber);
 		}
 		//  **************************************************************************
 
 		private void buttonAudioOutLeftPlusRightMix_Click(object sender, EventArgs e)
 		{
 			CurrentOutputConnectorState = OutputConnectorState.AUDIO_OUT_LEFT_PLUS_RIGHT;
-			FrmMy.SetNetworkAudioOutConnector (4, NodeNumber);
+			FrmMy.SetNetworkAudioOutConnector ((int) OutputConnectorState.AUDIO_OUT_LEFT_PLUS_RIGHT, NodeNumber);
 		}
 		//  **************************************************************************
 
 		private void buttonAudioOutLeft_Click(object sender, EventArgs e)
 		{
 			CurrentOutputConnectorState = OutputConnectorState.AUDIO_OUT_LEFT;
-			FrmMy.SetNetworkAudioOutConnector (2, NodeNumber);
+			FrmMy.SetNetworkAudioOutConnector ((int) OutputConnectorState.AUDIO_OUT_LEFT, NodeNumber);
 		}
 		//  **************************************************************************
 
 		private void buttonAudioOutRight_Click(object sender, EventArgs e)
 		{
 			CurrentOutputConnectorState = OutputConnectorState.AUDIO_OUT_RIGHT;
-			FrmMy.SetNetworkAudioOutConnector (3, NodeNumber);
+			FrmMy.SetNetworkAudioOutConnector ((int) OutputConnectorState.AUDIO_OUT_RIGHT, NodeNumber);
 		}
 		//  **************************************************************************
 
