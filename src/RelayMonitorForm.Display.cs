@@ -625,10 +625,7 @@ namespace BriveNia
 
 		private void buttonRegisterNode_Click(object sender, EventArgs e)
 		{
-			string newNodeGUID = NodeGUID;
-			string newNodeDesc = NodeDescription;
-
-			FrmMy.SetNetworkRegisterNode (newNodeGUID, newNodeDesc, myNodeID);
+			FrmMy.SetNetworkRegisterNode (NodeGUID, NodeDescription, myNodeID);
 		}
 		//  **************************************************************************
 
