@@ -174,7 +174,7 @@ namespace BriveNia
         private System.Windows.Forms.Label labelPin;
         private GaugeAngular gaugeAngularVbat;
         private System.Windows.Forms.Label labelPbatVal;
-        private System.Windows.Forms.Label labePbat;
+        private System.Windows.Forms.Label labelPbat;
         private GaugeAngular gaugeAngularVin;
         private System.Windows.Forms.Label label22;
         private System.Windows.Forms.Label label19;
@@ -476,27 +476,27 @@ namespace BriveNia
         {
             set
             {
-                float value2 = 0;
+                float amps = 0;
                 // The node reports charge current as an encoded step: shown amps = (raw + 1) / 10,
                 // so raw 19 reads as 2A and raw 0 as 0.1A.
-                value2 = ((float)value + 1) / 10;
-                labelChargeCurrent.Text = Convert.ToString(value2) + "A";
+                amps = ((float)value + 1) / 10;
+                labelChargeCurrent.Text = Convert.ToString(amps) + "A";
             }
         }
 
         private void buttonChargeCurrent_Click(object sender, EventArgs e)
         {
-            float value = 0;
-            int value2 = 0;
+            float amps = 0;
+            int raw = 0;
             // Text that is not a number, including an empty box, sends nothing; the box is
             // cleared either way.
-            bool valid = float.TryParse(textBoxChargeCurrent.Text, out value);
+            bool valid = float.TryParse(textBoxChargeCurrent.Text, out amps);
             // Inverse of the ChargeCurrent display rule: amps = (raw + 1) / 10, so raw = amps * 10
             // - 1. Entering 2.0 sends 19. The cast truncates toward zero, so 0.25 gives 1.5 and
             // sends 1, which then reads back as 0.2A.
-            value2 = (int)(value * 10 - 1);
+            raw = (int)(amps * 10 - 1);
             if (valid)
-                FrmMy.SetNetworkChargeCurrent(myNodeID, value2);
+                FrmMy.SetNetworkChargeCurrent(myNodeID, raw);
             textBoxChargeCurrent.Text = "";
         }
 
@@ -629,8 +629,7 @@ namespace BriveNia
             if (FrmMain.ClosingAllWindows) return;   // If Closing All Connectors, relay_monitor_window_FormClosing will be called for each window 
 
             // The cast assumes this handler is only wired to RelayMonitorForm instances.
-            RelayMonitorForm TheForm = (RelayMonitorForm)sender;
-            FrmMain.RemoveRelayMonitorWindow(TheForm);
+            FrmMain.RemoveRelayMonitorWindow((RelayMonitorForm)sender);
         }
 
         /// <summary>
@@ -819,10 +818,10 @@ namespace BriveNia
         public void DisplayRSSIValues(int Left, int Right)
         {
             // invert when writing to instrumentation
-            gaugeRSSILeftAnt.Value.AsDouble = (double)(-Left);
+            gaugeRSSILeftAnt.Value.AsDouble = -Left;
             sevenSegmentIntegerRSSILeft.Value.AsInteger = -Left;
 
-            gaugeRSSIRightAnt.Value.AsDouble = (double)(-Right);
+            gaugeRSSIRightAnt.Value.AsDouble = -Right;
             sevenSegmentIntegerRSSIRight.Value.AsInteger = -Right;
             // The shared counter is the plot X value and only advances while plotting is on. It is
             // also used by the PER plot, so RSSI and PER points share one X sequence.
