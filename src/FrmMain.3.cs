@@ -1038,7 +1038,7 @@ namespace BriveNia
                 else
                 {
                         // With no file present a blank config file is created instead.
-                        CreateBlankMessageShcedulerConfigFile();
+                        CreateBlankMessageSchedulerConfigFile();
                 }
             }
             catch

@@ -29,7 +29,7 @@ namespace BriveNia
     public partial interface IFormAdministrator
     {
         void SaveMessageSchedulerConfigFile();
-        void CreateBlankMessageShcedulerConfigFile();
+        void CreateBlankMessageSchedulerConfigFile();
       
     }
 
@@ -129,7 +129,7 @@ namespace BriveNia
         }
 
         //================ blank config file ===========================
-        public void CreateBlankMessageShcedulerConfigFile()
+        public void CreateBlankMessageSchedulerConfigFile()
         {
             XmlDeclaration xmldecl;
             xmldecl = xmlMessageSchedulerConfig.CreateXmlDeclaration("1.0", null, null);
