@@ -68,50 +68,50 @@ namespace BriveNia
                     try
                     {
 
-                        XmlNode parentNode = node.SelectSingleNode("filename");
-                        parentNode.InnerText = MessageTextArray[i, 1].Text;
+                        XmlNode fieldNode = node.SelectSingleNode("filename");
+                        fieldNode.InnerText = MessageTextArray[i, 1].Text;
 
-                        parentNode = node.SelectSingleNode("length");
-                        parentNode.InnerText = MessageTextArray[i, 2].Text;
+                        fieldNode = node.SelectSingleNode("length");
+                        fieldNode.InnerText = MessageTextArray[i, 2].Text;
 
-                        parentNode = node.SelectSingleNode("repeat_interval");
-                        parentNode.InnerText = MessageTextArray[i, 3].Text;
+                        fieldNode = node.SelectSingleNode("repeat_interval");
+                        fieldNode.InnerText = MessageTextArray[i, 3].Text;
 
-                        parentNode = node.SelectSingleNode("start_time");
-                        parentNode.InnerText = MessageTextArray[i, 4].Text;
+                        fieldNode = node.SelectSingleNode("start_time");
+                        fieldNode.InnerText = MessageTextArray[i, 4].Text;
 
-                        parentNode = node.SelectSingleNode("volume");
-                        parentNode.InnerText = MessageTextArray[i, 5].Text;
+                        fieldNode = node.SelectSingleNode("volume");
+                        fieldNode.InnerText = MessageTextArray[i, 5].Text;
 
-                        parentNode = node.SelectSingleNode("mon");
+                        fieldNode = node.SelectSingleNode("mon");
                         // A day is saved as "Enabled" only when its cell is LimeGreen; any other
                         // colour saves an empty value.
-                        if (MessageTextArray[i, 6].BackColor == Color.LimeGreen) parentNode.InnerText = "Enabled";
-                        else parentNode.InnerText = "";
+                        if (MessageTextArray[i, 6].BackColor == Color.LimeGreen) fieldNode.InnerText = "Enabled";
+                        else fieldNode.InnerText = "";
 
-                        parentNode = node.SelectSingleNode("tue");
-                        if (MessageTextArray[i, 7].BackColor == Color.LimeGreen) parentNode.InnerText = "Enabled";
-                        else parentNode.InnerText = "";
+                        fieldNode = node.SelectSingleNode("tue");
+                        if (MessageTextArray[i, 7].BackColor == Color.LimeGreen) fieldNode.InnerText = "Enabled";
+                        else fieldNode.InnerText = "";
 
-                        parentNode = node.SelectSingleNode("wed");
-                        if (MessageTextArray[i, 8].BackColor == Color.LimeGreen) parentNode.InnerText = "Enabled";
-                        else parentNode.InnerText = "";
+                        fieldNode = node.SelectSingleNode("wed");
+                        if (MessageTextArray[i, 8].BackColor == Color.LimeGreen) fieldNode.InnerText = "Enabled";
+                        else fieldNode.InnerText = "";
 
-                        parentNode = node.SelectSingleNode("thu");
-                        if (MessageTextArray[i, 9].BackColor == Color.LimeGreen) parentNode.InnerText = "Enabled";
-                        else parentNode.InnerText = "";
+                        fieldNode = node.SelectSingleNode("thu");
+                        if (MessageTextArray[i, 9].BackColor == Color.LimeGreen) fieldNode.InnerText = "Enabled";
+                        else fieldNode.InnerText = "";
 
-                        parentNode = node.SelectSingleNode("fri");
-                        if (MessageTextArray[i, 10].BackColor == Color.LimeGreen) parentNode.InnerText = "Enabled";
-                        else parentNode.InnerText = "";
+                        fieldNode = node.SelectSingleNode("fri");
+                        if (MessageTextArray[i, 10].BackColor == Color.LimeGreen) fieldNode.InnerText = "Enabled";
+                        else fieldNode.InnerText = "";
 
-                        parentNode = node.SelectSingleNode("sat");
-                        if (MessageTextArray[i, 11].BackColor == Color.LimeGreen) parentNode.InnerText = "Enabled";
-                        else parentNode.InnerText = "";
+                        fieldNode = node.SelectSingleNode("sat");
+                        if (MessageTextArray[i, 11].BackColor == Color.LimeGreen) fieldNode.InnerText = "Enabled";
+                        else fieldNode.InnerText = "";
 
-                        parentNode = node.SelectSingleNode("sun");
-                        if (MessageTextArray[i, 12].BackColor == Color.LimeGreen) parentNode.InnerText = "Enabled";
-                        else parentNode.InnerText = "";
+                        fieldNode = node.SelectSingleNode("sun");
+                        if (MessageTextArray[i, 12].BackColor == Color.LimeGreen) fieldNode.InnerText = "Enabled";
+                        else fieldNode.InnerText = "";
 
                         // i advances only when a node succeeds, so a failing node makes later rows
                         // shift up into its place.
