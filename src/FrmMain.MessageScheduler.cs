@@ -265,19 +265,19 @@ namespace BriveNia
                 MessageTextArray[i, 12] = new MaskedTextBox();
 
 
-                MessageTextArray[i, 0].Width = 25;
+                MessageTextArray[i, 0].Width = COL1;
                 MessageTextArray[i, 1].Width = COL2;
-                MessageTextArray[i, 2].Width = 70;
-                MessageTextArray[i, 3].Width = 70;
+                MessageTextArray[i, 2].Width = COL3;
+                MessageTextArray[i, 3].Width = COL4;
                 MessageTextArray[i, 4].Width = COL5;
-                MessageTextArray[i, 5].Width = 70;
-                MessageTextArray[i, 6].Width = 30;
-                MessageTextArray[i, 7].Width = 30;
-                MessageTextArray[i, 8].Width = 30;
-                MessageTextArray[i, 9].Width = 30;
-                MessageTextArray[i, 10].Width = 30;
-                MessageTextArray[i, 11].Width = 30;
-                MessageTextArray[i, 12].Width = 30;
+                MessageTextArray[i, 5].Width = COL6;
+                MessageTextArray[i, 6].Width = COL7;
+                MessageTextArray[i, 7].Width = COL8;
+                MessageTextArray[i, 8].Width = COL9;
+                MessageTextArray[i, 9].Width = COL10;
+                MessageTextArray[i, 10].Width = COL11;
+                MessageTextArray[i, 11].Width = COL12;
+                MessageTextArray[i, 12].Width = COL13;
 
                 //=============== All cells ==========
                 MessageTextArray[i, 0].TextAlign = HorizontalAlignment.Center;
@@ -392,8 +392,8 @@ namespace BriveNia
 
             MessageLayoutPanel.Location = new Point(75, 125);
             MessageLayoutPanel.Size = new Size(900, 150);
-            // Thirteen columns match the thirteen cells per row in MessageTextArray; the fifth
-            // column is fixed at 100 while its cells use COL5.
+            // Thirteen columns match the thirteen cells per row in MessageTextArray, each as wide
+            // as its cells (COL1 to COL13).
             MessageLayoutPanel.ColumnCount = 13;
             MessageLayoutPanel.AutoSize = true;
             MessageLayoutPanel.CellBorderStyle = TableLayoutPanelCellBorderStyle.None;
@@ -402,19 +402,19 @@ namespace BriveNia
             MessageLayoutPanel.ForeColor = SystemColors.WindowText;
 
 
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 25));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL1));
             MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL2));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 70));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 70));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 70));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL3));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL4));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL5));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL6));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL7));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL8));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL9));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL10));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL11));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL12));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL13));
 
 
 
