@@ -29,7 +29,7 @@ namespace BriveNia
     public partial interface IFormAdministrator
     {
         void SaveMessageSchedulerConfigFile();
-        void CreateBlankMessageShcedulerConfigFile();
+        void CreateBlankMessageSchedulerConfigFile();
       
     }
 
@@ -68,50 +68,50 @@ namespace BriveNia
                     try
                     {
 
-                        XmlNode parentNode = node.SelectSingleNode("filename");
-                        parentNode.InnerText = MessageTextArray[i, 1].Text;
+                        XmlNode fieldNode = node.SelectSingleNode("filename");
+                        fieldNode.InnerText = MessageTextArray[i, 1].Text;
 
-                        parentNode = node.SelectSingleNode("length");
-                        parentNode.InnerText = MessageTextArray[i, 2].Text;
+                        fieldNode = node.SelectSingleNode("length");
+                        fieldNode.InnerText = MessageTextArray[i, 2].Text;
 
-                        parentNode = node.SelectSingleNode("repeat_interval");
-                        parentNode.InnerText = MessageTextArray[i, 3].Text;
+                        fieldNode = node.SelectSingleNode("repeat_interval");
+                        fieldNode.InnerText = MessageTextArray[i, 3].Text;
 
-                        parentNode = node.SelectSingleNode("start_time");
-                        parentNode.InnerText = MessageTextArray[i, 4].Text;
+                        fieldNode = node.SelectSingleNode("start_time");
+                        fieldNode.InnerText = MessageTextArray[i, 4].Text;
 
-                        parentNode = node.SelectSingleNode("volume");
-                        parentNode.InnerText = MessageTextArray[i, 5].Text;
+                        fieldNode = node.SelectSingleNode("volume");
+                        fieldNode.InnerText = MessageTextArray[i, 5].Text;
 
-                        parentNode = node.SelectSingleNode("mon");
+                        fieldNode = node.SelectSingleNode("mon");
                         // A day is saved as "Enabled" only when its cell is LimeGreen; any other
                         // colour saves an empty value.
-                        if (MessageTextArray[i, 6].BackColor == Color.LimeGreen) parentNode.InnerText = "Enabled";
-                        else parentNode.InnerText = "";
+                        if (MessageTextArray[i, 6].BackColor == Color.LimeGreen) fieldNode.InnerText = "Enabled";
+                        else fieldNode.InnerText = "";
 
-                        parentNode = node.SelectSingleNode("tue");
-                        if (MessageTextArray[i, 7].BackColor == Color.LimeGreen) parentNode.InnerText = "Enabled";
-                        else parentNode.InnerText = "";
+                        fieldNode = node.SelectSingleNode("tue");
+                        if (MessageTextArray[i, 7].BackColor == Color.LimeGreen) fieldNode.InnerText = "Enabled";
+                        else fieldNode.InnerText = "";
 
-                        parentNode = node.SelectSingleNode("wed");
-                        if (MessageTextArray[i, 8].BackColor == Color.LimeGreen) parentNode.InnerText = "Enabled";
-                        else parentNode.InnerText = "";
+                        fieldNode = node.SelectSingleNode("wed");
+                        if (MessageTextArray[i, 8].BackColor == Color.LimeGreen) fieldNode.InnerText = "Enabled";
+                        else fieldNode.InnerText = "";
 
-                        parentNode = node.SelectSingleNode("thu");
-                        if (MessageTextArray[i, 9].BackColor == Color.LimeGreen) parentNode.InnerText = "Enabled";
-                        else parentNode.InnerText = "";
+                        fieldNode = node.SelectSingleNode("thu");
+                        if (MessageTextArray[i, 9].BackColor == Color.LimeGreen) fieldNode.InnerText = "Enabled";
+                        else fieldNode.InnerText = "";
 
-                        parentNode = node.SelectSingleNode("fri");
-                        if (MessageTextArray[i, 10].BackColor == Color.LimeGreen) parentNode.InnerText = "Enabled";
-                        else parentNode.InnerText = "";
+                        fieldNode = node.SelectSingleNode("fri");
+                        if (MessageTextArray[i, 10].BackColor == Color.LimeGreen) fieldNode.InnerText = "Enabled";
+                        else fieldNode.InnerText = "";
 
-                        parentNode = node.SelectSingleNode("sat");
-                        if (MessageTextArray[i, 11].BackColor == Color.LimeGreen) parentNode.InnerText = "Enabled";
-                        else parentNode.InnerText = "";
+                        fieldNode = node.SelectSingleNode("sat");
+                        if (MessageTextArray[i, 11].BackColor == Color.LimeGreen) fieldNode.InnerText = "Enabled";
+                        else fieldNode.InnerText = "";
 
-                        parentNode = node.SelectSingleNode("sun");
-                        if (MessageTextArray[i, 12].BackColor == Color.LimeGreen) parentNode.InnerText = "Enabled";
-                        else parentNode.InnerText = "";
+                        fieldNode = node.SelectSingleNode("sun");
+                        if (MessageTextArray[i, 12].BackColor == Color.LimeGreen) fieldNode.InnerText = "Enabled";
+                        else fieldNode.InnerText = "";
 
                         // i advances only when a node succeeds, so a failing node makes later rows
                         // shift up into its place.
@@ -129,7 +129,7 @@ namespace BriveNia
         }
 
         //================ blank config file ===========================
-        public void CreateBlankMessageShcedulerConfigFile()
+        public void CreateBlankMessageSchedulerConfigFile()
         {
             XmlDeclaration xmldecl;
             xmldecl = xmlMessageSchedulerConfig.CreateXmlDeclaration("1.0", null, null);
@@ -265,19 +265,19 @@ namespace BriveNia
                 MessageTextArray[i, 12] = new MaskedTextBox();
 
 
-                MessageTextArray[i, 0].Width = 25;
+                MessageTextArray[i, 0].Width = COL1;
                 MessageTextArray[i, 1].Width = COL2;
-                MessageTextArray[i, 2].Width = 70;
-                MessageTextArray[i, 3].Width = 70;
+                MessageTextArray[i, 2].Width = COL3;
+                MessageTextArray[i, 3].Width = COL4;
                 MessageTextArray[i, 4].Width = COL5;
-                MessageTextArray[i, 5].Width = 70;
-                MessageTextArray[i, 6].Width = 30;
-                MessageTextArray[i, 7].Width = 30;
-                MessageTextArray[i, 8].Width = 30;
-                MessageTextArray[i, 9].Width = 30;
-                MessageTextArray[i, 10].Width = 30;
-                MessageTextArray[i, 11].Width = 30;
-                MessageTextArray[i, 12].Width = 30;
+                MessageTextArray[i, 5].Width = COL6;
+                MessageTextArray[i, 6].Width = COL7;
+                MessageTextArray[i, 7].Width = COL8;
+                MessageTextArray[i, 8].Width = COL9;
+                MessageTextArray[i, 9].Width = COL10;
+                MessageTextArray[i, 10].Width = COL11;
+                MessageTextArray[i, 11].Width = COL12;
+                MessageTextArray[i, 12].Width = COL13;
 
                 //=============== All cells ==========
                 MessageTextArray[i, 0].TextAlign = HorizontalAlignment.Center;
@@ -392,8 +392,8 @@ namespace BriveNia
 
             MessageLayoutPanel.Location = new Point(75, 125);
             MessageLayoutPanel.Size = new Size(900, 150);
-            // Thirteen columns match the thirteen cells per row in MessageTextArray; the fifth
-            // column is fixed at 100 while its cells use COL5.
+            // Thirteen columns match the thirteen cells per row in MessageTextArray, each as wide
+            // as its cells (COL1 to COL13).
             MessageLayoutPanel.ColumnCount = 13;
             MessageLayoutPanel.AutoSize = true;
             MessageLayoutPanel.CellBorderStyle = TableLayoutPanelCellBorderStyle.None;
@@ -402,19 +402,19 @@ namespace BriveNia
             MessageLayoutPanel.ForeColor = SystemColors.WindowText;
 
 
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 25));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL1));
             MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL2));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 70));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 70));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 70));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
-            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 30));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL3));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL4));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL5));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL6));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL7));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL8));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL9));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL10));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL11));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL12));
+            MessageLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, COL13));
 
 
 
