@@ -937,7 +937,7 @@ namespace BriveNia {
                 if (net_db[NodeId].LogTelemetry && net_db[NodeId].LogIntervalTriggerTelemtry)
                 {
                     net_db[NodeId].LogIntervalTriggerTelemtry = false;
-                    LogTelemtry(NodeId);
+                    LogTelemetry(NodeId);
                 }
             }
         }

@@ -93,7 +93,7 @@ namespace BriveNia
         {
         }
 
-        private void LogTelemtry(int Node)
+        private void LogTelemetry(int Node)
         {
             string currentTime;
             string LogFileNameTelemetry;
