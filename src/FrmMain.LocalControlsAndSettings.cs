@@ -16,18 +16,13 @@ namespace BriveNia
         /// </summary>
         private void SystemSetupMode()
         {
-            FrmMain frmParent = (FrmMain)this;
-            FrmMain frmMaster = (FrmMain)this;
-
             TimersOff();
             CloseAllRelayMonitorWindows();
 
-            op_mode OpModeConst = op_mode.SETUP;
-
             // Current and previous mode are both set to SETUP, so a later return to the previous
             // mode stays in setup.
-            frmParent.current_op_mode = (FrmMain.op_mode)OpModeConst;
-            frmMaster.previous_op_mode = (FrmMain.op_mode)OpModeConst;
+            current_op_mode = op_mode.SETUP;
+            previous_op_mode = op_mode.SETUP;
             
             if (myDeviceDetected == true)
             {
@@ -70,13 +65,8 @@ namespace BriveNia
         /// </summary>
         private void FactoryTestMode()
         {
-            FrmMain frmParent = (FrmMain)this;
-            FrmMain frmMaster = (FrmMain)this;
-
-            op_mode OpModeConst = op_mode.SETUP;
-
-            frmParent.current_op_mode = (FrmMain.op_mode)OpModeConst;
-            frmMaster.previous_op_mode = (FrmMain.op_mode)OpModeConst;
+            current_op_mode = op_mode.SETUP;
+            previous_op_mode = op_mode.SETUP;
             mod_cw = false;
             mod_packets = false;
             TimersOff();
