@@ -307,7 +307,7 @@ namespace BriveNia
                 // The file size is three bytes, high byte first; bytes 0x01, 0x86, 0xA0 give 65536
                 // + 34304 + 160 = 100000.
                 stuFile1.STUFileSize = (FOTAFileHeader[40] << 16) | (FOTAFileHeader[41] << 8) | (FOTAFileHeader[42]);
-                stuFile1.STUTargetSector = FOTAFileHeader[ColAutoMan];
+                stuFile1.STUTargetSector = FOTAFileHeader[47];
                 stuFile1.STUFileName = new string(charArray);
                 stuFile1.STUFileDate = new string(charArray1);
                 // The four checksum bytes are kept in header order and are sent to the remote in
@@ -334,7 +334,7 @@ namespace BriveNia
                 for (int i = 0; i < 10; i++)
                     charArray1[i] = (char)FOTAFileHeader[i + 52];
                 stuFile2.STUFileSize = (FOTAFileHeader[40] << 16) | (FOTAFileHeader[41] << 8) | (FOTAFileHeader[42]);
-                stuFile2.STUTargetSector = FOTAFileHeader[ColAutoMan];
+                stuFile2.STUTargetSector = FOTAFileHeader[47];
                 stuFile2.STUFileName = new string(charArray);
                 stuFile2.STUFileDate = new string(charArray1);
                 stuFile2.STUFileChecksum[0] = FOTAFileHeader[48];
@@ -359,7 +359,7 @@ namespace BriveNia
                 for (int i = 0; i < 10; i++)
                     charArray1[i] = (char)FOTAFileHeader[i + 52];
                 stuFile3.STUFileSize = (FOTAFileHeader[40] << 16) | (FOTAFileHeader[41] << 8) | (FOTAFileHeader[42]);
-                stuFile3.STUTargetSector = FOTAFileHeader[ColAutoMan];
+                stuFile3.STUTargetSector = FOTAFileHeader[47];
                 stuFile3.STUFileName = new string(charArray);
                 stuFile3.STUFileDate = new string(charArray1);
                 stuFile3.STUFileChecksum[0] = FOTAFileHeader[48];
@@ -384,7 +384,7 @@ namespace BriveNia
                 for (int i = 0; i < 10; i++)
                     charArray1[i] = (char)FOTAFileHeader[i + 52];
                 stuFile4.STUFileSize = (FOTAFileHeader[40] << 16) | (FOTAFileHeader[41] << 8) | (FOTAFileHeader[42]);
-                stuFile4.STUTargetSector = FOTAFileHeader[ColAutoMan];
+                stuFile4.STUTargetSector = FOTAFileHeader[47];
                 stuFile4.STUFileName = new string(charArray);
                 stuFile4.STUFileDate = new string(charArray1);
                 stuFile4.STUFileChecksum[0] = FOTAFileHeader[48];
