@@ -298,18 +298,18 @@ namespace BriveNia
                     FOTAFileHeader[i] = inputReportBuffer[i + 2];
                 // Name is header bytes 5 to 36 and date is bytes 52 to 61; each byte becomes one
                 // char, so any padding bytes stay in the string.
-                char[] charArray = new char[32]; //reduced from 64 to 32 each, file name and date
+                char[] nameChars = new char[32]; //reduced from 64 to 32 each, file name and date
                 for (int i = 0; i < 32; i++)
-                    charArray[i] = (char)FOTAFileHeader[i + 5];
-                char[] charArray1 = new char[10];
+                    nameChars[i] = (char)FOTAFileHeader[i + 5];
+                char[] dateChars = new char[10];
                 for (int i = 0; i < 10; i++)
-                    charArray1[i] = (char)FOTAFileHeader[i + 52];
+                    dateChars[i] = (char)FOTAFileHeader[i + 52];
                 // The file size is three bytes, high byte first; bytes 0x01, 0x86, 0xA0 give 65536
                 // + 34304 + 160 = 100000.
                 stuFile1.STUFileSize = (FOTAFileHeader[40] << 16) | (FOTAFileHeader[41] << 8) | (FOTAFileHeader[42]);
                 stuFile1.STUTargetSector = FOTAFileHeader[47];
-                stuFile1.STUFileName = new string(charArray);
-                stuFile1.STUFileDate = new string(charArray1);
+                stuFile1.STUFileName = new string(nameChars);
+                stuFile1.STUFileDate = new string(dateChars);
                 // The four checksum bytes are kept in header order and are sent to the remote in
                 // this same order by FOTA_RemoteLoadFirmware.
                 stuFile1.STUFileChecksum[0] = FOTAFileHeader[48];
@@ -327,16 +327,16 @@ namespace BriveNia
             {
                 for (int i = 0; i < (62); i++)
                     FOTAFileHeader[i] = inputReportBuffer[i + 2];
-                char[] charArray = new char[32];
+                char[] nameChars = new char[32];
                 for (int i = 0; i < 32; i++)
-                    charArray[i] = (char)FOTAFileHeader[i + 5];
-                char[] charArray1 = new char[10];
+                    nameChars[i] = (char)FOTAFileHeader[i + 5];
+                char[] dateChars = new char[10];
                 for (int i = 0; i < 10; i++)
-                    charArray1[i] = (char)FOTAFileHeader[i + 52];
+                    dateChars[i] = (char)FOTAFileHeader[i + 52];
                 stuFile2.STUFileSize = (FOTAFileHeader[40] << 16) | (FOTAFileHeader[41] << 8) | (FOTAFileHeader[42]);
                 stuFile2.STUTargetSector = FOTAFileHeader[47];
-                stuFile2.STUFileName = new string(charArray);
-                stuFile2.STUFileDate = new string(charArray1);
+                stuFile2.STUFileName = new string(nameChars);
+                stuFile2.STUFileDate = new string(dateChars);
                 stuFile2.STUFileChecksum[0] = FOTAFileHeader[48];
                 stuFile2.STUFileChecksum[1] = FOTAFileHeader[49];
                 stuFile2.STUFileChecksum[2] = FOTAFileHeader[50];
@@ -352,16 +352,16 @@ namespace BriveNia
             {
                 for (int i = 0; i < (62); i++)
                     FOTAFileHeader[i] = inputReportBuffer[i + 2];
-                char[] charArray = new char[32];
+                char[] nameChars = new char[32];
                 for (int i = 0; i < 32; i++)
-                    charArray[i] = (char)FOTAFileHeader[i + 5];
-                char[] charArray1 = new char[10];
+                    nameChars[i] = (char)FOTAFileHeader[i + 5];
+                char[] dateChars = new char[10];
                 for (int i = 0; i < 10; i++)
-                    charArray1[i] = (char)FOTAFileHeader[i + 52];
+                    dateChars[i] = (char)FOTAFileHeader[i + 52];
                 stuFile3.STUFileSize = (FOTAFileHeader[40] << 16) | (FOTAFileHeader[41] << 8) | (FOTAFileHeader[42]);
                 stuFile3.STUTargetSector = FOTAFileHeader[47];
-                stuFile3.STUFileName = new string(charArray);
-                stuFile3.STUFileDate = new string(charArray1);
+                stuFile3.STUFileName = new string(nameChars);
+                stuFile3.STUFileDate = new string(dateChars);
                 stuFile3.STUFileChecksum[0] = FOTAFileHeader[48];
                 stuFile3.STUFileChecksum[1] = FOTAFileHeader[49];
                 stuFile3.STUFileChecksum[2] = FOTAFileHeader[50];
@@ -377,16 +377,16 @@ namespace BriveNia
             {
                 for (int i = 0; i < (62); i++)
                     FOTAFileHeader[i] = inputReportBuffer[i + 2];
-                char[] charArray = new char[32];
+                char[] nameChars = new char[32];
                 for (int i = 0; i < 32; i++)
-                    charArray[i] = (char)FOTAFileHeader[i + 5];
-                char[] charArray1 = new char[10];
+                    nameChars[i] = (char)FOTAFileHeader[i + 5];
+                char[] dateChars = new char[10];
                 for (int i = 0; i < 10; i++)
-                    charArray1[i] = (char)FOTAFileHeader[i + 52];
+                    dateChars[i] = (char)FOTAFileHeader[i + 52];
                 stuFile4.STUFileSize = (FOTAFileHeader[40] << 16) | (FOTAFileHeader[41] << 8) | (FOTAFileHeader[42]);
                 stuFile4.STUTargetSector = FOTAFileHeader[47];
-                stuFile4.STUFileName = new string(charArray);
-                stuFile4.STUFileDate = new string(charArray1);
+                stuFile4.STUFileName = new string(nameChars);
+                stuFile4.STUFileDate = new string(dateChars);
                 stuFile4.STUFileChecksum[0] = FOTAFileHeader[48];
                 stuFile4.STUFileChecksum[1] = FOTAFileHeader[49];
                 stuFile4.STUFileChecksum[2] = FOTAFileHeader[50];
@@ -595,13 +595,13 @@ namespace BriveNia
 
             // This runs on the transfer thread, so the windows are made and changed on the UI
             // thread through Invoke.
-            FOTAProgressForm FOTAProgressForm = null;
+            FOTAProgressForm progressForm = null;
             Invoke((MethodInvoker)delegate
             {
-                FOTAProgressForm = new FOTAProgressForm();
-                FOTAProgressForm.StartPosition = FormStartPosition.CenterScreen;
-                FOTAProgressForm.Show();
-                FOTAProgressForm.FileName = STUFileName;
+                progressForm = new FOTAProgressForm();
+                progressForm.StartPosition = FormStartPosition.CenterScreen;
+                progressForm.Show();
+                progressForm.FileName = STUFileName;
 
                 //Clear any existing file name, force load of this file and clear progress bar
                 labelSTUFileLoaded.Text = "No FOTA file loaded.";
@@ -627,8 +627,8 @@ namespace BriveNia
                     percentComplete = (100f * STUFilePointer / STUFileSize);
                     Invoke((MethodInvoker)delegate
                     {
-                        FOTAProgressForm.progressBar1.Value = (int)percentComplete;
-                        FOTAProgressForm.labelBytes.Text = "Bytes Transferred: " + STUFilePointer.ToString();
+                        progressForm.progressBar1.Value = (int)percentComplete;
+                        progressForm.labelBytes.Text = "Bytes Transferred: " + STUFilePointer.ToString();
                     });
                     Application.DoEvents();
                 }
@@ -645,7 +645,7 @@ namespace BriveNia
                     FOTAMasterFileLoaded = true;
                     labelSTUFileLoaded.Text = STUFileName;
                     labelFOTAFileLoadedMaster.Text = STUFileName;
-                    FOTAProgressForm.labelBytes.Text = "Transfer completed successfully";
+                    progressForm.labelBytes.Text = "Transfer completed successfully";
                 });
             }
             else
@@ -655,7 +655,7 @@ namespace BriveNia
                     FOTAFormUpdate("File Transfer Interrupted");
                     FOTAFormUpdate("***********************************");
                     FOTAFormUpdate("");
-                    FOTAProgressForm.labelBytes.Text = "File transfer error";
+                    progressForm.labelBytes.Text = "File transfer error";
                 });
             }
         }
