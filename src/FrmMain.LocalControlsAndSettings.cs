@@ -821,13 +821,13 @@ namespace BriveNia
 
         private void buttonBackgroundImageSelect_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openfiledailog = new OpenFileDialog();
-            if (openfiledailog.ShowDialog() == DialogResult.OK)
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // The path is kept so the background can be loaded again. A cancelled dialog
                 // clears the path but leaves the current image on the view. The image it replaces
                 // is disposed, which frees its file.
-                BackgroundImagePath = openfiledailog.FileName;
+                BackgroundImagePath = openFileDialog.FileName;
                 Image previousImage = myView.BackgroundImage;
                 myView.BackgroundImage = Image.FromFile(BackgroundImagePath, true);
                 if (previousImage != null) previousImage.Dispose();
@@ -840,15 +840,15 @@ namespace BriveNia
 
         private void buttonLoadConfigFile_Click(object sender, EventArgs e)
         {
-            OpenFileDialog openfiledailog = new OpenFileDialog();
-            openfiledailog.Filter = "XML Files (*.xml)|*.xml";
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Filter = "XML Files (*.xml)|*.xml";
             
-            if (openfiledailog.ShowDialog() == DialogResult.OK)
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // The chosen file is saved again as the default config, so the next
                 // SystemSetupMode loads this configuration. The summary screen is cleared before
                 // it is rebuilt, to avoid doubled node entries.
-                STSconfig.LoadNodeConfigFile(openfiledailog.FileName);
+                STSconfig.LoadNodeConfigFile(openFileDialog.FileName);
                 STSconfig.SaveNodeConfigFile(STSconfig.DefaultNodeConfigFileName);
                 UpdateConfigDisplay();
                 ClearAllNodesSummaryScreen2();
