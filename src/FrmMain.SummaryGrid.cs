@@ -46,19 +46,19 @@ namespace BriveNia
                 LabelQtnName.Dock = DockStyle.Fill;
                 LabelQtnName.Margin = new Padding(0);
 
-                Label LabelQtnDescr = new Label();
-                LabelQtnDescr.Text = "GUID";
-                LabelQtnDescr.TextAlign = ContentAlignment.MiddleCenter;
-                LabelQtnDescr.ForeColor = Color.White;
-                LabelQtnDescr.Font = RowFont;
-                LabelQtnDescr.Dock = DockStyle.Fill;
+                Label LabelQtnGuid = new Label();
+                LabelQtnGuid.Text = "GUID";
+                LabelQtnGuid.TextAlign = ContentAlignment.MiddleCenter;
+                LabelQtnGuid.ForeColor = Color.White;
+                LabelQtnGuid.Font = RowFont;
+                LabelQtnGuid.Dock = DockStyle.Fill;
 
-                Label LabelQtnParent = new Label();
-                LabelQtnParent.Text = "App FW";
-                LabelQtnParent.TextAlign = ContentAlignment.MiddleCenter;
-                LabelQtnParent.ForeColor = Color.White;
-                LabelQtnParent.Font = RowFont;
-                LabelQtnParent.Dock = DockStyle.Fill;
+                Label LabelQtnAppFw = new Label();
+                LabelQtnAppFw.Text = "App FW";
+                LabelQtnAppFw.TextAlign = ContentAlignment.MiddleCenter;
+                LabelQtnAppFw.ForeColor = Color.White;
+                LabelQtnAppFw.Font = RowFont;
+                LabelQtnAppFw.Dock = DockStyle.Fill;
 
                 Label LabelQtnBootFw = new Label();
                 LabelQtnBootFw.Text = "Boot FW";
@@ -201,8 +201,8 @@ namespace BriveNia
                 //Qtn
                 SummaryScreen2Header.Controls.Add(LabelQtnNo, 0, 0);                   //0
                 SummaryScreen2Header.Controls.Add(LabelQtnName, 1, 0);
-                SummaryScreen2Header.Controls.Add(LabelQtnDescr, 2, 0);
-                SummaryScreen2Header.Controls.Add(LabelQtnParent, 3, 0);
+                SummaryScreen2Header.Controls.Add(LabelQtnGuid, 2, 0);
+                SummaryScreen2Header.Controls.Add(LabelQtnAppFw, 3, 0);
                 SummaryScreen2Header.Controls.Add(LabelQtnBootFw, 4, 0);
                 SummaryScreen2Header.Controls.Add(LabelQtnChanMode, 5, 0);              //5
                 SummaryScreen2Header.Controls.Add(LabelQtnRxCh, 6, 0);
@@ -456,7 +456,7 @@ namespace BriveNia
             public void UpdateSummaryScreen2Node(int NetworkNodeID)
             {
                 int NetworkNodeIndex = 0;                   // Index into SS2Array
-                int parent_listbox_entry = 0;
+                int parent_node = 0;
 
                 if (GUIDexists(net_db[NetworkNodeID].GUIDstring))
                 {
@@ -538,14 +538,14 @@ namespace BriveNia
                     // The Tx column stays blank for nodes with transmit disabled.
                     if (net_db[NetworkNodeID].TxEnabled) SS2Array[NetworkNodeIndex, 7].Text = net_db[NetworkNodeID].tx_dl_channel1.ToString() + "/" + net_db[NetworkNodeID].tx_dl_channel2.ToString(); else SS2Array[NetworkNodeIndex, 7].Text="";
                    
-                    parent_listbox_entry = net_db[NetworkNodeID].ul_node_id;
+                    parent_node = net_db[NetworkNodeID].ul_node_id;
 
                     // An uplink ID of 255 is shown as node 0, so the parent name comes from
                     // net_db[0].
-                    if (parent_listbox_entry == 255) parent_listbox_entry = 0;
+                    if (parent_node == 255) parent_node = 0;
 
                     if (NetworkNodeID == 0) SS2Array[NetworkNodeIndex, 8].Text = "<<MASTER>>";
-                    else SS2Array[NetworkNodeIndex, 8].Text = net_db[parent_listbox_entry].node_description;
+                    else SS2Array[NetworkNodeIndex, 8].Text = net_db[parent_node].node_description;
 
                     LedBarRSSIL = (Iocomp.Instrumentation.Standard.LedBar)SS2Array[NetworkNodeIndex, 9];
                     // The bar shows 99 minus the reported RSSI value. For example, a reading of 30
