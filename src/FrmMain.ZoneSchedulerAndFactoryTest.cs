@@ -616,7 +616,7 @@ namespace BriveNia
                 case 6:;    //  Saturday
                         dayOffset = (int)10; break;
             }
-            bool OtherManualMuteEnabled;
+            bool zoneScheduledOn;
             for (int z = 0; z < Zones; z++)
             {
                 // A zone is on only strictly between the start and end times. At exactly the start
@@ -624,10 +624,10 @@ namespace BriveNia
                 // midnight, never turns on. Only the start picker's enable flag counts.
                 if ((DTPArray[dayOffset, z].Value.TimeOfDay < DateTime.Now.TimeOfDay)
                     && (DTPArray[dayOffset + 1, z].Value.TimeOfDay > DateTime.Now.TimeOfDay))
-                    OtherManualMuteEnabled = DTPArray[dayOffset, z].myEnable;
+                    zoneScheduledOn = DTPArray[dayOffset, z].myEnable;
                 else
-                    OtherManualMuteEnabled = false;
-                if (OtherManualMuteEnabled)
+                    zoneScheduledOn = false;
+                if (zoneScheduledOn)
                 {
                     switch (z)
                     {
