@@ -677,7 +677,7 @@ namespace BriveNia
             {
                 if (STUFilePointer < STUFileSize)
                 {
-                    command_buffer[i + 3] = (byte)(STUFileArray[STUFilePointer]);
+                    command_buffer[i + 3] = STUFileArray[STUFilePointer];
                     STUFilePointer++;                    // update the indexer
                     STUBytesToSend--;                  //used for programming verification
                 }

@@ -586,7 +586,7 @@ namespace BriveNia
                         // audio_average is on a 0 to 100 scale, so it is divided by 100 before the
                         // "P0" format. For example, 75 displays as "75 %", using the current
                         // culture's percent format.
-                        f = f / (float)(100);
+                        f = f / 100;
                         SS2Array[NetworkNodeIndex, 15].Text = f.ToString("P0");
                     }
                     else {

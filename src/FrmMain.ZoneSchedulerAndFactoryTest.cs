@@ -602,19 +602,19 @@ namespace BriveNia
             {
                 
                 case 0:;    //  Sunday
-                        dayOffset = (int)12; break;
+                        dayOffset = 12; break;
                 case 1:;    //  Monday
-                        dayOffset = (int)0; break;
+                        dayOffset = 0; break;
                 case 2:;    //  Tuesday
-                        dayOffset = (int)2; break;
+                        dayOffset = 2; break;
                 case 3:;    //  Wednesday
-                        dayOffset = (int)4; break;
+                        dayOffset = 4; break;
                 case 4:;    //  Thursday
-                        dayOffset = (int)6; break;
+                        dayOffset = 6; break;
                 case 5:;    //  Friday
-                        dayOffset = (int)8; break;
+                        dayOffset = 8; break;
                 case 6:;    //  Saturday
-                        dayOffset = (int)10; break;
+                        dayOffset = 10; break;
             }
             bool zoneScheduledOn;
             for (int z = 0; z < Zones; z++)

@@ -398,7 +398,7 @@ namespace BriveNia
             // Otherwise every indicator is forced to its idle value.
             if (myDeviceDetected & (Playback == false))
             {
-                per = (float)0;
+                per = 0;
 
                 ledIDUConnected.Indicator.ColorActive = Color.Lime;
                 ledIDUConnected.Value = true;
@@ -622,7 +622,7 @@ namespace BriveNia
                 labelGUIDMaster.Text      = "GUID: " + net_db[0].GUIDstring;
 
                 //old variables
-                sevenSegmentIntegerPApower.Value.AsInteger = sevenSegmentIntegerPAPowMaster.Value.AsInteger = (int)inputReportBuffer[5];
+                sevenSegmentIntegerPApower.Value.AsInteger = sevenSegmentIntegerPAPowMaster.Value.AsInteger = inputReportBuffer[5];
                 // Each channel byte packs two channels, one per nibble. For example, 0x53 gives
                 // channel 5 and channel 3.
                 sevenSegmentIntegerRXchannel1.Value.AsInteger = inputReportBuffer[7] >> 4;
@@ -647,8 +647,8 @@ namespace BriveNia
                 sevenSegmentIntegerUCC.Value.AsInteger = sevenSegmentIntegerUCC_master.Value.AsInteger = inputReportBuffer[11];
                 
                 // The gain byte is signed, so 0xFA shows as -6.
-                sevenSegmentIntegerAudioVolume.Value.AsInteger = (int)((sbyte)inputReportBuffer[12]);
-                sevenSegmentIntegerMasterAudioGain.Value.AsInteger = (int)((sbyte)inputReportBuffer[12]);
+                sevenSegmentIntegerAudioVolume.Value.AsInteger = (sbyte)inputReportBuffer[12];
+                sevenSegmentIntegerMasterAudioGain.Value.AsInteger = (sbyte)inputReportBuffer[12];
 
                 // The raw peak is rescaled so that 121 equals 100. For example, 60 gives 60 *
                 // 100/121 = 49.6.
@@ -740,10 +740,10 @@ namespace BriveNia
                     rb_rssi_ant2 = (sbyte)inputReportBuffer[4];
 
                     //signed bytes? -99 is minimum.
-                    gaugeRSSI_Ant1.Value.AsInteger = (int)rb_rssi_ant1;
-                    gaugeRSSI_Ant2.Value.AsInteger = (int)rb_rssi_ant2;
-                    sevenSegmentIntegerRSSI1.Value.AsInteger = (int)rb_rssi_ant1;
-                    sevenSegmentIntegerRSSI2.Value.AsInteger = (int)rb_rssi_ant2;
+                    gaugeRSSI_Ant1.Value.AsInteger = rb_rssi_ant1;
+                    gaugeRSSI_Ant2.Value.AsInteger = rb_rssi_ant2;
+                    sevenSegmentIntegerRSSI1.Value.AsInteger = rb_rssi_ant1;
+                    sevenSegmentIntegerRSSI2.Value.AsInteger = rb_rssi_ant2;
 
                     if (PlottingEnabled)
                     {
@@ -751,17 +751,17 @@ namespace BriveNia
                         plotRSSI.Channels.Trace[1].AddXY(counter, (double)rb_rssi_ant2);
                     }
 
-                    sevenSegmentIntegerDroppedPackets.Value.AsInteger = (int)inputReportBuffer[8];
+                    sevenSegmentIntegerDroppedPackets.Value.AsInteger = inputReportBuffer[8];
 
                     // Dropped packets are scaled against 320. For example, 32 gives 0.1, which
                     // shows as 10.0. The plot gets the fraction, not the percentage.
-                    PER_raw = (float)inputReportBuffer[8];
+                    PER_raw = inputReportBuffer[8];
                     peak_PER = 320.0f;
-                    per_percentage = (float)PER_raw / (float)peak_PER;
-                    sevenSegmentAnalogPER.Value.AsDouble = (double)(100.0f * per_percentage);
+                    per_percentage = PER_raw / peak_PER;
+                    sevenSegmentAnalogPER.Value.AsDouble = 100.0f * per_percentage;
                     plotPER.Channels.Trace[0].AddXY(counter, per_percentage);
 
-                    sevenSegmentIntegerNetID.Value.AsInteger = (int)MyNetID;
+                    sevenSegmentIntegerNetID.Value.AsInteger = MyNetID;
                 }
                 else
                 {
@@ -785,10 +785,10 @@ namespace BriveNia
                     
                 ledAnt1_sel.Value = false;
                 ledAnt2_sel.Value = false;
-                gaugeRSSI_Ant1.Value.AsInteger = (sbyte)-95;
-                gaugeRSSI_Ant2.Value.AsInteger = (sbyte)-95;
-                sevenSegmentIntegerRSSI1.Value.AsInteger = (sbyte)-99;
-                sevenSegmentIntegerRSSI2.Value.AsInteger = (sbyte)-99;
+                gaugeRSSI_Ant1.Value.AsInteger = -95;
+                gaugeRSSI_Ant2.Value.AsInteger = -95;
+                sevenSegmentIntegerRSSI1.Value.AsInteger = -99;
+                sevenSegmentIntegerRSSI2.Value.AsInteger = -99;
                 sevenSegmentIntegerNetID.Value.AsInteger = 0;
                 sevenSegmentIntegerPApower.Value.AsInteger = sevenSegmentIntegerPAPowMaster.Value.AsInteger = 0;
                 sevenSegmentIntegerRXchannel1.Value.AsInteger = 0;
