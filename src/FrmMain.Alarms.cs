@@ -368,35 +368,31 @@ namespace BriveNia
                         EmailBusy = true;
                         message1 = new MailMessage(mfromEmail, mtoEmail1, msubject, mbody);
                         message1.Priority = MailPriority.High;
-                        string userState1 = mtoEmail1;
                         // SendAsync returns at once. Delivery errors arrive later in
                         // SendCompletedCallback, not in the catch blocks below. The user state is
                         // the recipient address, so the callback can tell which send finished.
-                        client.SendAsync(message1, userState1);
+                        client.SendAsync(message1, mtoEmail1);
                     }
 
                     if (checkBoxEmailAddress2.Checked)
                     {
                         message2 = new MailMessage(mfromEmail, mtoEmail2, msubject, mbody);
                         message2.Priority = MailPriority.High;
-                        string userState2 = mtoEmail2;
-                        client2.SendAsync(message2, userState2);
+                        client2.SendAsync(message2, mtoEmail2);
                     }
 
                     if (checkBoxEnableText1.Checked)
                     {
                         message4 = new MailMessage(mfromEmail, mToText1, msubject, mbody);
                         message4.Priority = MailPriority.High;
-                        string userState3 = mToText1;
-                        client3.SendAsync(message4, userState3);
+                        client3.SendAsync(message4, mToText1);
                     }
 
                     if (checkBoxEnableText2.Checked)
                     {
                         message5 = new MailMessage(mfromEmail, mToText2, msubject, mbody);
                         message5.Priority = MailPriority.High;
-                        string userState4 = mToText2;
-                        client4.SendAsync(message5, userState4);
+                        client4.SendAsync(message5, mToText2);
                     }                                     
                 }
             }

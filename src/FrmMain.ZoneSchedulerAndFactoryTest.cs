@@ -295,8 +295,7 @@ namespace BriveNia
             mydtp.Visible = false;
             mydtp.Visible = true;
             DateTime myTime = mydtp.Value;
-            var myIndices = new Indices();
-            myIndices = (Indices)mydtp.Tag;
+            var myIndices = (Indices)mydtp.Tag;
             int col = myIndices.col, row = myIndices.row;
             STSconfig.SaveSchedulerConfigFile();
         }
@@ -543,9 +542,8 @@ namespace BriveNia
         /// </summary>
         private void enableToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var myIndices = new Indices();
             Control sourceControl = contextMenuStrip2.SourceControl;
-            myIndices = (Indices)sourceControl.Tag;
+            var myIndices = (Indices)sourceControl.Tag;
             int row = myIndices.row;
             int col = myIndices.col;
 
@@ -559,9 +557,8 @@ namespace BriveNia
 
         private void disableToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var myIndices = new Indices();
             Control sourceControl = contextMenuStrip2.SourceControl;
-            myIndices = (Indices)sourceControl.Tag;
+            var myIndices = (Indices)sourceControl.Tag;
             int row = myIndices.row;
             int col = myIndices.col;
             DTPArray[row, col].Select();

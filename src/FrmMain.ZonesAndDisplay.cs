@@ -286,7 +286,6 @@ namespace BriveNia
                     DTPArray[i, j].Value = set_start;
                     DTPArray[i, j].myEnable = true; //enable
                     DTPArray[i, j].Font = new Font("Arial", 11, FontStyle.Bold, GraphicsUnit.Point, (byte)(0));
-                    DateTime test = DTPArray[i, j].Value;
                 }
                 // This moves to the stop row of the current pair. Removing it would put start
                 // times on every row.
