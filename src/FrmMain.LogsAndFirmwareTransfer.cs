@@ -742,20 +742,20 @@ namespace BriveNia
         /// </summary>
         public void FOTA_RemoteSessionClose(byte NodeID)
         {
-            command_buffer[0] = 4;      //Endpoint 4
+            command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;      //Endpoint 4
             command_buffer[1] = NodeID;
-            command_buffer[2] = 0xFF;   //Close the FOTA session
-            command_buffer[3] = 0x00;
+            command_buffer[2] = SET_NETWORK_NODE_SYSTEM_FOTA_COMMAND;   //Close the FOTA session
+            command_buffer[3] = SET_NETWORK_NODE_SYSTEM_FOTA_SESSION_END;
             SendReceiveUSBTransaction();
             FOTARemoteSessionActive = false;
         }
 
         public void FOTA_RemoteSessionAbort(byte NodeID)
         {
-            command_buffer[0] = 4;      //Endpoint 4
+            command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;      //Endpoint 4
             command_buffer[1] = NodeID;
-            command_buffer[2] = 0xFF;   //Close the FOTA session
-            command_buffer[3] = 0xFF;
+            command_buffer[2] = SET_NETWORK_NODE_SYSTEM_FOTA_COMMAND;   //Close the FOTA session
+            command_buffer[3] = SET_NETWORK_NODE_SYSTEM_FOTA_SESSION_ABORT;
             SendReceiveUSBTransaction();
             FOTAFormUpdate("Remote Session Aborted");
             FOTARemoteSessionActive = false;
@@ -763,10 +763,10 @@ namespace BriveNia
 
         public void FOTA_RemoteSessionRestart(byte NodeID)
         {
-            command_buffer[0] = 4;      //Endpoint 4
+            command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;      //Endpoint 4
             command_buffer[1] = NodeID;
-            command_buffer[2] = 0xFF;   //Close the FOTA session
-            command_buffer[3] = 0x02;
+            command_buffer[2] = SET_NETWORK_NODE_SYSTEM_FOTA_COMMAND;   //Close the FOTA session
+            command_buffer[3] = SET_NETWORK_NODE_SYSTEM_FOTA_SESSION_RESTART;
             SendReceiveUSBTransaction();
             FOTAFormUpdate("Remote Session Restarted");
             FOTARemoteSessionActive = false;
@@ -877,7 +877,7 @@ namespace BriveNia
             STUFileSize3 = (byte)(STUFileSize >> 16);
             STUPacketCount = 1; // start with one because of the header packet
 
-            command_buffer[0] = 4;          //Start of data 0
+            command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;          //Start of data 0
             command_buffer[1] = net_db[nodeID].net_id;  //ID of destination node, start of data 1
             command_buffer[2] = 255;        //dest id, start of data 2
             command_buffer[3] = 0x01;       //start of data 3 - BOOT up command
@@ -912,7 +912,7 @@ namespace BriveNia
         public void FOTA_RemoteProgramFirmware(byte nodeID)
         {
             //Call this after receuving the host answer response to the load command
-            command_buffer[0] = 4;      //FOTA command, start of data 0
+            command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;      //FOTA command, start of data 0
             command_buffer[1] = nodeID; //start of data 1
             command_buffer[2] = 0xFF;   //OxFF cookie for remote, start of data 2
             command_buffer[3] = 0x00;   //Program remote, start of data 3
