@@ -822,8 +822,8 @@ namespace BriveNia
         {
             // Command layout: byte 0 is the tag, byte 1 is the command, byte 2 is the node ID, and
             // byte 3 is the value.
-            command_buffer[0] = 0x05; //tag for custom commands to MX OS
-            command_buffer[1] = 0x01; //command -> set audio volume
+            command_buffer[0] = SET_RNMS_NODE; //tag for custom commands to MX OS
+            command_buffer[1] = SET_RNMS_NODE_AUDIO_VOLUME; //command -> set audio volume
             command_buffer[2] = (byte)node;
             // The value is cut down to one byte, so -6 is sent as 0xFA.
             command_buffer[3] = (byte)audio_volume;
@@ -834,8 +834,8 @@ namespace BriveNia
 
         public void SetRNMSDelayMode(int audio_delay, int node)
         {
-            command_buffer[0] = 0x05; //tag for custom commands to MX OS
-            command_buffer[1] = 0x02; //command -> set audio delay
+            command_buffer[0] = SET_RNMS_NODE; //tag for custom commands to MX OS
+            command_buffer[1] = SET_RNMS_NODE_AUDIO_DELAY; //command -> set audio delay
             command_buffer[2] = (byte)node;
             command_buffer[3] = (byte)audio_delay;
             SendReceiveUSBTransaction(); //needs to be one. cant thread it.
@@ -843,8 +843,8 @@ namespace BriveNia
 
         public void GetRNMSUpdate(int my_node) //group for get and set external UI values from the RNMS to the MX-OS
         {
-            command_buffer[0] = 0x05; //tag for custom commands to MX OS
-            command_buffer[1] = 0x03; //command -> get node update
+            command_buffer[0] = SET_RNMS_NODE; //tag for custom commands to MX OS
+            command_buffer[1] = GET_RNMS_SYSTEM_UPDATE; //command -> get node update
             command_buffer[2] = (byte)my_node; //node ID to update
             SendReceiveUSBTransaction();
         }
