@@ -295,8 +295,7 @@ namespace BriveNia
             mydtp.Visible = false;
             mydtp.Visible = true;
             DateTime myTime = mydtp.Value;
-            var myIndices = new Indices();
-            myIndices = (Indices)mydtp.Tag;
+            var myIndices = (Indices)mydtp.Tag;
             int col = myIndices.col, row = myIndices.row;
             STSconfig.SaveSchedulerConfigFile();
         }
@@ -543,9 +542,8 @@ namespace BriveNia
         /// </summary>
         private void enableToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var myIndices = new Indices();
             Control sourceControl = contextMenuStrip2.SourceControl;
-            myIndices = (Indices)sourceControl.Tag;
+            var myIndices = (Indices)sourceControl.Tag;
             int row = myIndices.row;
             int col = myIndices.col;
 
@@ -559,9 +557,8 @@ namespace BriveNia
 
         private void disableToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var myIndices = new Indices();
             Control sourceControl = contextMenuStrip2.SourceControl;
-            myIndices = (Indices)sourceControl.Tag;
+            var myIndices = (Indices)sourceControl.Tag;
             int row = myIndices.row;
             int col = myIndices.col;
             DTPArray[row, col].Select();
@@ -602,21 +599,21 @@ namespace BriveNia
             {
                 
                 case 0:;    //  Sunday
-                        dayOffset = (int)12; break;
+                        dayOffset = 12; break;
                 case 1:;    //  Monday
-                        dayOffset = (int)0; break;
+                        dayOffset = 0; break;
                 case 2:;    //  Tuesday
-                        dayOffset = (int)2; break;
+                        dayOffset = 2; break;
                 case 3:;    //  Wednesday
-                        dayOffset = (int)4; break;
+                        dayOffset = 4; break;
                 case 4:;    //  Thursday
-                        dayOffset = (int)6; break;
+                        dayOffset = 6; break;
                 case 5:;    //  Friday
-                        dayOffset = (int)8; break;
+                        dayOffset = 8; break;
                 case 6:;    //  Saturday
-                        dayOffset = (int)10; break;
+                        dayOffset = 10; break;
             }
-            bool OtherManualMuteEnabled;
+            bool zoneScheduledOn;
             for (int z = 0; z < Zones; z++)
             {
                 // A zone is on only strictly between the start and end times. At exactly the start
@@ -624,10 +621,10 @@ namespace BriveNia
                 // midnight, never turns on. Only the start picker's enable flag counts.
                 if ((DTPArray[dayOffset, z].Value.TimeOfDay < DateTime.Now.TimeOfDay)
                     && (DTPArray[dayOffset + 1, z].Value.TimeOfDay > DateTime.Now.TimeOfDay))
-                    OtherManualMuteEnabled = DTPArray[dayOffset, z].myEnable;
+                    zoneScheduledOn = DTPArray[dayOffset, z].myEnable;
                 else
-                    OtherManualMuteEnabled = false;
-                if (OtherManualMuteEnabled)
+                    zoneScheduledOn = false;
+                if (zoneScheduledOn)
                 {
                     switch (z)
                     {
