@@ -628,7 +628,7 @@ namespace BriveNia
 
         private void buttonRescan_Click(object sender, EventArgs e)
         {
-            SetLocaRadioRXRescan();
+            SetLocalRadioRXRescan();
         }
 
         // Packs the integer part into the high nibble and the first decimal digit into the low nibble.

@@ -872,7 +872,7 @@ namespace BriveNia
 
         public void FT_SetModFHSS()
         {
-            SetLocaRadioModulationFHSS();
+            SetLocalRadioModulationFHSS();
         }
 
         public void FT_SetModOff()

@@ -490,7 +490,7 @@ namespace BriveNia
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_RXMODEM;
             SendReceiveUSBTransaction();
         }
-        public void SetLocaRadioModulationFHSS()
+        public void SetLocalRadioModulationFHSS()
         {
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
@@ -528,7 +528,7 @@ namespace BriveNia
             command_buffer[3] = mode;
             SendReceiveUSBTransaction();
         }
-        public void SetLocaRadioRXRescan()
+        public void SetLocalRadioRXRescan()
         {
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;

@@ -943,9 +943,9 @@ namespace BriveNia
         /// The network ID is not saved locally only on the node.
         /// </summary>
         /// <param name="guid"></param>
-        /// <param name="decription"></param>
+        /// <param name="description"></param>
         /// <param name="net_id"></param>
-        public void SetNetworkRegisterNode(string guid, string decription, int net_id)
+        public void SetNetworkRegisterNode(string guid, string description, int net_id)
         {
             //
             // Search for the GUID, if the GUID does not exist, register as a new node. 
@@ -954,7 +954,7 @@ namespace BriveNia
             {
                 // The description goes to net_db under the network ID, and to myNodeConfig under
                 // the row found for the GUID. These two indexes need not match.
-                net_db[net_id].node_description = current_description = decription;
+                net_db[net_id].node_description = current_description = description;
                 UpdateCurrentNodeDescription(NodeConfigArrayPointer);
                 UpdateSummaryScreen2Node(net_id);
                 UpdateMasterMapNodeDescription(net_id, current_description);
@@ -963,7 +963,7 @@ namespace BriveNia
             else
             {
                 // An unknown GUID is staged in the current fields, which RegisterNewNode reads.
-                current_description = decription;
+                current_description = description;
                 current_guid = guid;
                 RegisterNewNode(net_id);
             }

@@ -153,7 +153,7 @@ namespace BriveNia
         private const Int32 ColRSSIRight = 90;
 
         private const Int32 ColPktLoss = 40;
-        private const Int32 ColPolllLoss = 35;
+        private const Int32 ColPollLoss = 35;
         private const Int32 ColVolSlider = 80;
 
         private const Int32 ColAudioAvgLEDBar = 90;
@@ -500,7 +500,7 @@ namespace BriveNia
 
         // Arguments
         private const byte SET_LOCAL_NODE_AUDIO_IAMP_MUTE_OFF = 0x00;
-        private const byte SET_LOCAL_NODE_AUDIO_IAMP__MUTE_ON = 0x01;
+        private const byte SET_LOCAL_NODE_AUDIO_IAMP_MUTE_ON = 0x01;
 
         // next data byte following above command
         private const byte SET_LOCAL_NODE_AUDIO_NMS_MUTE = 0x0B;

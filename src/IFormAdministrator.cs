@@ -66,7 +66,7 @@ namespace BriveNia
         void SetNetworkRadioFEMGain(int node, int gain);
         void SetNetworkRadioPRBS(int node);
         void SetNetworkReScan(int node);
-        void SetNetworkRegisterNode(string guid, string decription, int net_id);
+        void SetNetworkRegisterNode(string guid, string description, int net_id);
         void SetNetworkResetParams(int node);
         void SetNetworkRightAntConfig(int node, AntennaType AntType);
         void SetNetworkRightAntEnable(int node, bool enabled);
