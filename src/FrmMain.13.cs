@@ -775,9 +775,9 @@ namespace BriveNia
         {
             // Sends the mode opposite to the current AudioMode: MONO sends 1 and STEREO sends 0.
             // Any other value sends nothing.
-            if (AudioMode == AuidoMode.MONO)
+            if (current_audio_mode == AudioMode.MONO)
                 SetLocalAudioMode(1);
-            else if (AudioMode == AuidoMode.STEREO)
+            else if (current_audio_mode == AudioMode.STEREO)
                 SetLocalAudioMode(0);
         }
 

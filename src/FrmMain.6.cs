@@ -432,7 +432,7 @@ namespace BriveNia
 
                 
 
-                AudioMode = (inputReportBuffer[2] & 8) == 0 ? AuidoMode.MONO : AuidoMode.STEREO;
+                current_audio_mode = (inputReportBuffer[2] & 8) == 0 ? AudioMode.MONO : AudioMode.STEREO;
 
 
 

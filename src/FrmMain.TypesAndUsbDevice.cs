@@ -124,7 +124,7 @@ namespace BriveNia
             REMOVE = 1
         }
 
-        public enum AuidoMode
+        public enum AudioMode
         {
             MONO = 0,
             STEREO = 1

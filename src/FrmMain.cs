@@ -717,7 +717,7 @@ namespace BriveNia
         /// </summary>
         private int current_polled_node;
 
-        private AuidoMode AudioMode;
+        private AudioMode current_audio_mode;
 
         private long TimeRemaining;
         private bool BroadcastPollingEnabled;
