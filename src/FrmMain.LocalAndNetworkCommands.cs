@@ -68,7 +68,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.SYSTEM;
             command_buffer[2] = (byte)USB_COMMAND.CMD_SYS_APPMODE;
-            command_buffer[3] = (byte)0x01;
+            command_buffer[3] = SET_LOCAL_NODE_SYSTEM_NETWORK_TYPE_MANAGED;
             SendReceiveUSBTransaction();
         }
 
@@ -142,8 +142,8 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_TXCHANGE;
-            command_buffer[3] = 0x01;
-            command_buffer[4] = 0x01;
+            command_buffer[3] = SET_LOCAL_NODE_RADIO_TX_CHANNEL1;
+            command_buffer[4] = SET_LOCAL_NODE_RADIO_TX_CHANNEL1_UP;
             SendReceiveUSBTransaction();
         }
         public void SetLocalRadioTXChannel1DN()
@@ -151,8 +151,8 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_TXCHANGE;
-            command_buffer[3] = 0x01;
-            command_buffer[4] = 0x00;
+            command_buffer[3] = SET_LOCAL_NODE_RADIO_TX_CHANNEL1;
+            command_buffer[4] = SET_LOCAL_NODE_RADIO_TX_CHANNEL1_DN;
             SendReceiveUSBTransaction();
         }
         public void SetLocalRadioTXChannel2UP()
@@ -160,8 +160,8 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_TXCHANGE;
-            command_buffer[3] = 0x02;
-            command_buffer[4] = 0x01;
+            command_buffer[3] = SET_LOCAL_NODE_RADIO_TX_CHANNEL2;
+            command_buffer[4] = SET_LOCAL_NODE_RADIO_TX_CHANNEL2_UP;
             SendReceiveUSBTransaction();
         }
         public void SetLocalRadioTXChannel2DN()
@@ -169,8 +169,8 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_TXCHANGE;
-            command_buffer[3] = 0x02;
-            command_buffer[4] = 0x00;
+            command_buffer[3] = SET_LOCAL_NODE_RADIO_TX_CHANNEL2;
+            command_buffer[4] = SET_LOCAL_NODE_RADIO_TX_CHANNEL2_DN;
             SendReceiveUSBTransaction();
         }
         /// <summary>
@@ -181,7 +181,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_RXCHANGE;
-            command_buffer[3] = 0x01;
+            command_buffer[3] = SET_LOCAL_NODE_RADIO_RX_CHANNEL_UP;
             SendReceiveUSBTransaction();
         }
         public void SetLocalRadioRXChannelDN()
@@ -189,7 +189,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_RXCHANGE;
-            command_buffer[3] = 0x00;
+            command_buffer[3] = SET_LOCAL_NODE_RADIO_RX_CHANNEL_DN;
             SendReceiveUSBTransaction();
         }
         /// <summary>
@@ -200,7 +200,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_RXCHANGE;
-            command_buffer[3] = 0x01;
+            command_buffer[3] = SET_LOCAL_NODE_RADIO_RX_CHANNEL_UP;
             SendReceiveUSBTransaction();
         }
         /// <summary>
@@ -211,7 +211,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_RXCHANGE;
-            command_buffer[3] = 0x00;
+            command_buffer[3] = SET_LOCAL_NODE_RADIO_RX_CHANNEL_DN;
             SendReceiveUSBTransaction();
         }
         /// <summary>
@@ -327,7 +327,7 @@ namespace BriveNia
         {
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.SYSTEM;
-            command_buffer[2] = (byte)3;
+            command_buffer[2] = (byte)USB_COMMAND.CMD_SYS_UCCRESET;
             SendReceiveUSBTransaction();
         }
 
@@ -571,12 +571,12 @@ namespace BriveNia
             command_buffer[2] = (byte)USB_COMMAND.CMD_AUD_SETAGC;
             if (checkBoxAGC.Checked)
             {
-                command_buffer[3] = (byte)0x01;
+                command_buffer[3] = SET_LOCAL_NODE_AUDIO_AGC_ON;
             }
 
             else
             {
-                command_buffer[3] = (byte)0x00;
+                command_buffer[3] = SET_LOCAL_NODE_AUDIO_AGC_OFF;
 
             }
             SendReceiveUSBTransaction();
@@ -586,7 +586,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.AUDIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_AUD_SETMUTE;
-            command_buffer[3] = (byte)0x01;
+            command_buffer[3] = SET_LOCAL_NODE_AUDIO_MUTE_ON;
             SendReceiveUSBTransaction();
         }
         public void MuteMasterAudioInput()
@@ -594,7 +594,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.AUDIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_AUD_SETMUTE;
-            command_buffer[3] = (byte)0x01;
+            command_buffer[3] = SET_LOCAL_NODE_AUDIO_MUTE_ON;
             SendReceiveUSBTransaction();
         }
         public void UnMuteMasterAudioInput()
@@ -602,7 +602,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.AUDIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_AUD_SETMUTE;
-            command_buffer[3] = (byte)0x00;
+            command_buffer[3] = SET_LOCAL_NODE_AUDIO_MUTE_OFF;
             SendReceiveUSBTransaction();
         }
 
@@ -615,7 +615,7 @@ namespace BriveNia
             // is sent. net_db[0] is updated before the transaction, whatever its outcome.
             if (switchLedMasterAudioMute.Value == true)
             {
-                command_buffer[3] = (byte)0x00;
+                command_buffer[3] = SET_LOCAL_NODE_AUDIO_MUTE_OFF;
                 ledAudioMute.BlinkerEnabled = false;
                 net_db[0].audio_mute = false;
             }
@@ -623,7 +623,7 @@ namespace BriveNia
             {
                 ledAudioMute.BlinkerEnabled = true;
                 net_db[0].audio_mute = true;
-                command_buffer[3] = (byte)0x01;
+                command_buffer[3] = SET_LOCAL_NODE_AUDIO_MUTE_ON;
             }
             SendReceiveUSBTransaction();
         }
@@ -674,7 +674,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.SYSTEM;
             command_buffer[2] = (byte)USB_COMMAND.CMD_SYS_FIRMWAREUPDATE;
-            command_buffer[3] = 0x00;
+            command_buffer[3] = SET_LOCAL_NODE_SYSTEM_BOOT_FIRMWARE_UPDATE;
             SendReceiveUSBTransaction();
         }
         public void SetLocalSystemAppFirmwareUpdate()
@@ -682,7 +682,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.SYSTEM;
             command_buffer[2] = (byte)USB_COMMAND.CMD_SYS_FIRMWAREUPDATE;
-            command_buffer[3] = 0x01;
+            command_buffer[3] = SET_LOCAL_NODE_SYSTEM_APP_FIRMWARE_UPDATE;
             SendReceiveUSBTransaction();
         }
 
@@ -703,7 +703,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.SYSTEM;
             command_buffer[2] = (byte)USB_COMMAND.CMD_SYS_SETALO;
-            command_buffer[3] = 0x02;
+            command_buffer[3] = SET_LOCAL_NODE_SYSTEM_ALO_THRESHOLD;
             command_buffer[4] = threshold;
             SendReceiveUSBTransaction();
         }
@@ -713,9 +713,9 @@ namespace BriveNia
             command_buffer[1] = (byte)USB_CMD_TYPE.SYSTEM;
             command_buffer[2] = (byte)USB_COMMAND.CMD_SYS_SETTXDIV;
             if (state)
-                command_buffer[3] = 0x01;
+                command_buffer[3] = SET_LOCAL_NODE_SYSTEM_TX_DIVERSITY_ON;
             else
-                command_buffer[3] = 0x00;
+                command_buffer[3] = SET_LOCAL_NODE_SYSTEM_TX_DIVERSITY_OFF;
             SendReceiveUSBTransaction();
         }
         public void SetLocalSystemRXDiversity(bool state)
@@ -737,7 +737,7 @@ namespace BriveNia
         {
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.SYSTEM;
-            command_buffer[2] = (byte)14;
+            command_buffer[2] = SET_LOCAL_NODE_SYSTEM_FOTA_FIRMWARE_SESSION;
             switch (command)
             {
                 case 0:
