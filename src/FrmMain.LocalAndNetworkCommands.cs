@@ -778,8 +778,8 @@ namespace BriveNia
             // Each chained assignment writes the value into both the outgoing command and
             // net_db[index]. The table is updated before the transaction runs, whatever its
             // result.
-            command_buffer[0] = (byte)4;
-            command_buffer[1] = (byte)254;
+            command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
+            command_buffer[1] = SET_NETWORK_NODE_ASSIGN_NODE_ID;
             command_buffer[2] = net_db[index].net_id = RequestingNode.net_id;
 
             command_buffer[3] = net_db[index].guid_byte0 = RequestingNode.guid_byte0;
@@ -836,7 +836,7 @@ namespace BriveNia
                 LogUCCMessage("Poll List sent to node " + temp_node_id.ToString() + " " + net_db[temp_node_id].node_description + " " + tempstr);
                 // Sends an audio poll afterwards. It targets current_polled_node, not necessarily
                 // the node whose list was just stored.
-                PollNetworkDevice(2);
+                PollNetworkDevice((int)API_POLL.POLL_AUDIO);
             }
             catch
             { }
@@ -873,7 +873,7 @@ namespace BriveNia
         /// </summary>
         private void PollAllNodes(byte PollType)
         {
-            command_buffer[0] = (byte)5;
+            command_buffer[0] = SET_BROADCAST_NODE;
             command_buffer[1] = (byte)NET_MGR_ADDR.ALL_NODES;
             command_buffer[2] = (byte)API_COMMAND.API_POLL;
             command_buffer[3] = PollType;
@@ -1060,7 +1060,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
-            command_buffer[3] = (byte)1;
+            command_buffer[3] = SET_NETWORK_NODE_RADIO_PA_POWER_UP;
             SendReceiveUSBTransaction();
         }
         public void SetNetworkPAPowerDN(int node)
@@ -1068,7 +1068,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
-            command_buffer[3] = (byte)2;
+            command_buffer[3] = SET_NETWORK_NODE_RADIO_PA_POWER_DOWN;
             SendReceiveUSBTransaction();
         }
         public void SetNetworkTXEnable(bool Enabled, int node)
@@ -1092,7 +1092,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
-            command_buffer[3] = (byte)3;
+            command_buffer[3] = SET_NETWORK_NODE_RADIO_TX_CHAN_UP;
             command_buffer[4] = (byte)TXchan;
             SendReceiveUSBTransaction();
         }
@@ -1101,7 +1101,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
-            command_buffer[3] = (byte)4;
+            command_buffer[3] = SET_NETWORK_NODE_RADIO_TX_CHAN_DOWN;
             command_buffer[4] = (byte)TXchan;
             SendReceiveUSBTransaction();
         }
@@ -1128,7 +1128,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_ALO;
-            command_buffer[3] = (byte)0;
+            command_buffer[3] = SET_NETWORK_NODE_ALO_OFF;
             SendReceiveUSBTransaction();
         }
         public void SetNetworkALO_ON(int node)
@@ -1136,7 +1136,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_ALO;
-            command_buffer[3] = (byte)1;
+            command_buffer[3] = SET_NETWORK_NODE_ALO_ON;
             SendReceiveUSBTransaction();
         }
         public void SetNetworkALO_threshold(byte thresh, int node)
@@ -1150,7 +1150,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_ALO;
-            command_buffer[3] = (byte)3;
+            command_buffer[3] = SET_NETWORK_NODE_ALO_RESCAN_REQUEST;
             SendReceiveUSBTransaction();
         }
         public void SetNetworkRSAScanRequest(int node)
@@ -1202,8 +1202,8 @@ namespace BriveNia
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
             // Sub-command 9 carries the antenna side in byte 4 (1 left, 2 right) and the enable
             // flag in byte 5.
-            command_buffer[3] = (byte)9;
-            command_buffer[4] = (byte)1;
+            command_buffer[3] = SET_NETWORK_NODE_RADIO_RX_ANT;
+            command_buffer[4] = SET_NETWORK_NODE_RADIO_LEFT_ANT;
             if (enabled)
                 command_buffer[5] = (byte)1;
             else
@@ -1215,8 +1215,8 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
-            command_buffer[3] = (byte)9;
-            command_buffer[4] = (byte)2;
+            command_buffer[3] = SET_NETWORK_NODE_RADIO_RX_ANT;
+            command_buffer[4] = SET_NETWORK_NODE_RADIO_RIGHT_ANT;
             if (enabled)
                 command_buffer[5] = (byte)1;
             else
@@ -1229,7 +1229,7 @@ namespace BriveNia
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
             // Sub-command 10 configures the left antenna and 11 the right.
-            command_buffer[3] = (byte)10;
+            command_buffer[3] = SET_NETWORK_NODE_RADIO_LEFT_ANT_CONFIG;
             command_buffer[4] = (byte)AntType;
             SendReceiveUSBTransaction();
             // Leaves current_polled_node pointing at this node afterwards, so polling continues
@@ -1242,7 +1242,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
-            command_buffer[3] = (byte)11;
+            command_buffer[3] = SET_NETWORK_NODE_RADIO_RIGHT_ANT_CONFIG;
             command_buffer[4] = (byte)AntType;
             SendReceiveUSBTransaction();
             // Leaves current_polled_node pointing at this node afterwards, so polling continues
