@@ -326,7 +326,7 @@ namespace BriveNia {
       command_buffer[3] = (byte)LOCAL_COMMANDS.SLEEP_CMD;
       command_buffer[4] = (byte)state;
       SendReceiveUSBTransaction();
-        PollNetworkDeviceNode(myNodeID, (byte)0x01);
+        PollNetworkDeviceNode(myNodeID, 0x01);
 
         net_db[myNodeID].missed_polls = 0;
       

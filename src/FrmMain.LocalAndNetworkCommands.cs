@@ -27,12 +27,12 @@ namespace BriveNia
         /// </summary>
         public void FT_SetIAMPMute()
         {
-            SetIAMPMute((byte)1);
+            SetIAMPMute(1);
         }
 
         public void FT_SetIAMPUnMute()
         {
-            SetIAMPMute((byte)0);
+            SetIAMPMute(0);
         }
         public void FT_SetStandbyMode()
         {
@@ -91,7 +91,7 @@ namespace BriveNia
             command_buffer[2] = (byte)USB_COMMAND.CMD_SYS_TEMPERATURE;
             SendReceiveUSBTransaction();
             current_temperature = (sbyte)inputReportBuffer[2];
-            double temp_F = (double)current_temperature * 1.8 + 32;
+            double temp_F = current_temperature * 1.8 + 32;
             labelTemp.Text = temp_F.ToString();
         }
 
@@ -387,7 +387,7 @@ namespace BriveNia
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_GETANTCUR;
             SendReceiveUSBTransaction();
-            return (int)inputReportBuffer[2];
+            return inputReportBuffer[2];
         }
         /// <summary>
         /// Port 0 asks for the left antenna and any other value for the right. The reply is matched
@@ -516,7 +516,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_ACTANTCONFIG;
-            command_buffer[3] = (byte)port;
+            command_buffer[3] = port;
             command_buffer[4] = config;
             SendReceiveUSBTransaction();
         }
@@ -1093,7 +1093,7 @@ namespace BriveNia
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
             command_buffer[3] = SET_NETWORK_NODE_RADIO_TX_CHAN_UP;
-            command_buffer[4] = (byte)TXchan;
+            command_buffer[4] = TXchan;
             SendReceiveUSBTransaction();
         }
         public void SetNetworkTXChanDOWN(byte TXchan, int node)
@@ -1102,7 +1102,7 @@ namespace BriveNia
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
             command_buffer[3] = SET_NETWORK_NODE_RADIO_TX_CHAN_DOWN;
-            command_buffer[4] = (byte)TXchan;
+            command_buffer[4] = TXchan;
             SendReceiveUSBTransaction();
         }
 

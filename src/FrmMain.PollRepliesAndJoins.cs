@@ -461,7 +461,7 @@ namespace BriveNia
                             );
                     }
                 }
-                if (switchLedAutoLayout.Value == (bool)true)
+                if (switchLedAutoLayout.Value == true)
                     AutoLayoutEnabled = true;
                 // The PER plot span is chosen from the larger of the two averages. Values at
                 // exactly 2, 5 or 20, or at 50 and above, keep the previous span.
@@ -680,7 +680,7 @@ namespace BriveNia
                         net_db[node_id].msp_firmware_version = net_db[node_id].msp_firmware_version_major + ((float)net_db[node_id].msp_firmware_version_minor / 10);
                         // Only firmware above 4 that is not gen1 may start in non-real-time
                         // (sleep) mode. All other units are held in real-time polling.
-                        if (switchLedAutoSleep.Value == (bool)true && net_db[node_id].msp_firmware_version > 4 && !net_db[node_id].gen1)
+                        if (switchLedAutoSleep.Value == true && net_db[node_id].msp_firmware_version > 4 && !net_db[node_id].gen1)
                             net_db[node_id].TargetPollingMode = polling_mode.NON_REAL_TIME;
                         else
                             net_db[node_id].TargetPollingMode = polling_mode.REAL_TIME;
@@ -919,7 +919,7 @@ namespace BriveNia
                     {
                         // Only units with firmware above 4 can be put to sleep, so older entries
                         // are skipped when choosing one to replace.
-                        while (((counter2 < 10) && (net_db[(int)net_db[this_node_id].DSPList[counter2]].msp_firmware_version <= 4)) | (net_db[counter2].net_id == this_node_id))
+                        while (((counter2 < 10) && (net_db[net_db[this_node_id].DSPList[counter2]].msp_firmware_version <= 4)) | (net_db[counter2].net_id == this_node_id))
                         {
                             counter2++;
                         }

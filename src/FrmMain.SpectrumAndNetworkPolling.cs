@@ -674,7 +674,7 @@ namespace BriveNia {
             int j = 5;
             byte node;
 
-            node = (byte)inputReportBuffer[4];
+            node = inputReportBuffer[4];
 
             try {
 
@@ -699,7 +699,7 @@ namespace BriveNia {
                 byte node;
 
 
-                node = (byte)inputReportBuffer[4];
+                node = inputReportBuffer[4];
                 for (int i = 0; i < 6; i++) {
                     net_db[node].RSAPlotData[i + 5, 0] = inputReportBuffer[j];
                     net_db[node].RSAPlotData[i + 5, 1] = inputReportBuffer[j + 1];

@@ -604,7 +604,7 @@ namespace BriveNia
             /// </summary>
             protected override bool IsFixed(GoLayoutForceDirectedNode pNode)
             {
-                ARLIconicNode ARLNode = ((ARLIconicNode)((GoLayoutForceDirectedNode)pNode).GoObject);
+                ARLIconicNode ARLNode = ((ARLIconicNode)pNode.GoObject);
                 if (ARLNode != null)
                     return ARLNode.IsMaster;
                 return base.IsFixed(pNode);
