@@ -642,7 +642,7 @@ namespace BriveNia
 				
 				// In master mode each local poll switches network polling back on, so anything
 				// that disabled it is overridden on the next tick.
-				if (current_op_mode == op_mode.MASTER) timerPollNetworkTimer.Enabled = Convert.ToBoolean(1);
+				if (current_op_mode == op_mode.MASTER) timerPollNetworkTimer.Enabled = true;
 			}
 		}
 		
@@ -660,7 +660,7 @@ namespace BriveNia
 				// Device polling is paused while the channel is changed, so a timer tick cannot
 				// overwrite inputReportBuffer between the fresh poll and the change commands. It
 				// is always switched back on afterward, even when no device is present.
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(0);
+				timerPollDeviceTimer.Enabled = false;
 				if (myDeviceDetected)
 				{
                     PollLocalDevice();
@@ -678,7 +678,7 @@ namespace BriveNia
                         Master_Reset();
                     }
                 }
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+				timerPollDeviceTimer.Enabled = true;
 			}
 		}
 		
@@ -693,7 +693,7 @@ namespace BriveNia
 		{
 			if (!AutoChannelSelect)
 			{
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(0);
+				timerPollDeviceTimer.Enabled = false;
 				if (myDeviceDetected)
 				{
 					PollLocalDevice();
@@ -708,7 +708,7 @@ namespace BriveNia
                         Master_Reset();
                     }
                 }
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+				timerPollDeviceTimer.Enabled = true;
 			}
 		}
 		
@@ -723,13 +723,13 @@ namespace BriveNia
 		{
 			if (!AutoChannelSelect)
 			{
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(0);
+				timerPollDeviceTimer.Enabled = false;
 				if (myDeviceDetected)
 				{
 					PollLocalDevice();
 					SetLocalRadioTXChannel2UP();
 				}
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+				timerPollDeviceTimer.Enabled = true;
 			}
 		}
 		
@@ -744,13 +744,13 @@ namespace BriveNia
 		{
 			if (!AutoChannelSelect)
 			{
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(0);
+				timerPollDeviceTimer.Enabled = false;
 				if (myDeviceDetected)
 				{
 					PollLocalDevice();
 					SetLocalRadioTXChannel2DN();
 				}
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+				timerPollDeviceTimer.Enabled = true;
 			}
 		}
 		
@@ -765,13 +765,13 @@ namespace BriveNia
 		{
 			if (!AutoChannelSelect)
 			{
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(0);
+				timerPollDeviceTimer.Enabled = false;
 				if (myDeviceDetected)
 				{
 					PollLocalDevice();
 					SetLocalRadioRXChannelUP();
 				}
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+				timerPollDeviceTimer.Enabled = true;
 			}
 		}
 		
@@ -786,13 +786,13 @@ namespace BriveNia
 		{
 			if (!AutoChannelSelect)
 			{
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(0);
+				timerPollDeviceTimer.Enabled = false;
 				if (myDeviceDetected)
 				{
 					PollLocalDevice();
 					SetLocalRadioRXChannelDN();
 				}
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+				timerPollDeviceTimer.Enabled = true;
 			}
 		}
 		
@@ -805,13 +805,13 @@ namespace BriveNia
 		
 		private void buttonPApowerUP_Click(System.Object sender, EventArgs e)
 		{
-			timerPollDeviceTimer.Enabled = Convert.ToBoolean(0);
+			timerPollDeviceTimer.Enabled = false;
 			if (myDeviceDetected)
 			{
 				PollLocalDevice();
 				SetLocalRadioPAPowerUP();
 			}
-			timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+			timerPollDeviceTimer.Enabled = true;
 		}
 		
 		//----------------------------------------------------------------------------------------
@@ -823,13 +823,13 @@ namespace BriveNia
 		
 		private void buttonPApowerDN_Click(System.Object sender, EventArgs e)
 		{
-			timerPollDeviceTimer.Enabled = Convert.ToBoolean(0);
+			timerPollDeviceTimer.Enabled = false;
 			if (myDeviceDetected)
 			{
 				PollLocalDevice();
 				SetLocalRadioPAPowerDN();
 			}
-			timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+			timerPollDeviceTimer.Enabled = true;
 		}
 		
 		//----------------------------------------------------------------------------------------
@@ -894,7 +894,7 @@ namespace BriveNia
 			if (myDeviceDetected)
 			{
 				RoverGetNumberOfActiveNodes();
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+				timerPollDeviceTimer.Enabled = true;
 			}
 		}
 		//----------------------------------------------------------------------------------
@@ -958,9 +958,9 @@ namespace BriveNia
 			LogUCCMessage("=================== Master Reset ======================");
 			LogUCCMessage("================= Initializing Master Mode ====================");
 			
-			timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+			timerPollDeviceTimer.Enabled = true;
 			WaitTimerTimeout = true;
-			timerPollNetworkTimer.Enabled = Convert.ToBoolean(1);
+			timerPollNetworkTimer.Enabled = true;
 		}
 
         private void Master_mode()
@@ -979,7 +979,7 @@ namespace BriveNia
                 
                 SaveProgramSettings();
                 
-                mod_cw = Convert.ToBoolean(0);
+                mod_cw = false;
                 
                 WaitTimerTimeout = true;
 
@@ -1294,7 +1294,7 @@ namespace BriveNia
                 PollingDevice = true;
                 PollingActiveNodes = true;
                 
-                timerPollNetworkTimer.Enabled = Convert.ToBoolean(1);
+                timerPollNetworkTimer.Enabled = true;
                 
                 UpdateSummaryScreen2Node(0);
 				
@@ -1322,9 +1322,9 @@ namespace BriveNia
 				
 				SaveProgramSettings();
 				
-				mod_cw = Convert.ToBoolean(0);
+				mod_cw = false;
 
-                PollingDevice = Convert.ToBoolean(1);
+                PollingDevice = true;
 
 				// Operating mode codes used here are 1 for master, 3 for relay and 4 for spectrum.
 				SetOperatingMode(3);
@@ -1338,7 +1338,7 @@ namespace BriveNia
 				
 				if (GUIDexists(current_guid)) GetLocalSystemTemperature();
 				
-                timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+                timerPollDeviceTimer.Enabled = true;
             }
 			
 		}
@@ -1363,12 +1363,12 @@ namespace BriveNia
 				// TimersOff is called a second time here, which has no further effect. The
 				// spectrum sweep timer is then the only timer left running.
 				TimersOff();
-				mod_cw = Convert.ToBoolean(0);
+				mod_cw = false;
 				ClearChannelScanArray();
 				
 				SetOperatingMode(4);
 				
-				timerSweepTimer.Enabled = Convert.ToBoolean(1);
+				timerSweepTimer.Enabled = true;
 			}
 		}
  
