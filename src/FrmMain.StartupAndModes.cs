@@ -530,36 +530,25 @@ namespace BriveNia
 		private void UpdateMasterNetDB(int poll_no)
 		{
 			int channel;
-            int scratch;
 			
-			int switchTemp;
-			switchTemp = poll_no;
-			if (switchTemp == 1)
+			if (poll_no == 1)
 			{
 			
                 net_db[0].TxEnabled = true;
 				
-                // These refs both point at net_db[0], so the RX and TX channel fields of the
-                // master record always get the same value.
-                ref NodeRecord localRef1 = ref net_db[0];
-                ref NodeRecord localRef2 = ref net_db[0];
                 // The high nibble of byte 6 is TX/RX channel 1 and the low nibble is channel 2, so
                 // 0x27 gives channels 2 and 7. Each channel is therefore limited to 0 through 15.
                 channel = inputReportBuffer[6] >> 4;
-                localRef2.rx_channel1 = (byte)channel;
-                localRef1.tx_dl_channel1 = (byte)channel;
+                net_db[0].rx_channel1 = (byte)channel;
+                net_db[0].tx_dl_channel1 = (byte)channel;
 
 				
-                ref NodeRecord localRef3 = ref net_db[0];
-                ref NodeRecord localRef4 = ref net_db[0];
                 channel = inputReportBuffer[6] & 0x0F;
-                localRef4.rx_channel2 = (byte)channel;
-                localRef3.tx_dl_channel2 = (byte)channel;
+                net_db[0].rx_channel2 = (byte)channel;
+                net_db[0].tx_dl_channel2 = (byte)channel;
 				
-                scratch = inputReportBuffer[16];
-
                 // Bit 4 of status byte 16 carries the TX diversity flag in this poll reply.
-                if (Convert.ToBoolean(scratch & 0x10))
+                if (Convert.ToBoolean(inputReportBuffer[16] & 0x10))
                     net_db[0].TXDiversityEnabled = true;
                 else
                     net_db[0].TXDiversityEnabled = false;
