@@ -313,12 +313,12 @@ namespace BriveNia
                 if (radioButtonDefaultModeMaster.Checked)
                 {
 
-                    MainTabs.SelectedIndex = 0;                                                 //Master mode tab
+                    MainTabs.SelectedIndex = MASTER_MODE_TAB;                                   //Master mode tab
                     Master_mode();
                 }
                 else
                 {
-                    MainTabs.SelectedIndex = 1;                                                 //Relay mode tab
+                    MainTabs.SelectedIndex = RELAY_MODE_TAB;                                    //Relay mode tab
                     Relay_mode();
                 }
                 FirstPassAfterMasterLoss = true;

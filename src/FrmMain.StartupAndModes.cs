@@ -449,8 +449,8 @@ namespace BriveNia
 				
 				// Setting SelectedIndex can raise TabChange and enter the master or relay mode
 				// before the device search below has run.
-				if (radioButtonDefaultModeMaster.Checked) MainTabs.SelectedIndex = 0;
-				else MainTabs.SelectedIndex = 1;
+				if (radioButtonDefaultModeMaster.Checked) MainTabs.SelectedIndex = MASTER_MODE_TAB;
+				else MainTabs.SelectedIndex = RELAY_MODE_TAB;
 
 
                 FindWeldaRiaDevices();
@@ -837,34 +837,34 @@ namespace BriveNia
             switch (MainTabs.SelectedIndex)
             {
 				
-                case 0:
+                case MASTER_MODE_TAB:
                     Master_mode();
-                    PreviousTab = 0;
+                    PreviousTab = MASTER_MODE_TAB;
 					break;
 				
 				
-                case 1:
+                case RELAY_MODE_TAB:
                     Relay_mode();
-                    PreviousTab = 1;
+                    PreviousTab = RELAY_MODE_TAB;
                     // Entering the relay tab always marks relay as the default mode, even when
                     // Relay_mode returns early because no device is detected.
                     radioButtonDefaultModeRelay.Checked = true;   //added this since it was not getting set on startup with RSA tab
                     break;
 				
-                case 2:
+                case SPECTRUM_ANALYZER_TAB:
                     SpectrumAnalyzer_mode();
-                    PreviousTab = 2;
+                    PreviousTab = SPECTRUM_ANALYZER_TAB;
 					break;
 				
 				
-                case 3:
+                case SYSTEM_SETUP_TAB:
                     SystemSetupMode();
-                    PreviousTab = 3;
+                    PreviousTab = SYSTEM_SETUP_TAB;
 					break;
 
-                case 4:
+                case ROVER_TAB:
                     RoverMode();
-                    PreviousTab = 4;
+                    PreviousTab = ROVER_TAB;
 					break;
 
 			}

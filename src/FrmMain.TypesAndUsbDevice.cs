@@ -894,9 +894,9 @@ namespace BriveNia
                         // relay tab 1, and otherwise the tab stays. TabChange is called directly
                         // so its work runs even when the index did not change.
                         if (radioButtonDefaultModeMaster.Checked)
-                            MainTabs.SelectedIndex = 0;
+                            MainTabs.SelectedIndex = MASTER_MODE_TAB;
                         else if (radioButtonDefaultModeRelay.Checked)
-                            MainTabs.SelectedIndex = 1;
+                            MainTabs.SelectedIndex = RELAY_MODE_TAB;
 
                         TabChange(this, EventArgs.Empty);
                     }
@@ -924,9 +924,9 @@ namespace BriveNia
                 MyDeviceManagement.StopReceivingDeviceNotifications(deviceNotificationHandle);
 
                 if (radioButtonDefaultModeMaster.Checked)
-                    MainTabs.SelectedIndex = 0;
+                    MainTabs.SelectedIndex = MASTER_MODE_TAB;
                 else if (radioButtonDefaultModeRelay.Checked)
-                    MainTabs.SelectedIndex = 1;
+                    MainTabs.SelectedIndex = RELAY_MODE_TAB;
 
                 TabChange(this, EventArgs.Empty);
             }
@@ -1165,7 +1165,7 @@ namespace BriveNia
                         myDeviceDetected = false;
                         MyDeviceManagement.StopReceivingDeviceNotifications(deviceNotificationHandle);
                         NetworkMonitor_init();
-                        MainTabs.SelectedIndex = 0;
+                        MainTabs.SelectedIndex = MASTER_MODE_TAB;
                         TabChange(this, EventArgs.Empty);
                     }
                 }
