@@ -1114,7 +1114,7 @@ namespace BriveNia
         {
             if (net_db[node].PollingMode == polling_mode.NON_REAL_TIME)
             {
-                SetNetworkSleep(node, 1);
+                SetNetworkSleep(node, (int)nodestate.WAKE);
             }
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;

@@ -902,7 +902,7 @@ namespace BriveNia
             if (net_db[selected_node].PollingMode == polling_mode.NON_REAL_TIME)
             {
                 net_db[selected_node].PollingMode = polling_mode.REAL_TIME;
-                SetNetworkSleep(selected_node, 1);
+                SetNetworkSleep(selected_node, (int)nodestate.WAKE);
             }
 
         }

@@ -318,7 +318,7 @@ namespace BriveNia
                     if (net_db[node_id].TargetPollingMode != net_db[node_id].PollingMode)
                     {
                         if (net_db[node_id].TargetPollingMode == polling_mode.REAL_TIME)
-                            SetNetworkSleep(node_id, 1);
+                            SetNetworkSleep(node_id, (int)nodestate.WAKE);
                         else
                             SetNetworkSleep(node_id, 0);
                     }

@@ -983,7 +983,7 @@ namespace BriveNia
 				
                 current_description = "";
                 
-                SetOperatingMode(1);
+                SetOperatingMode((byte)OPERATING_MODE.MASTER);
                 
                 Get_FWVER_GUID();
                 
@@ -1316,9 +1316,9 @@ namespace BriveNia
                 PollingDevice = true;
 
 				// Operating mode codes used here are 1 for master, 3 for relay and 4 for spectrum.
-				SetOperatingMode(3);
+				SetOperatingMode((byte)OPERATING_MODE.RELAY);
 				
-				// These bytes are read from the buffer left by SetOperatingMode(3). The delay byte
+				// These bytes are read from the buffer left by SetOperatingMode above. The delay byte
 				// is doubled for the slider, so a byte of 5 gives 10.
 				sliderAudioVolume.Value = (sbyte)inputReportBuffer[12];
                 sliderAudioDelay.Value = inputReportBuffer[10] * 2;
@@ -1355,7 +1355,7 @@ namespace BriveNia
 				mod_cw = false;
 				ClearChannelScanArray();
 				
-				SetOperatingMode(4);
+				SetOperatingMode((byte)OPERATING_MODE.SPECTRUM);
 				
 				timerSweepTimer.Enabled = true;
 			}
