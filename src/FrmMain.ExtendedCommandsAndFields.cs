@@ -40,48 +40,48 @@ namespace BriveNia {
     public void SetNetworkIAMPMute(byte node) {
       command_buffer[0] = (byte)COMMANDS.LINK_EXT_CMD;
       command_buffer[1] = net_db[node].net_id;
-      command_buffer[2] = (byte)0x04;
-      command_buffer[3] = (byte)0x09;
+      command_buffer[2] = SET_NETWORK_NODE_AUDIO;
+      command_buffer[3] = SET_NETWORK_NODE_AUDIO_IAMP_MUTE;
       command_buffer[4] = 0x01;
       SendReceiveUSBTransaction();
     }
     public void SetNetworkIAMPUnmute(byte node) {
       command_buffer[0] = (byte)COMMANDS.LINK_EXT_CMD;
       command_buffer[1] = net_db[node].net_id;
-      command_buffer[2] = (byte)0x04;
-      command_buffer[3] = (byte)0x09;
+      command_buffer[2] = SET_NETWORK_NODE_AUDIO;
+      command_buffer[3] = SET_NETWORK_NODE_AUDIO_IAMP_MUTE;
       command_buffer[4] = 0x00;
       SendReceiveUSBTransaction();
     }
     public void SetNetworkIAMPEnable(byte node) {
       command_buffer[0] = (byte)COMMANDS.LINK_EXT_CMD;
       command_buffer[1] = net_db[node].net_id;
-      command_buffer[2] = (byte)0x04;
-      command_buffer[3] = (byte)0x0A;
+      command_buffer[2] = SET_NETWORK_NODE_AUDIO;
+      command_buffer[3] = SET_NETWORK_NODE_AUDIO_IAMP_SHDN;
       command_buffer[4] = 0x01;
       SendReceiveUSBTransaction();
     }
     public void SetNetworkIAMPDisable(byte node) {
       command_buffer[0] = (byte)COMMANDS.LINK_EXT_CMD;
       command_buffer[1] = net_db[node].net_id;
-      command_buffer[2] = (byte)0x04;
-      command_buffer[3] = (byte)0x0A;
+      command_buffer[2] = SET_NETWORK_NODE_AUDIO;
+      command_buffer[3] = SET_NETWORK_NODE_AUDIO_IAMP_SHDN;
       command_buffer[4] = 0x00;
       SendReceiveUSBTransaction();
     }
     public void SetNetworkBassBoostEnable(byte node) {
       command_buffer[0] = (byte)COMMANDS.LINK_EXT_CMD;
       command_buffer[1] = net_db[node].net_id;
-      command_buffer[2] = (byte)0x04;
-      command_buffer[3] = (byte)0x0B;
+      command_buffer[2] = SET_NETWORK_NODE_AUDIO;
+      command_buffer[3] = SET_NETWORK_NODE_AUDIO_BBOOST_ENABLE;
       command_buffer[4] = 0x01;
       SendReceiveUSBTransaction();
     }
     public void SetNetworkBassBoostDisable(byte node) {
       command_buffer[0] = (byte)COMMANDS.LINK_EXT_CMD;
       command_buffer[1] = net_db[node].net_id;
-      command_buffer[2] = (byte)0x04;
-      command_buffer[3] = (byte)0x0B;
+      command_buffer[2] = SET_NETWORK_NODE_AUDIO;
+      command_buffer[3] = SET_NETWORK_NODE_AUDIO_BBOOST_ENABLE;
       command_buffer[4] = 0x00;
       SendReceiveUSBTransaction();
     }
@@ -91,16 +91,16 @@ namespace BriveNia {
         return;
       command_buffer[0] = (byte)COMMANDS.LINK_EXT_CMD;
       command_buffer[1] = net_db[node].net_id;
-      command_buffer[2] = (byte)0x04;
-      command_buffer[3] = (byte)0x0C;
+      command_buffer[2] = SET_NETWORK_NODE_AUDIO;
+      command_buffer[3] = SET_NETWORK_NODE_AUDIO_BEEP;
       command_buffer[4] = atten;
       SendReceiveUSBTransaction();
     }
     public void SetNetworkIAMPGain(sbyte gain, byte node) {
       command_buffer[0] = (byte)COMMANDS.LINK_EXT_CMD;
       command_buffer[1] = net_db[node].net_id;
-      command_buffer[2] = (byte)0x04;
-      command_buffer[3] = (byte)0x0D;
+      command_buffer[2] = SET_NETWORK_NODE_AUDIO;
+      command_buffer[3] = SET_NETWORK_NODE_AUDIO_IAMP_GAIN;
       command_buffer[4] = (byte)gain;
       SendReceiveUSBTransaction();
       current_polled_node = node;
@@ -108,7 +108,7 @@ namespace BriveNia {
 
     }
     public void SetBroadcastIAMPGain(sbyte gain) {
-      command_buffer[0] = (byte)0x05;
+      command_buffer[0] = SET_BROADCAST_NODE;
       command_buffer[1] = (byte)LINK_EXT_COMMANDS.BROADCAST_CMD;
       command_buffer[2] = (byte)BROADCAST_COMMANDS.AUDIO_CMD;
       command_buffer[3] = (byte)0x0D;
@@ -116,7 +116,7 @@ namespace BriveNia {
       SendReceiveUSBTransaction();
     }
     public void SetBroadcastAudioDetThresh(int thresh) {
-      command_buffer[0] = (byte)0x05;
+      command_buffer[0] = SET_BROADCAST_NODE;
       command_buffer[1] = (byte)LINK_EXT_COMMANDS.BROADCAST_CMD;
       command_buffer[2] = (byte)BROADCAST_COMMANDS.AUDIO_CMD;
       command_buffer[3] = (byte)0x0E;
@@ -133,8 +133,8 @@ namespace BriveNia {
     public void SetNetworkAudioDRC(byte node, bool enabled) {
       command_buffer[0] = (byte)COMMANDS.LINK_EXT_CMD;
       command_buffer[1] = net_db[node].net_id;
-      command_buffer[2] = (byte)0x04;
-      command_buffer[3] = (byte)0x08;
+      command_buffer[2] = SET_NETWORK_NODE_AUDIO;
+      command_buffer[3] = SET_NETWORK_NODE_AUDIO_DRC;
       if(enabled) {
         command_buffer[4] = (byte)0x01; // DRC Enabled
       }
@@ -147,8 +147,8 @@ namespace BriveNia {
     public void SetNetworkAudioDetectThreshold(byte node, byte value) {
       command_buffer[0] = (byte)COMMANDS.LINK_EXT_CMD;
       command_buffer[1] = net_db[node].net_id;
-      command_buffer[2] = (byte)0x04;
-      command_buffer[3] = (byte)0x0E;
+      command_buffer[2] = SET_NETWORK_NODE_AUDIO;
+      command_buffer[3] = SET_NETWORK_NODE_AUDIO_DET_THRESH;
       command_buffer[4] = value;
       SendReceiveUSBTransaction();
     }
@@ -200,9 +200,9 @@ namespace BriveNia {
       command_buffer[1] = (byte)LOCAL_COMMANDS.AUDIO_CMD;
       command_buffer[2] = (byte)LOCAL_AUDIO_COMMANDS.IAMP_ENABLE;
       if(ON == 1)
-        command_buffer[3] = 0x01;
+        command_buffer[3] = SET_LOCAL_NODE_AUDIO_IAMP_ON;
       else
-        command_buffer[3] = 0x00;
+        command_buffer[3] = SET_LOCAL_NODE_AUDIO_IAMP_OFF;
       SendReceiveUSBTransaction();
     }
     private void SetIAMPMute(int ON) {
@@ -210,9 +210,9 @@ namespace BriveNia {
       command_buffer[1] = (byte)LOCAL_COMMANDS.AUDIO_CMD;
       command_buffer[2] = (byte)LOCAL_AUDIO_COMMANDS.IAMP_MUTE;
       if(ON == 1)
-        command_buffer[3] = 0x01;
+        command_buffer[3] = SET_LOCAL_NODE_AUDIO_IAMP_MUTE_ON;
       else
-        command_buffer[3] = 0x00;
+        command_buffer[3] = SET_LOCAL_NODE_AUDIO_IAMP_MUTE_OFF;
       SendReceiveUSBTransaction();
     }
     private void SetNMSMute(int ON) {
@@ -220,21 +220,21 @@ namespace BriveNia {
       command_buffer[1] = (byte)LOCAL_COMMANDS.AUDIO_CMD;
       command_buffer[2] = (byte)LOCAL_AUDIO_COMMANDS.AMP_MUTE;
       if(ON == 1)
-        command_buffer[3] = 0x01;
+        command_buffer[3] = SET_LOCAL_NODE_AUDIO_NMS_MUTE_ON;
       else
-        command_buffer[3] = 0x00;
+        command_buffer[3] = SET_LOCAL_NODE_AUDIO_NMS_MUTE_OFF;
       SendReceiveUSBTransaction();
     }
     private void SetNetworkMuteAll() {
-      command_buffer[0] = (byte)0x05;
+      command_buffer[0] = SET_BROADCAST_NODE;
       command_buffer[1] = (byte)LINK_EXT_COMMANDS.BROADCAST_CMD;
       command_buffer[2] = (byte)BROADCAST_COMMANDS.AUDIO_CMD;
       command_buffer[3] = (byte)BROADCAST_COMMANDS.MUTE_CMD;
-      command_buffer[4] = (byte)0x01; // On
+      command_buffer[4] = SET_BROADCAST_NODE_AUDIO_MUTE_ON;
       SendReceiveUSBTransaction();
     }
     private void SetBroadcastMacroSave(byte macro) {
-      command_buffer[0] = (byte)0x05;
+      command_buffer[0] = SET_BROADCAST_NODE;
       command_buffer[1] = (byte)LINK_EXT_COMMANDS.MACRO_CMD;
       command_buffer[2] = (byte)0x00;
       command_buffer[3] = (byte)MACRO_COMMANDS.SAVE_MACRO;
@@ -242,7 +242,7 @@ namespace BriveNia {
       SendReceiveUSBTransaction();
     }
     private void SetBroadcastMacroLoad(byte macro) {
-      command_buffer[0] = (byte)0x05;
+      command_buffer[0] = SET_BROADCAST_NODE;
       command_buffer[1] = (byte)LINK_EXT_COMMANDS.MACRO_CMD;
       command_buffer[2] = (byte)0x00;
       command_buffer[3] = (byte)MACRO_COMMANDS.LOAD_MACRO;
@@ -251,7 +251,7 @@ namespace BriveNia {
     }
     private void SetMasterMacroSave(byte macro) {
       command_buffer[0] = (byte)COMMANDS.LOCAL_CMD;
-      command_buffer[1] = (byte)0x01;
+      command_buffer[1] = SET_LOCAL_NODE_SYSTEM;
       command_buffer[2] = (byte)CONFIG_COMMANDS.MACRO_OPERATIONS;
       command_buffer[3] = (byte)0x00; // 0 = Save
       command_buffer[4] = macro;
@@ -259,7 +259,7 @@ namespace BriveNia {
     }
     private void SetMasterMacroLoad(byte macro) {
       command_buffer[0] = (byte)COMMANDS.LOCAL_CMD;
-      command_buffer[1] = (byte)0x01;
+      command_buffer[1] = SET_LOCAL_NODE_SYSTEM;
       command_buffer[2] = (byte)CONFIG_COMMANDS.MACRO_OPERATIONS;
       command_buffer[3] = (byte)0x01; // 1 = Load
       command_buffer[4] = macro;
@@ -350,8 +350,8 @@ namespace BriveNia {
       SendDSPPollList(net_db[myNodeID].ul_node_id);
     }
     private void SetNetworkPollTimeout(byte TimeOut) {
-      command_buffer[0] = (byte)0x05;
-      command_buffer[1] = (byte)0x04;
+      command_buffer[0] = SET_BROADCAST_NODE;
+      command_buffer[1] = SET_BROADCAST_NODE_SYSTEM;
       command_buffer[2] = (byte)0x00;
       command_buffer[3] = (byte)BROADCAST_COMMANDS.SET_POLL_TIMEOUT;
       command_buffer[4] = TimeOut; 
@@ -368,8 +368,8 @@ namespace BriveNia {
     }
 
     private void SetNetworkDisconnectAll() {
-      command_buffer[0] = (byte)0x05;
-      command_buffer[1] = (byte)0x04;
+      command_buffer[0] = SET_BROADCAST_NODE;
+      command_buffer[1] = SET_BROADCAST_NODE_SYSTEM;
       command_buffer[2] = (byte)0x00;
       command_buffer[3] = (byte)BROADCAST_COMMANDS.SET_DISCONNECT;
       SendReceiveUSBTransaction();
