@@ -287,10 +287,8 @@ namespace BriveNia {
       PollNetworkDevice((byte)MDSDEV_LINK_MSG_TYPE.OCS_ACK_CMD);
     }
     public void SetNetworkToggleCharger(int myNodeID) {
-      int d = (int)ON_OFF.ON;
-      SetNetworkSuspendCharger(myNodeID, d);
-      d = (int)ON_OFF.OFF;
-      SetNetworkSuspendCharger(myNodeID, d);
+      SetNetworkSuspendCharger(myNodeID, (int)ON_OFF.ON);
+      SetNetworkSuspendCharger(myNodeID, (int)ON_OFF.OFF);
     }
     public void SetNetworkSuspendCharger(int myNodeID, int state) {
       command_buffer[0] = (byte)COMMANDS.LINK_EXT_CMD;
