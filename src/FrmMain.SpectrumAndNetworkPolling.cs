@@ -126,9 +126,9 @@ namespace BriveNia {
             // 5-9 (offset (2-1)*5 = 5). Poll 3 would give an offset of 10, past the ten slots,
             // which is why the poll 3 branch below writes nothing into ChannelScanArray.
             ArrayOffset = (poll_no - 1) * 5;
-            command_buffer[0] = 0x01;
-            command_buffer[1] = 0x02;
-            command_buffer[2] = 0x01;
+            command_buffer[0] = (byte)USB_CMD_DIR.DIR_IN;
+            command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
+            command_buffer[2] = GET_LOCAL_NODE_RADIO_CHANNEL_SCAN;
             command_buffer[3] = (byte)poll_no;
             SendReceiveUSBTransaction();
             // A reply byte of 0xAA, or a failed transaction, skips all parsing, and the previous
