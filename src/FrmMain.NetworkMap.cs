@@ -49,22 +49,22 @@ namespace BriveNia
             {
                 // The config is read back right after setting it, so the LEDs reflect what the
                 // radio reports.
-                SetLocalRadioAntennaConfig(0, 0);
-                GetLocalRadioAntennaConfig(0);
+                SetLocalRadioAntennaConfig((byte)SIDE.LEFT, (byte)ANT_TYPE.NONE);
+                GetLocalRadioAntennaConfig((int)SIDE.LEFT);
             }
 
         }
 
         private void ledLeftAntOmni_Click(object sender, EventArgs e)
         {
-            SetLocalRadioAntennaConfig(0, 1);
-            GetLocalRadioAntennaConfig(0);
+            SetLocalRadioAntennaConfig((byte)SIDE.LEFT, (byte)ANT_TYPE.OMNI);
+            GetLocalRadioAntennaConfig((int)SIDE.LEFT);
         }
 
         private void ledLeftAntDDS_Click(object sender, EventArgs e)
         {
-            SetLocalRadioAntennaConfig(0, 2);
-            GetLocalRadioAntennaConfig(0);
+            SetLocalRadioAntennaConfig((byte)SIDE.LEFT, (byte)ANT_TYPE.DDS);
+            GetLocalRadioAntennaConfig((int)SIDE.LEFT);
         }
 
         private void ledRightAntNone_Click(object sender, EventArgs e)
@@ -75,22 +75,22 @@ namespace BriveNia
             }
             else
             {
-                SetLocalRadioAntennaConfig(1, 0);
-                GetLocalRadioAntennaConfig(1);
+                SetLocalRadioAntennaConfig((byte)SIDE.RIGHT, (byte)ANT_TYPE.NONE);
+                GetLocalRadioAntennaConfig((int)SIDE.RIGHT);
             }
 
         }
 
         private void ledRightAntOmni_Click(object sender, EventArgs e)
         {
-            SetLocalRadioAntennaConfig(1, 1);
-            GetLocalRadioAntennaConfig(1);
+            SetLocalRadioAntennaConfig((byte)SIDE.RIGHT, (byte)ANT_TYPE.OMNI);
+            GetLocalRadioAntennaConfig((int)SIDE.RIGHT);
         }
 
         private void ledRightAntDDS_Click(object sender, EventArgs e)
         {
-            SetLocalRadioAntennaConfig(1, 2);
-            GetLocalRadioAntennaConfig(1);
+            SetLocalRadioAntennaConfig((byte)SIDE.RIGHT, (byte)ANT_TYPE.DDS);
+            GetLocalRadioAntennaConfig((int)SIDE.RIGHT);
         }
 
 

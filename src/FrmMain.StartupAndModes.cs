@@ -1263,8 +1263,8 @@ namespace BriveNia
                 
                 GetLocalSystemTemperature();
                 
-                GetLocalRadioAntennaConfig(0);
-                GetLocalRadioAntennaConfig(1);
+                GetLocalRadioAntennaConfig((int)SIDE.LEFT);
+                GetLocalRadioAntennaConfig((int)SIDE.RIGHT);
                 
                 GetLocalSystemPoll(4);
 
