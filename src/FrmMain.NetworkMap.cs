@@ -380,7 +380,7 @@ namespace BriveNia
             firmware_version = temp_major.ToString() + "." + temp_minor.ToString();
 
             new_point.X = old_location.X - 75;
-            new_point.Y = old_location.Y + COL5;
+            new_point.Y = old_location.Y + 100;
 
             txtNetObjGUID.Font = new Font("Arial", 12, FontStyle.Regular, GraphicsUnit.Pixel, 0);
             txtNetObjGUID.Text = "GUID: " + myWeldaRiaDevice[node_no].GUID;
@@ -407,7 +407,7 @@ namespace BriveNia
             myStation1.Shadowed = true;
             myStation1.Label.TextColor = Color.White;
 
-            old_location.Y = old_location.Y + COL5;
+            old_location.Y = old_location.Y + 100;
             GoLabeledLink link = new GoLabeledLink();
             Color linkColor = Color.Black;
 

@@ -596,9 +596,9 @@ namespace BriveNia {
 
         private void InterpretUCCPacket() {
 
-            // Once the backlog reaches COL5, the gateway's packet buffer is reset instead of being
+            // Once the backlog reaches 100, the gateway's packet buffer is reset instead of being
             // drained.
-            if (unread_ucc_packet_count >= COL5) {
+            if (unread_ucc_packet_count >= 100) {
                
                 SetLocalSystemUCCReset();
                 SendReceiveUSBTransaction();
