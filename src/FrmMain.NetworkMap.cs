@@ -30,9 +30,9 @@ namespace BriveNia
 
         private void ucc_mon_Click(object sender, EventArgs e)
         {
-            UCC_mon frm1 = new UCC_mon();
-            frm1.StartPosition = FormStartPosition.CenterParent;
-            frm1.Show();
+            UCC_mon uccMonitor = new UCC_mon();
+            uccMonitor.StartPosition = FormStartPosition.CenterParent;
+            uccMonitor.Show();
         }
 
         /// <summary>
@@ -207,37 +207,37 @@ namespace BriveNia
 
         private void buttonIAMPGainSend_Click(object sender, EventArgs e)
         {
-            sbyte temp_sbyte;
+            sbyte gain;
          
             // Only -59 to 24 is sent. Text outside the sbyte range throws before the check.
-            temp_sbyte = System.Convert.ToSByte(textBoxIAMPGain.Text);
-            if(temp_sbyte > -60 && temp_sbyte < 25)
-                SetBroadcastIAMPGain(temp_sbyte);
+            gain = System.Convert.ToSByte(textBoxIAMPGain.Text);
+            if(gain > -60 && gain < 25)
+                SetBroadcastIAMPGain(gain);
         }
 
         private void buttonNetworkAudioThresh_Click(object sender, EventArgs e)
         {
-            int temp_int;
+            int threshold;
          
             // The entered value is divided by 10 before sending, so the accepted input is 0 to
             // 6009. For example, 1234 is sent as 123.
-            temp_int = System.Convert.ToInt32(textBoxAudioDetThresh.Text);
-            temp_int /= 10;
-            if(temp_int >= 0 && temp_int <= 600)
-                SetBroadcastAudioDetThresh((UInt16)temp_int);
+            threshold = System.Convert.ToInt32(textBoxAudioDetThresh.Text);
+            threshold /= 10;
+            if(threshold >= 0 && threshold <= 600)
+                SetBroadcastAudioDetThresh((UInt16)threshold);
         }
 
         private void textBoxLocalAudioDetThresh_Validated(object sender, EventArgs e)
         {
-            int temp_int;
+            int threshold;
 
             // Same scaling as the network threshold: the input is divided by 10 and must land in 0
             // to 600.
-            temp_int = System.Convert.ToInt32(textBoxLocalAudioDetThresh.Text);
-            temp_int /= 10;
-            if (temp_int >= 0 && temp_int <= 600)
+            threshold = System.Convert.ToInt32(textBoxLocalAudioDetThresh.Text);
+            threshold /= 10;
+            if (threshold >= 0 && threshold <= 600)
             {
-                SetLocalAudioDetThresh((UInt16)temp_int);
+                SetLocalAudioDetThresh((UInt16)threshold);
             }
         }
 
@@ -355,8 +355,8 @@ namespace BriveNia
 
             string strVID = " ";
             string strPID = " ";
-            char temp_major;
-            char temp_minor;
+            char major;
+            char minor;
             string firmware_version;
             string node_str;
 
@@ -366,18 +366,18 @@ namespace BriveNia
 
             if (STS200IDU_Connected)
             {
-                temp_major = (char)0;
-                temp_minor = (char)0;
+                major = (char)0;
+                minor = (char)0;
             }
             else
             {
                 strVID = MyHid.DeviceAttributes.VendorID.ToString();
                 strPID = MyHid.DeviceAttributes.ProductID.ToString();
-                temp_major = (char)myWeldaRiaDevice[node_no].Version[0];
-                temp_minor = (char)myWeldaRiaDevice[node_no].Version[1];
+                major = (char)myWeldaRiaDevice[node_no].Version[0];
+                minor = (char)myWeldaRiaDevice[node_no].Version[1];
             }
 
-            firmware_version = temp_major.ToString() + "." + temp_minor.ToString();
+            firmware_version = major.ToString() + "." + minor.ToString();
 
             new_point.X = old_location.X - 75;
             new_point.Y = old_location.Y + 100;
@@ -779,9 +779,9 @@ namespace BriveNia
             GoText NetworkChannelStubLabel = new GoText();
 
             myLink.Style = GoStrokeStyle.RoundedLine;
-            Color blackLink = Color.MediumSeaGreen;
-            myLink.PenColor = blackLink;
-            myLink.BrushColor = blackLink;
+            Color linkColor = Color.MediumSeaGreen;
+            myLink.PenColor = linkColor;
+            myLink.BrushColor = linkColor;
 
             if (up_down.Equals(updown.DOWN))
             {
@@ -1038,7 +1038,7 @@ namespace BriveNia
 
         public void CreateRelayMonitorWindow(int node)
         {
-            string temp_message = "";
+            string guid_text = "";
 
             bool window_found = false;
 
@@ -1048,14 +1048,12 @@ namespace BriveNia
 
             // Only one monitor window exists per node. An existing one is focused instead of
             // opening a duplicate.
-            foreach (RelayMonitorForm item in window_list)
+            foreach (RelayMonitorForm monitor_window in window_list)
             {
-                RelayMonitorForm RelayMonitorFormInstance = item;
-
-                if (RelayMonitorFormInstance.window_number == node)
+                if (monitor_window.window_number == node)
                 {
                     window_found = true;
-                    RelayMonitorFormInstance.Focus();
+                    monitor_window.Focus();
                     break;
                 }
             }
@@ -1063,47 +1061,47 @@ namespace BriveNia
             if (!window_found)          //Simply check the flag variable
             {
                 //New window to add into the list
-                RelayMonitorForm client_data = new RelayMonitorForm(this);
-                client_data.window_number = node;
-                client_data.NodeID = node;
-                client_data.NodeNumber = node;
+                RelayMonitorForm new_window = new RelayMonitorForm(this);
+                new_window.window_number = node;
+                new_window.NodeID = node;
+                new_window.NodeNumber = node;
                 // The GUID is shown as four dash-separated groups of two bytes in hex, for example
                 // 0A1B-2C3D-4E5F-6071.
-                temp_message = net_db[node].guid_byte0.ToString("X2") + net_db[node].guid_byte1.ToString("X2") + "-" +
+                guid_text = net_db[node].guid_byte0.ToString("X2") + net_db[node].guid_byte1.ToString("X2") + "-" +
                     net_db[node].guid_byte2.ToString("X2") + net_db[node].guid_byte3.ToString("X2") + "-" +
                     net_db[node].guid_byte4.ToString("X2") + net_db[node].guid_byte5.ToString("X2") + "-" +
                     net_db[node].guid_byte6.ToString("X2") + net_db[node].guid_byte7.ToString("X2");
 
 
-                client_data.NodeGUID = temp_message;
+                new_window.NodeGUID = guid_text;
                 if (GUIDexists(net_db[node].GUIDstring))
-                    client_data.NodeDescription = current_description;
+                    new_window.NodeDescription = current_description;
                 else if (node == 0)
-                    client_data.NodeDescription = "Unregistered Master " + net_db[node].net_id.ToString();
+                    new_window.NodeDescription = "Unregistered Master " + net_db[node].net_id.ToString();
                 else
-                    client_data.NodeDescription = "Unregistered Node " + net_db[node].net_id.ToString();
+                    new_window.NodeDescription = "Unregistered Node " + net_db[node].net_id.ToString();
 
-                client_data.RadioTemperature = net_db[node].RadioTemperature;
-                client_data.ProductModel = net_db[node].ProductModel;
-                client_data.MSPFWVersion = "V" + Convert.ToString(net_db[node].msp_firmware_version_major) + "." + Convert.ToString(net_db[node].msp_firmware_version_minor);
+                new_window.RadioTemperature = net_db[node].RadioTemperature;
+                new_window.ProductModel = net_db[node].ProductModel;
+                new_window.MSPFWVersion = "V" + Convert.ToString(net_db[node].msp_firmware_version_major) + "." + Convert.ToString(net_db[node].msp_firmware_version_minor);
                 // The numeric version takes the minor part as tenths, so major 3 and minor 2 give
                 // 3.2. A minor of 10 or more would roll into the next whole number.
-                client_data.FWVersion = (float)net_db[node].msp_firmware_version_major + ((float)net_db[node].msp_firmware_version_minor) / 10;
-                client_data.BootFWVersion = "V" + Convert.ToString(net_db[node].boot_firmware_version_major) + "." + Convert.ToString(net_db[node].boot_firmware_version_minor);
+                new_window.FWVersion = (float)net_db[node].msp_firmware_version_major + ((float)net_db[node].msp_firmware_version_minor) / 10;
+                new_window.BootFWVersion = "V" + Convert.ToString(net_db[node].boot_firmware_version_major) + "." + Convert.ToString(net_db[node].boot_firmware_version_minor);
 
                 if (net_db[node].gen1)
-                    client_data.Gen1 = true;
+                    new_window.Gen1 = true;
                 else
-                    client_data.Gen1 = false;
+                    new_window.Gen1 = false;
                 if (net_db[node].PollingMode == polling_mode.REAL_TIME)
-                    client_data.IdleModeButtonText = "Active";
+                    new_window.IdleModeButtonText = "Active";
                 else
-                    client_data.IdleModeButtonText = "Idle";
-                window_list.Add(client_data);                                                   //Add the new window object to the list
-                client_data.DisplayFOTAFileStatusLED(false, Color.Green);
+                    new_window.IdleModeButtonText = "Idle";
+                window_list.Add(new_window);                                                    //Add the new window object to the list
+                new_window.DisplayFOTAFileStatusLED(false, Color.Green);
 
-                client_data.StartPosition = FormStartPosition.CenterScreen;
-                client_data.Show();
+                new_window.StartPosition = FormStartPosition.CenterScreen;
+                new_window.Show();
             }
         }
     }   
