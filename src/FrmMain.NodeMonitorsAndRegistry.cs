@@ -14,10 +14,8 @@ namespace BriveNia
         /// </summary>
         private void UpdateRelayMonitorWindow(int current_node_id)
         {
-            foreach (RelayMonitorForm value in window_list)
+            foreach (RelayMonitorForm monitor_window in window_list)
             {
-                RelayMonitorForm monitor_window = value;
-
                 if (monitor_window.window_number == current_node_id)
                 {
                     //
@@ -210,9 +208,8 @@ namespace BriveNia
                 // Only the first window is taken on each pass, followed by an immediate break. A
                 // list must not be changed while its own enumerator is still in use, so the
                 // enumerator is never advanced after the Remove.
-                foreach (RelayMonitorForm value in window_list)
+                foreach (RelayMonitorForm monitor_window in window_list)
                 {
-                    RelayMonitorForm monitor_window = value;
                     monitor_window.Close();
                     window_list.Remove(monitor_window);
                     break;
@@ -232,10 +229,8 @@ namespace BriveNia
             if (node == 255)
                 return;
 
-            foreach (RelayMonitorForm value in window_list)
+            foreach (RelayMonitorForm monitor_window in window_list)
             {
-                RelayMonitorForm monitor_window = value;
-
                 if (monitor_window.window_number == node)
                 {
                     monitor_window.Close();
@@ -246,14 +241,11 @@ namespace BriveNia
 
         /// <summary>
         /// Removes the window from the shared list and then shrinks the list's capacity to its
-        /// count. The local values i and j are not used after they are read.
+        /// count.
         /// </summary>
         public static void RemoveRelayMonitorWindow(RelayMonitorForm w)
         {
             window_list.Remove(w);
-
-            int i = window_list.Capacity;
-            int j = window_list.Count;
 
             window_list.TrimExcess();
         }
