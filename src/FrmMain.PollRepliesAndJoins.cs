@@ -50,12 +50,12 @@ namespace BriveNia
             {
                 net_db[node_id].missed_polls = 0;
 
-                sbyte temp = (sbyte)USBResponse[5];
-                double fahrenheit = (temp * 1.8) + 32.0;
+                sbyte celsius = (sbyte)USBResponse[5];
+                double fahrenheit = (celsius * 1.8) + 32.0;
 
                 net_db[node_id].PSUTemperature = fahrenheit.ToString("N1");
-                temp = (sbyte)USBResponse[6];
-                fahrenheit = (temp * 1.8) + 32.0;
+                celsius = (sbyte)USBResponse[6];
+                fahrenheit = (celsius * 1.8) + 32.0;
                 net_db[node_id].PATemperature = fahrenheit.ToString("N1");
 
                 if ((USBResponse[7] & 0x01) == 0)
@@ -64,19 +64,19 @@ namespace BriveNia
                     net_db[node_id].LogTemperature = true;
 
 
-                double dbl_temp2 = Convert.ToDouble(net_db[node_id].PATemperature);
-                double dbl_temp3 = Convert.ToDouble(net_db[node_id].PSUTemperature);
+                double pa_temperature = Convert.ToDouble(net_db[node_id].PATemperature);
+                double psu_temperature = Convert.ToDouble(net_db[node_id].PSUTemperature);
                 double dbl_hi_temp = Convert.ToDouble(textBoxHighTemperatureThreshold.Text);
                 double dbl_lo_temp = Convert.ToDouble(textBoxLowTemperatureThreshold.Text);
 
                 LogTemperature(node_id);
 
-                if (dbl_temp3 > dbl_hi_temp || dbl_temp2 > dbl_hi_temp || dbl_temp3 < dbl_lo_temp || dbl_temp2 < dbl_lo_temp)
+                if (psu_temperature > dbl_hi_temp || pa_temperature > dbl_hi_temp || psu_temperature < dbl_lo_temp || pa_temperature < dbl_lo_temp)
                     SetAlarm(5, node_id);
 
                 // Bit 0x20 of LTCConfigBits shows that charging is already suspended. A command is
                 // sent only when the state must change, so repeated polls do not send it again.
-                if (dbl_temp2 > Convert.ToDouble(textBoxBatteryHiTempLimit.Text) || dbl_temp2 < Convert.ToDouble(textBoxBatteryLoTempLimit.Text))
+                if (pa_temperature > Convert.ToDouble(textBoxBatteryHiTempLimit.Text) || pa_temperature < Convert.ToDouble(textBoxBatteryLoTempLimit.Text))
                 {
                     if ((net_db[node_id].LTCConfigBits & 0x20) == 0x00)
                         SetNetworkSuspendCharger(node_id, 1);
@@ -185,7 +185,7 @@ namespace BriveNia
 
             bool change_pending = false;
             int index;
-            float dbl_audio_gain;
+            float audio_level;
             bool ULTxDChange = change_pending;
             current_link.UplinkNode = USBResponse[16];
             current_link.DownlinkNode = node_id;
@@ -275,18 +275,18 @@ namespace BriveNia
                 else if (new_burst2 < avg_burst2)
                     avg_burst2 = avg_burst2 - (0.5F * avg_burst2);
                 net_db[node_id].Burst2_per_sec = avg_burst2;
-                dbl_audio_gain = USBResponse[12];
+                audio_level = USBResponse[12];
                 // Scales the raw level so that 122 reads as 100. For example, 61 gives 50.
-                dbl_audio_gain = (dbl_audio_gain * 100.0F) / 122;
-                net_db[node_id].audio_peak = (int)dbl_audio_gain;
+                audio_level = (audio_level * 100.0F) / 122;
+                net_db[node_id].audio_peak = (int)audio_level;
                 // The average can go negative on the else branch. The check below then clamps
                 // anything under 0.05 to 0.
-                if (dbl_audio_gain > net_db[node_id].audio_average)
-                    net_db[node_id].audio_average = net_db[node_id].audio_average + (float)(0.7 * dbl_audio_gain);
-                else if (dbl_audio_gain == 0)
+                if (audio_level > net_db[node_id].audio_average)
+                    net_db[node_id].audio_average = net_db[node_id].audio_average + (float)(0.7 * audio_level);
+                else if (audio_level == 0)
                     net_db[node_id].audio_average = net_db[node_id].audio_average - (float)(0.5 * net_db[node_id].audio_average);
                 else
-                    net_db[node_id].audio_average = net_db[node_id].audio_average - (float)(0.7 * dbl_audio_gain);
+                    net_db[node_id].audio_average = net_db[node_id].audio_average - (float)(0.7 * audio_level);
                 if (net_db[node_id].audio_average < 0.05)
                     net_db[node_id].audio_average = 0;
                 if (net_db[node_id].audio_average == 0)
@@ -533,10 +533,10 @@ namespace BriveNia
         {
             int node_id;
 
-            string mystring;
+            string guid_string;
 
-            int dl_node_id;
-            sbyte temp;
+            int link_id;
+            sbyte celsius;
             double fahrenheit;
 
             byte[] responsebytes = new byte[64];
@@ -564,14 +564,14 @@ namespace BriveNia
                 // Builds the GUID text as four dash-separated groups of two bytes each, in
                 // upper-case hex. GUIDexists is given this form, and the same text is stored as
                 // GUIDstring.
-                mystring = RequestingNode.guid_byte0.ToString("X2") + RequestingNode.guid_byte1.ToString("X2") + "-" + RequestingNode.guid_byte2.ToString("X2") + RequestingNode.guid_byte3.ToString("X2")
+                guid_string = RequestingNode.guid_byte0.ToString("X2") + RequestingNode.guid_byte1.ToString("X2") + "-" + RequestingNode.guid_byte2.ToString("X2") + RequestingNode.guid_byte3.ToString("X2")
                     + "-" + RequestingNode.guid_byte4.ToString("X2") + RequestingNode.guid_byte5.ToString("X2") + "-" + RequestingNode.guid_byte6.ToString("X2") + RequestingNode.guid_byte7.ToString("X2");
 
 
                 // Single & and | evaluate both sides, with no short-circuit. GUIDexists therefore
                 // runs even when node_id is out of range. When unregistered nodes are allowed, the
                 // GUID check is skipped altogether.
-                if ((GUIDexists(mystring) == true & node_id < MAX_NETWORK_NODES) | (UnregisteredNodesAllowed == true))
+                if ((GUIDexists(guid_string) == true & node_id < MAX_NETWORK_NODES) | (UnregisteredNodesAllowed == true))
                 {
                     LogUCCMessage("");
                     RequestingNode.ul_node_id = responsebytes[12];
@@ -639,12 +639,12 @@ namespace BriveNia
                         }
                         // The temperature byte is signed Celsius. For example, 0xF6 reads as -10,
                         // and -10*1.8+32 gives 14.0 °F.
-                        temp = (sbyte)responsebytes[16];
-                        fahrenheit = (temp * 1.8) + 32.0;
+                        celsius = (sbyte)responsebytes[16];
+                        fahrenheit = (celsius * 1.8) + 32.0;
                         net_db[node_id].PSUTemperature = fahrenheit.ToString("N1");
 
                         net_db[node_id].IAMPGain = responsebytes[17];
-                        net_db[node_id].GUIDstring = mystring;
+                        net_db[node_id].GUIDstring = guid_string;
                         net_db[node_id].node_description = current_description;        // from the config file
                         net_db[node_id].missed_polls = 0;
                         net_db[node_id].RSAScanRequestPending = false;
@@ -684,7 +684,7 @@ namespace BriveNia
                             net_db[node_id].TargetPollingMode = polling_mode.NON_REAL_TIME;
                         else
                             net_db[node_id].TargetPollingMode = polling_mode.REAL_TIME;
-                        LogUCCMessage("Connect request from NEW node " + mystring);
+                        LogUCCMessage("Connect request from NEW node " + guid_string);
                         // The order matters here. The node is entered in its uplink's poll list
                         // before that list is re-sent, and the link is created only after the net
                         // ID is assigned.
@@ -694,18 +694,18 @@ namespace BriveNia
                         LogUCCMessage("Assigned Node " + net_db[node_id].node_description + " to node " + node_id.ToString());
                         SendDSPPollList(RequestingNode.ul_node_id);
                         AddNewRelayNode(node_id, 0, polling_mode.REAL_TIME);
-                        dl_node_id = AssignLinkID();
+                        link_id = AssignLinkID();
 
-                        CreateLink(dl_node_id, link_db[dl_node_id].UplinkNode,
-                            link_db[dl_node_id].DownlinkNode, updown.DOWN,
-                            link_db[dl_node_id].DLChannel1, true,
-                            link_db[dl_node_id].DLChannel2);
+                        CreateLink(link_id, link_db[link_id].UplinkNode,
+                            link_db[link_id].DownlinkNode, updown.DOWN,
+                            link_db[link_id].DLChannel1, true,
+                            link_db[link_id].DLChannel2);
 
-                        // The uplink direction passes dl_node_id as an index into net_db, not into
+                        // The uplink direction passes link_id as an index into net_db, not into
                         // link_db, to get tx_ul_channel.
-                        CreateLink(dl_node_id, link_db[dl_node_id].DownlinkNode,
-                            link_db[dl_node_id].UplinkNode, updown.UP,
-                            link_db[dl_node_id].DLChannel1, false, net_db[dl_node_id].tx_ul_channel);
+                        CreateLink(link_id, link_db[link_id].DownlinkNode,
+                            link_db[link_id].UplinkNode, updown.UP,
+                            link_db[link_id].DLChannel1, false, net_db[link_id].tx_ul_channel);
 
                         PollNetworkDeviceNode(node_id, uint_polltype.P_ALL);
                         PollNetworkDeviceNode(node_id, uint_polltype.P_ASSOCIATION);
@@ -734,17 +734,17 @@ namespace BriveNia
         private void LogNetDb()
         {
             int counter = 0;
-            string sdl;
+            string tx_info;
 
             LogUCCMessage(" ");
             LogUCCMessage("====NetDB====");
             GetNumberOfActiveNodes();
             for (counter = 0; counter < (NumberOfConnectedNodes + 1); counter++)
             {
-                sdl = "";
+                tx_info = "";
                 if (net_db[counter].TxEnabled == true)
-                    sdl = " = TX Ch" + net_db[counter].tx_dl_channel1.ToString();
-                LogUCCMessage(net_db[counter].net_id.ToString() + ": " + net_db[counter].GUIDstring + "   " + net_db[counter].node_description + "   " + sdl + " = Uplink:" + net_db[counter].ul_node_id.ToString());
+                    tx_info = " = TX Ch" + net_db[counter].tx_dl_channel1.ToString();
+                LogUCCMessage(net_db[counter].net_id.ToString() + ": " + net_db[counter].GUIDstring + "   " + net_db[counter].node_description + "   " + tx_info + " = Uplink:" + net_db[counter].ul_node_id.ToString());
             }
         }
 
