@@ -800,10 +800,10 @@ namespace BriveNia
         /// master through a SYSTEM command and uses net_db[0]. Any other id is addressed as a
         /// remote node through the API path.
         /// </summary>
-        private void SendDSPPollList(int temp_node_id)
+        private void SendDSPPollList(int node_id)
 
         {
-            string tempstr = "";
+            string list_text = "";
             // Clearing first zeroes every byte past the ten list entries, so no stale arguments
             // from an earlier command travel with the list.
             ClearCommandBuffer();
@@ -811,9 +811,9 @@ namespace BriveNia
             // then neither sent nor logged, and no poll follows.
             try
             {
-                if ((temp_node_id == 0xff) || (temp_node_id == 0))
+                if ((node_id == 0xff) || (node_id == 0))
                 {
-                    temp_node_id = 0;
+                    node_id = 0;
                     command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
                     command_buffer[1] = (byte)USB_CMD_TYPE.SYSTEM;
                     command_buffer[2] = (byte)USB_COMMAND.CMD_SYS_STOREPOLLLIST;
@@ -821,7 +821,7 @@ namespace BriveNia
                 else
                 {
                     command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
-                    command_buffer[1] = (byte)temp_node_id;
+                    command_buffer[1] = (byte)node_id;
                     command_buffer[2] = (byte)API_COMMAND.API_STOREPOLLLIST;
                 }
 
@@ -829,11 +829,11 @@ namespace BriveNia
                 // DSPList[9] to byte 12.
                 for (int i = 0; i < 10; i++)
                 {
-                    command_buffer[3 + i] = net_db[temp_node_id].DSPList[i];
-                    tempstr += " " + net_db[temp_node_id].DSPList[i].ToString();
+                    command_buffer[3 + i] = net_db[node_id].DSPList[i];
+                    list_text += " " + net_db[node_id].DSPList[i].ToString();
                 }
                 SendReceiveUSBTransaction();
-                LogUCCMessage("Poll List sent to node " + temp_node_id.ToString() + " " + net_db[temp_node_id].node_description + " " + tempstr);
+                LogUCCMessage("Poll List sent to node " + node_id.ToString() + " " + net_db[node_id].node_description + " " + list_text);
                 // Sends an audio poll afterwards. It targets current_polled_node, not necessarily
                 // the node whose list was just stored.
                 PollNetworkDevice((int)API_POLL.POLL_AUDIO);

@@ -25,10 +25,10 @@ namespace BriveNia {
 
             // Each series is seeded with eleven points at X 0..10. The scan later updates only X
             // 1..10, so X 0 stays at -100.
-            for (int i1 = 0; i1 < 11; i1++)
-                plot1SpectrumAnalyzer.Channels.Bar[0].AddXY(i1, -100);          //Non-managed node scan
-            for (int i2 = 0; i2 < 11; i2++)
-                plot1SpectrumAnalyzer.Channels.Bar[1].AddXY(i2, -100);          //Managed network scan
+            for (int x = 0; x < 11; x++)
+                plot1SpectrumAnalyzer.Channels.Bar[0].AddXY(x, -100);           //Non-managed node scan
+            for (int x = 0; x < 11; x++)
+                plot1SpectrumAnalyzer.Channels.Bar[1].AddXY(x, -100);           //Managed network scan
 
             for (int j = 0; j < 10; j++)
             {
@@ -813,7 +813,7 @@ namespace BriveNia {
 
         private void ProcessPollResponse7() {
             int NodeId = 0;
-            byte[] Temp = new byte[4];
+            byte[] time_remaining_bytes = new byte[4];
             float ChargeTimeRemaining;
             float FullChargeTime = 0;
 
@@ -821,10 +821,10 @@ namespace BriveNia {
 
             net_db[NodeId].TabsorbTimer = inputReportBuffer[5] | (inputReportBuffer[6] << 8);
 
-            Temp[0] = inputReportBuffer[7];
-            Temp[1] = inputReportBuffer[8];
-            Temp[2] = inputReportBuffer[9];
-            Temp[3] = inputReportBuffer[10];
+            time_remaining_bytes[0] = inputReportBuffer[7];
+            time_remaining_bytes[1] = inputReportBuffer[8];
+            time_remaining_bytes[2] = inputReportBuffer[9];
+            time_remaining_bytes[3] = inputReportBuffer[10];
 
             // ChargerState comes from ProcessPollResponse6, so this response uses the state from
             // the previous type-6 poll. The remaining time is a little-endian float in bytes 7-10,
@@ -834,10 +834,10 @@ namespace BriveNia {
                     ChargeTimeRemaining = 0;
                     break;
                 case 0x0100:    //FLOAT
-                    ChargeTimeRemaining = BitConverter.ToSingle(Temp, 0);
+                    ChargeTimeRemaining = BitConverter.ToSingle(time_remaining_bytes, 0);
                     break;
                 case 0x0200:    //RECHARGE
-                    ChargeTimeRemaining = BitConverter.ToSingle(Temp, 0);
+                    ChargeTimeRemaining = BitConverter.ToSingle(time_remaining_bytes, 0);
                     break;
                 default:
                     ChargeTimeRemaining = 0;
