@@ -773,8 +773,7 @@ namespace BriveNia
         private void AssignNetID(int index)
         {
 
-            ushort tempNetID = (ushort)index;
-            RequestingNode.net_id = Convert.ToByte(tempNetID);
+            RequestingNode.net_id = Convert.ToByte(index);
             // Each chained assignment writes the value into both the outgoing command and
             // net_db[index]. The table is updated before the transaction runs, whatever its
             // result.

@@ -494,7 +494,6 @@ namespace BriveNia
                     }
                 }
             }
-            int count = myView.Document.Count;
         }
 
         /// <summary>

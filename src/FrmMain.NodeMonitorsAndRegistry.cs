@@ -807,8 +807,6 @@ namespace BriveNia
 
         private void TextBox_changed(object sender, KeyEventArgs e)
         {
-            string s = e.KeyCode.ToString();
-
             if (e.KeyCode == Keys.Return)
             {
                 // On Return, every row's GUID and description is copied from the grid before

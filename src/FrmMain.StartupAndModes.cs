@@ -52,10 +52,6 @@ namespace BriveNia
 		
 		private void frmMain_Load(Object eventSender, EventArgs eventArgs)
 		{
-            // ProcName and p are computed here but the check below calls GetProcessesByName again.
-            string ProcName = Process.GetCurrentProcess().ProcessName;
-            Process[] p = Process.GetProcessesByName(ProcName);
-
 			try
 			{
                 FrmMy = this;
