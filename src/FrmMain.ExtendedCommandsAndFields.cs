@@ -662,7 +662,7 @@ namespace BriveNia {
     private float avg_burst2 = 0;
     private float avg_per = 0;
     private int scaleMax = 50;
-    private byte[] TestArray = new byte[10];
+    private byte[] ExpectedPollList = new byte[10];
     private int MaxMissedPollsAllowed = 0;
     private int RSAScanAttempts = 0;
     private int PollCycleCount = 0;
@@ -675,7 +675,7 @@ namespace BriveNia {
     private LinkRecord previous_link = new LinkRecord();
     private int LogCounter = 0;
     
-    byte[] TestList = new byte[10];
+    byte[] ReceivedPollList = new byte[10];
      
     private byte[] USBResponse = new byte[64];
 

@@ -109,39 +109,39 @@ namespace BriveNia
         {
             int node_id;
 
-            string s1 = "";
-            string s2 = "";
+            string expected_text = "";
+            string received_text = "";
 
             node_id = USBResponse[4];
             if (node_id < MAX_NETWORK_NODES && NodeExists(node_id))
             {
-                TestList[0] = USBResponse[6];
-                TestList[1] = USBResponse[7];
-                TestList[2] = USBResponse[8];
-                TestList[3] = USBResponse[9];
-                TestList[4] = USBResponse[10];
-                TestList[5] = USBResponse[11];
-                TestList[6] = USBResponse[12];
-                TestList[7] = USBResponse[13];
-                TestList[8] = USBResponse[14];
-                TestList[9] = USBResponse[15];
+                ReceivedPollList[0] = USBResponse[6];
+                ReceivedPollList[1] = USBResponse[7];
+                ReceivedPollList[2] = USBResponse[8];
+                ReceivedPollList[3] = USBResponse[9];
+                ReceivedPollList[4] = USBResponse[10];
+                ReceivedPollList[5] = USBResponse[11];
+                ReceivedPollList[6] = USBResponse[12];
+                ReceivedPollList[7] = USBResponse[13];
+                ReceivedPollList[8] = USBResponse[14];
+                ReceivedPollList[9] = USBResponse[15];
 
                 // This is the same array as the stored list, not a copy, so SequenceEqual compares
                 // the stored list against the reply.
-                TestArray = net_db[node_id].DSPList;
+                ExpectedPollList = net_db[node_id].DSPList;
 
-                if (!Enumerable.SequenceEqual(TestArray, TestList))
+                if (!Enumerable.SequenceEqual(ExpectedPollList, ReceivedPollList))
                 {
                     for (int i = 0; i < 10; i++)
                     {
-                        s1 = s1 + " " + net_db[node_id].DSPList[i].ToString();
-                        s2 = s2 + " " + TestList[i].ToString();
+                        expected_text = expected_text + " " + net_db[node_id].DSPList[i].ToString();
+                        received_text = received_text + " " + ReceivedPollList[i].ToString();
                     }
 
                     LogUCCMessage("");
                     LogUCCMessage("Poll list mis-match. Received: " + net_db[node_id].node_description);
-                    LogUCCMessage("Expected: " + s1);
-                    LogUCCMessage("Received: " + s2);
+                    LogUCCMessage("Expected: " + expected_text);
+                    LogUCCMessage("Received: " + received_text);
 
                     // Send out a DSP list if a poll list response does not match
                     LogUCCMessage("Re-sending poll list to " + net_db[node_id].node_description);
