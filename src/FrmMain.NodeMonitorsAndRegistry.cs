@@ -827,11 +827,11 @@ namespace BriveNia
             if (node == 0)
                 return;
 
-            STSconfig.NodeConfigRecord temp = myNodeConfig[node];
-            STSconfig.NodeConfigRecord temp2 = myNodeConfig[node - 1];
+            STSconfig.NodeConfigRecord moving = myNodeConfig[node];
+            STSconfig.NodeConfigRecord neighbour = myNodeConfig[node - 1];
 
-            myNodeConfig[node - 1] = temp;
-            myNodeConfig[node] = temp2;
+            myNodeConfig[node - 1] = moving;
+            myNodeConfig[node] = neighbour;
 
             UpdateConfigDisplay();
             STSconfig.SaveNodeConfigFile(BriveNia.STSconfig.DefaultNodeConfigFileName);
@@ -845,11 +845,11 @@ namespace BriveNia
             if (node >= MAX_NETWORK_NODES - 1)
                 return;
 
-            STSconfig.NodeConfigRecord temp = myNodeConfig[node];
-            STSconfig.NodeConfigRecord temp2 = myNodeConfig[node + 1];
+            STSconfig.NodeConfigRecord moving = myNodeConfig[node];
+            STSconfig.NodeConfigRecord neighbour = myNodeConfig[node + 1];
 
-            myNodeConfig[node + 1] = temp;
-            myNodeConfig[node] = temp2;
+            myNodeConfig[node + 1] = moving;
+            myNodeConfig[node] = neighbour;
 
             UpdateConfigDisplay();
             STSconfig.SaveNodeConfigFile(BriveNia.STSconfig.DefaultNodeConfigFileName);

@@ -224,15 +224,15 @@ namespace BriveNia
                     net_db[node_id].TXDiversityEnabled = true;
                 else
                     net_db[node_id].TXDiversityEnabled = false;
-                bool tempULTXDiversityEnabled = false;
+                bool reported_ul_tx_diversity = false;
                 if ((USBResponse[5] & 1) == 1)
-                    tempULTXDiversityEnabled = true;
+                    reported_ul_tx_diversity = true;
                 else
-                    tempULTXDiversityEnabled = false;
+                    reported_ul_tx_diversity = false;
                 // A change in uplink diversity, or in the receive channel below, marks the
                 // downlink for update further on.
-                if (tempULTXDiversityEnabled != net_db[node_id].ULTXDiversityEnabled) ULTxDChange = true;
-                net_db[node_id].ULTXDiversityEnabled = tempULTXDiversityEnabled;
+                if (reported_ul_tx_diversity != net_db[node_id].ULTXDiversityEnabled) ULTxDChange = true;
+                net_db[node_id].ULTXDiversityEnabled = reported_ul_tx_diversity;
                 net_db[node_id].rx_rssi_left_ant = USBResponse[6];
                 net_db[node_id].rx_rssi_right_ant = USBResponse[7];
                 // Alarm 6 goes off when any enabled antenna's RSSI value is above the threshold.

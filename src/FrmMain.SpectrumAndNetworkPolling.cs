@@ -883,21 +883,21 @@ namespace BriveNia {
                 net_db[NodeId].LTCIin = ((inputReportBuffer[11] | (inputReportBuffer[12] << 8)) * ltc_iin_scale) / .01f;
                 net_db[NodeId].LTCPin = net_db[NodeId].LTCVin * net_db[NodeId].LTCIin;
 
-                int temp_IBat = (inputReportBuffer[13] | (inputReportBuffer[14] << 8));
+                int raw_ibat = (inputReportBuffer[13] | (inputReportBuffer[14] << 8));
 
 
                 // Bit 15 marks a negative current. The two's-complement magnitude is stored, and
                 // the sign is kept separately in neg and as a leading "-" in the string.
-                if ((temp_IBat & (1 << 15)) != 0)
+                if ((raw_ibat & (1 << 15)) != 0)
                 {
                     neg = true;
-                    temp_IBat = ~(short)temp_IBat;
-                    temp_IBat = temp_IBat + 1;
+                    raw_ibat = ~(short)raw_ibat;
+                    raw_ibat = raw_ibat + 1;
                 }
                 else
                     neg = false;
 
-                net_db[NodeId].LTCIbat = (float)(temp_IBat * (ltc_ibat_scale / .01f));
+                net_db[NodeId].LTCIbat = (float)(raw_ibat * (ltc_ibat_scale / .01f));
                 net_db[NodeId].LTCIbatString = (net_db[NodeId].LTCIbat).ToString("F3");
                 if (neg)
                     net_db[NodeId].LTCIbatString = "-" + net_db[NodeId].LTCIbatString;
