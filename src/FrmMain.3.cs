@@ -192,7 +192,7 @@ namespace BriveNia
                     for (int i = 1; i < MAX_NETWORK_NODES; i++)
                     {
                         net_db[i].LogIntervalTriggerTemp = true;
-                        net_db[i].LogIntervalTriggerTelemtry = true;
+                        net_db[i].LogIntervalTriggerTelemetry = true;
                         net_db[i].LogIntervalTriggerPER = true;
                     }
                 }

@@ -934,9 +934,9 @@ namespace BriveNia {
                 }
                 // One telemetry line is written per interval trigger, and the trigger is cleared
                 // before logging so that each interval is logged only once.
-                if (net_db[NodeId].LogTelemetry && net_db[NodeId].LogIntervalTriggerTelemtry)
+                if (net_db[NodeId].LogTelemetry && net_db[NodeId].LogIntervalTriggerTelemetry)
                 {
-                    net_db[NodeId].LogIntervalTriggerTelemtry = false;
+                    net_db[NodeId].LogIntervalTriggerTelemetry = false;
                     LogTelemtry(NodeId);
                 }
             }

@@ -408,7 +408,7 @@ namespace BriveNia
             public bool LogTemperature;
             public bool LogIntervalTriggerTemp; //Log Radio Temperature following remote sensor update event.
             public bool LogIntervalTriggerPER;  //Log Packet Error Rate following remote sensor update event
-            public bool LogIntervalTriggerTelemtry; //Log telemetry following remote sensor update event
+            public bool LogIntervalTriggerTelemetry; //Log telemetry following remote sensor update event
             public polling_mode PollingMode;
             public polling_mode TargetPollingMode;
             public bool PollPending;
