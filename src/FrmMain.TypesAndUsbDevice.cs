@@ -124,7 +124,7 @@ namespace BriveNia
             REMOVE = 1
         }
 
-        public enum AuidoMode
+        public enum AudioMode
         {
             MONO = 0,
             STEREO = 1
@@ -408,7 +408,7 @@ namespace BriveNia
             public bool LogTemperature;
             public bool LogIntervalTriggerTemp; //Log Radio Temperature following remote sensor update event.
             public bool LogIntervalTriggerPER;  //Log Packet Error Rate following remote sensor update event
-            public bool LogIntervalTriggerTelemtry; //Log telemetry following remote sensor update event
+            public bool LogIntervalTriggerTelemetry; //Log telemetry following remote sensor update event
             public polling_mode PollingMode;
             public polling_mode TargetPollingMode;
             public bool PollPending;
@@ -604,7 +604,7 @@ namespace BriveNia
             /// </summary>
             protected override bool IsFixed(GoLayoutForceDirectedNode pNode)
             {
-                ARLIconicNode ARLNode = ((ARLIconicNode)((GoLayoutForceDirectedNode)pNode).GoObject);
+                ARLIconicNode ARLNode = ((ARLIconicNode)pNode.GoObject);
                 if (ARLNode != null)
                     return ARLNode.IsMaster;
                 return base.IsFixed(pNode);
@@ -894,9 +894,9 @@ namespace BriveNia
                         // relay tab 1, and otherwise the tab stays. TabChange is called directly
                         // so its work runs even when the index did not change.
                         if (radioButtonDefaultModeMaster.Checked)
-                            MainTabs.SelectedIndex = 0;
+                            MainTabs.SelectedIndex = MASTER_MODE_TAB;
                         else if (radioButtonDefaultModeRelay.Checked)
-                            MainTabs.SelectedIndex = 1;
+                            MainTabs.SelectedIndex = RELAY_MODE_TAB;
 
                         TabChange(this, EventArgs.Empty);
                     }
@@ -924,9 +924,9 @@ namespace BriveNia
                 MyDeviceManagement.StopReceivingDeviceNotifications(deviceNotificationHandle);
 
                 if (radioButtonDefaultModeMaster.Checked)
-                    MainTabs.SelectedIndex = 0;
+                    MainTabs.SelectedIndex = MASTER_MODE_TAB;
                 else if (radioButtonDefaultModeRelay.Checked)
-                    MainTabs.SelectedIndex = 1;
+                    MainTabs.SelectedIndex = RELAY_MODE_TAB;
 
                 TabChange(this, EventArgs.Empty);
             }
@@ -1165,7 +1165,7 @@ namespace BriveNia
                         myDeviceDetected = false;
                         MyDeviceManagement.StopReceivingDeviceNotifications(deviceNotificationHandle);
                         NetworkMonitor_init();
-                        MainTabs.SelectedIndex = 0;
+                        MainTabs.SelectedIndex = MASTER_MODE_TAB;
                         TabChange(this, EventArgs.Empty);
                     }
                 }

@@ -14,10 +14,8 @@ namespace BriveNia
         /// </summary>
         private void UpdateRelayMonitorWindow(int current_node_id)
         {
-            foreach (RelayMonitorForm value in window_list)
+            foreach (RelayMonitorForm monitor_window in window_list)
             {
-                RelayMonitorForm monitor_window = value;
-
                 if (monitor_window.window_number == current_node_id)
                 {
                     //
@@ -210,9 +208,8 @@ namespace BriveNia
                 // Only the first window is taken on each pass, followed by an immediate break. A
                 // list must not be changed while its own enumerator is still in use, so the
                 // enumerator is never advanced after the Remove.
-                foreach (RelayMonitorForm value in window_list)
+                foreach (RelayMonitorForm monitor_window in window_list)
                 {
-                    RelayMonitorForm monitor_window = value;
                     monitor_window.Close();
                     window_list.Remove(monitor_window);
                     break;
@@ -232,10 +229,8 @@ namespace BriveNia
             if (node == 255)
                 return;
 
-            foreach (RelayMonitorForm value in window_list)
+            foreach (RelayMonitorForm monitor_window in window_list)
             {
-                RelayMonitorForm monitor_window = value;
-
                 if (monitor_window.window_number == node)
                 {
                     monitor_window.Close();
@@ -246,14 +241,11 @@ namespace BriveNia
 
         /// <summary>
         /// Removes the window from the shared list and then shrinks the list's capacity to its
-        /// count. The local values i and j are not used after they are read.
+        /// count.
         /// </summary>
         public static void RemoveRelayMonitorWindow(RelayMonitorForm w)
         {
             window_list.Remove(w);
-
-            int i = window_list.Capacity;
-            int j = window_list.Count;
 
             window_list.TrimExcess();
         }
@@ -815,8 +807,6 @@ namespace BriveNia
 
         private void TextBox_changed(object sender, KeyEventArgs e)
         {
-            string s = e.KeyCode.ToString();
-
             if (e.KeyCode == Keys.Return)
             {
                 // On Return, every row's GUID and description is copied from the grid before
@@ -837,11 +827,11 @@ namespace BriveNia
             if (node == 0)
                 return;
 
-            STSconfig.NodeConfigRecord temp = myNodeConfig[node];
-            STSconfig.NodeConfigRecord temp2 = myNodeConfig[node - 1];
+            STSconfig.NodeConfigRecord moving = myNodeConfig[node];
+            STSconfig.NodeConfigRecord neighbour = myNodeConfig[node - 1];
 
-            myNodeConfig[node - 1] = temp;
-            myNodeConfig[node] = temp2;
+            myNodeConfig[node - 1] = moving;
+            myNodeConfig[node] = neighbour;
 
             UpdateConfigDisplay();
             STSconfig.SaveNodeConfigFile(BriveNia.STSconfig.DefaultNodeConfigFileName);
@@ -855,11 +845,11 @@ namespace BriveNia
             if (node >= MAX_NETWORK_NODES - 1)
                 return;
 
-            STSconfig.NodeConfigRecord temp = myNodeConfig[node];
-            STSconfig.NodeConfigRecord temp2 = myNodeConfig[node + 1];
+            STSconfig.NodeConfigRecord moving = myNodeConfig[node];
+            STSconfig.NodeConfigRecord neighbour = myNodeConfig[node + 1];
 
-            myNodeConfig[node + 1] = temp;
-            myNodeConfig[node] = temp2;
+            myNodeConfig[node + 1] = moving;
+            myNodeConfig[node] = neighbour;
 
             UpdateConfigDisplay();
             STSconfig.SaveNodeConfigFile(BriveNia.STSconfig.DefaultNodeConfigFileName);
@@ -943,9 +933,9 @@ namespace BriveNia
         /// The network ID is not saved locally only on the node.
         /// </summary>
         /// <param name="guid"></param>
-        /// <param name="decription"></param>
+        /// <param name="description"></param>
         /// <param name="net_id"></param>
-        public void SetNetworkRegisterNode(string guid, string decription, int net_id)
+        public void SetNetworkRegisterNode(string guid, string description, int net_id)
         {
             //
             // Search for the GUID, if the GUID does not exist, register as a new node. 
@@ -954,7 +944,7 @@ namespace BriveNia
             {
                 // The description goes to net_db under the network ID, and to myNodeConfig under
                 // the row found for the GUID. These two indexes need not match.
-                net_db[net_id].node_description = current_description = decription;
+                net_db[net_id].node_description = current_description = description;
                 UpdateCurrentNodeDescription(NodeConfigArrayPointer);
                 UpdateSummaryScreen2Node(net_id);
                 UpdateMasterMapNodeDescription(net_id, current_description);
@@ -963,7 +953,7 @@ namespace BriveNia
             else
             {
                 // An unknown GUID is staged in the current fields, which RegisterNewNode reads.
-                current_description = decription;
+                current_description = description;
                 current_guid = guid;
                 RegisterNewNode(net_id);
             }

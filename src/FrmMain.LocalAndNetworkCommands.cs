@@ -27,12 +27,12 @@ namespace BriveNia
         /// </summary>
         public void FT_SetIAMPMute()
         {
-            SetIAMPMute((byte)1);
+            SetIAMPMute(1);
         }
 
         public void FT_SetIAMPUnMute()
         {
-            SetIAMPMute((byte)0);
+            SetIAMPMute(0);
         }
         public void FT_SetStandbyMode()
         {
@@ -68,7 +68,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.SYSTEM;
             command_buffer[2] = (byte)USB_COMMAND.CMD_SYS_APPMODE;
-            command_buffer[3] = (byte)0x01;
+            command_buffer[3] = SET_LOCAL_NODE_SYSTEM_NETWORK_TYPE_MANAGED;
             SendReceiveUSBTransaction();
         }
 
@@ -91,7 +91,7 @@ namespace BriveNia
             command_buffer[2] = (byte)USB_COMMAND.CMD_SYS_TEMPERATURE;
             SendReceiveUSBTransaction();
             current_temperature = (sbyte)inputReportBuffer[2];
-            double temp_F = (double)current_temperature * 1.8 + 32;
+            double temp_F = current_temperature * 1.8 + 32;
             labelTemp.Text = temp_F.ToString();
         }
 
@@ -142,8 +142,8 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_TXCHANGE;
-            command_buffer[3] = 0x01;
-            command_buffer[4] = 0x01;
+            command_buffer[3] = SET_LOCAL_NODE_RADIO_TX_CHANNEL1;
+            command_buffer[4] = SET_LOCAL_NODE_RADIO_TX_CHANNEL1_UP;
             SendReceiveUSBTransaction();
         }
         public void SetLocalRadioTXChannel1DN()
@@ -151,8 +151,8 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_TXCHANGE;
-            command_buffer[3] = 0x01;
-            command_buffer[4] = 0x00;
+            command_buffer[3] = SET_LOCAL_NODE_RADIO_TX_CHANNEL1;
+            command_buffer[4] = SET_LOCAL_NODE_RADIO_TX_CHANNEL1_DN;
             SendReceiveUSBTransaction();
         }
         public void SetLocalRadioTXChannel2UP()
@@ -160,8 +160,8 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_TXCHANGE;
-            command_buffer[3] = 0x02;
-            command_buffer[4] = 0x01;
+            command_buffer[3] = SET_LOCAL_NODE_RADIO_TX_CHANNEL2;
+            command_buffer[4] = SET_LOCAL_NODE_RADIO_TX_CHANNEL2_UP;
             SendReceiveUSBTransaction();
         }
         public void SetLocalRadioTXChannel2DN()
@@ -169,8 +169,8 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_TXCHANGE;
-            command_buffer[3] = 0x02;
-            command_buffer[4] = 0x00;
+            command_buffer[3] = SET_LOCAL_NODE_RADIO_TX_CHANNEL2;
+            command_buffer[4] = SET_LOCAL_NODE_RADIO_TX_CHANNEL2_DN;
             SendReceiveUSBTransaction();
         }
         /// <summary>
@@ -181,7 +181,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_RXCHANGE;
-            command_buffer[3] = 0x01;
+            command_buffer[3] = SET_LOCAL_NODE_RADIO_RX_CHANNEL_UP;
             SendReceiveUSBTransaction();
         }
         public void SetLocalRadioRXChannelDN()
@@ -189,7 +189,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_RXCHANGE;
-            command_buffer[3] = 0x00;
+            command_buffer[3] = SET_LOCAL_NODE_RADIO_RX_CHANNEL_DN;
             SendReceiveUSBTransaction();
         }
         /// <summary>
@@ -200,7 +200,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_RXCHANGE;
-            command_buffer[3] = 0x01;
+            command_buffer[3] = SET_LOCAL_NODE_RADIO_RX_CHANNEL_UP;
             SendReceiveUSBTransaction();
         }
         /// <summary>
@@ -211,7 +211,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_RXCHANGE;
-            command_buffer[3] = 0x00;
+            command_buffer[3] = SET_LOCAL_NODE_RADIO_RX_CHANNEL_DN;
             SendReceiveUSBTransaction();
         }
         /// <summary>
@@ -327,7 +327,7 @@ namespace BriveNia
         {
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.SYSTEM;
-            command_buffer[2] = (byte)3;
+            command_buffer[2] = (byte)USB_COMMAND.CMD_SYS_UCCRESET;
             SendReceiveUSBTransaction();
         }
 
@@ -387,7 +387,7 @@ namespace BriveNia
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_GETANTCUR;
             SendReceiveUSBTransaction();
-            return (int)inputReportBuffer[2];
+            return inputReportBuffer[2];
         }
         /// <summary>
         /// Port 0 asks for the left antenna and any other value for the right. The reply is matched
@@ -490,7 +490,7 @@ namespace BriveNia
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_RXMODEM;
             SendReceiveUSBTransaction();
         }
-        public void SetLocaRadioModulationFHSS()
+        public void SetLocalRadioModulationFHSS()
         {
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
@@ -516,7 +516,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_RAD_ACTANTCONFIG;
-            command_buffer[3] = (byte)port;
+            command_buffer[3] = port;
             command_buffer[4] = config;
             SendReceiveUSBTransaction();
         }
@@ -528,7 +528,7 @@ namespace BriveNia
             command_buffer[3] = mode;
             SendReceiveUSBTransaction();
         }
-        public void SetLocaRadioRXRescan()
+        public void SetLocalRadioRXRescan()
         {
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
@@ -571,12 +571,12 @@ namespace BriveNia
             command_buffer[2] = (byte)USB_COMMAND.CMD_AUD_SETAGC;
             if (checkBoxAGC.Checked)
             {
-                command_buffer[3] = (byte)0x01;
+                command_buffer[3] = SET_LOCAL_NODE_AUDIO_AGC_ON;
             }
 
             else
             {
-                command_buffer[3] = (byte)0x00;
+                command_buffer[3] = SET_LOCAL_NODE_AUDIO_AGC_OFF;
 
             }
             SendReceiveUSBTransaction();
@@ -586,7 +586,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.AUDIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_AUD_SETMUTE;
-            command_buffer[3] = (byte)0x01;
+            command_buffer[3] = SET_LOCAL_NODE_AUDIO_MUTE_ON;
             SendReceiveUSBTransaction();
         }
         public void MuteMasterAudioInput()
@@ -594,7 +594,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.AUDIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_AUD_SETMUTE;
-            command_buffer[3] = (byte)0x01;
+            command_buffer[3] = SET_LOCAL_NODE_AUDIO_MUTE_ON;
             SendReceiveUSBTransaction();
         }
         public void UnMuteMasterAudioInput()
@@ -602,7 +602,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.AUDIO;
             command_buffer[2] = (byte)USB_COMMAND.CMD_AUD_SETMUTE;
-            command_buffer[3] = (byte)0x00;
+            command_buffer[3] = SET_LOCAL_NODE_AUDIO_MUTE_OFF;
             SendReceiveUSBTransaction();
         }
 
@@ -615,7 +615,7 @@ namespace BriveNia
             // is sent. net_db[0] is updated before the transaction, whatever its outcome.
             if (switchLedMasterAudioMute.Value == true)
             {
-                command_buffer[3] = (byte)0x00;
+                command_buffer[3] = SET_LOCAL_NODE_AUDIO_MUTE_OFF;
                 ledAudioMute.BlinkerEnabled = false;
                 net_db[0].audio_mute = false;
             }
@@ -623,7 +623,7 @@ namespace BriveNia
             {
                 ledAudioMute.BlinkerEnabled = true;
                 net_db[0].audio_mute = true;
-                command_buffer[3] = (byte)0x01;
+                command_buffer[3] = SET_LOCAL_NODE_AUDIO_MUTE_ON;
             }
             SendReceiveUSBTransaction();
         }
@@ -674,7 +674,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.SYSTEM;
             command_buffer[2] = (byte)USB_COMMAND.CMD_SYS_FIRMWAREUPDATE;
-            command_buffer[3] = 0x00;
+            command_buffer[3] = SET_LOCAL_NODE_SYSTEM_BOOT_FIRMWARE_UPDATE;
             SendReceiveUSBTransaction();
         }
         public void SetLocalSystemAppFirmwareUpdate()
@@ -682,7 +682,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.SYSTEM;
             command_buffer[2] = (byte)USB_COMMAND.CMD_SYS_FIRMWAREUPDATE;
-            command_buffer[3] = 0x01;
+            command_buffer[3] = SET_LOCAL_NODE_SYSTEM_APP_FIRMWARE_UPDATE;
             SendReceiveUSBTransaction();
         }
 
@@ -703,7 +703,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.SYSTEM;
             command_buffer[2] = (byte)USB_COMMAND.CMD_SYS_SETALO;
-            command_buffer[3] = 0x02;
+            command_buffer[3] = SET_LOCAL_NODE_SYSTEM_ALO_THRESHOLD;
             command_buffer[4] = threshold;
             SendReceiveUSBTransaction();
         }
@@ -713,9 +713,9 @@ namespace BriveNia
             command_buffer[1] = (byte)USB_CMD_TYPE.SYSTEM;
             command_buffer[2] = (byte)USB_COMMAND.CMD_SYS_SETTXDIV;
             if (state)
-                command_buffer[3] = 0x01;
+                command_buffer[3] = SET_LOCAL_NODE_SYSTEM_TX_DIVERSITY_ON;
             else
-                command_buffer[3] = 0x00;
+                command_buffer[3] = SET_LOCAL_NODE_SYSTEM_TX_DIVERSITY_OFF;
             SendReceiveUSBTransaction();
         }
         public void SetLocalSystemRXDiversity(bool state)
@@ -737,7 +737,7 @@ namespace BriveNia
         {
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
             command_buffer[1] = (byte)USB_CMD_TYPE.SYSTEM;
-            command_buffer[2] = (byte)14;
+            command_buffer[2] = SET_LOCAL_NODE_SYSTEM_FOTA_FIRMWARE_SESSION;
             switch (command)
             {
                 case 0:
@@ -773,13 +773,12 @@ namespace BriveNia
         private void AssignNetID(int index)
         {
 
-            ushort tempNetID = (ushort)index;
-            RequestingNode.net_id = Convert.ToByte(tempNetID);
+            RequestingNode.net_id = Convert.ToByte(index);
             // Each chained assignment writes the value into both the outgoing command and
             // net_db[index]. The table is updated before the transaction runs, whatever its
             // result.
-            command_buffer[0] = (byte)4;
-            command_buffer[1] = (byte)254;
+            command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
+            command_buffer[1] = SET_NETWORK_NODE_ASSIGN_NODE_ID;
             command_buffer[2] = net_db[index].net_id = RequestingNode.net_id;
 
             command_buffer[3] = net_db[index].guid_byte0 = RequestingNode.guid_byte0;
@@ -800,10 +799,10 @@ namespace BriveNia
         /// master through a SYSTEM command and uses net_db[0]. Any other id is addressed as a
         /// remote node through the API path.
         /// </summary>
-        private void SendDSPPollList(int temp_node_id)
+        private void SendDSPPollList(int node_id)
 
         {
-            string tempstr = "";
+            string list_text = "";
             // Clearing first zeroes every byte past the ten list entries, so no stale arguments
             // from an earlier command travel with the list.
             ClearCommandBuffer();
@@ -811,9 +810,9 @@ namespace BriveNia
             // then neither sent nor logged, and no poll follows.
             try
             {
-                if ((temp_node_id == 0xff) || (temp_node_id == 0))
+                if ((node_id == 0xff) || (node_id == 0))
                 {
-                    temp_node_id = 0;
+                    node_id = 0;
                     command_buffer[0] = (byte)USB_CMD_DIR.DIR_OUT;
                     command_buffer[1] = (byte)USB_CMD_TYPE.SYSTEM;
                     command_buffer[2] = (byte)USB_COMMAND.CMD_SYS_STOREPOLLLIST;
@@ -821,7 +820,7 @@ namespace BriveNia
                 else
                 {
                     command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
-                    command_buffer[1] = (byte)temp_node_id;
+                    command_buffer[1] = (byte)node_id;
                     command_buffer[2] = (byte)API_COMMAND.API_STOREPOLLLIST;
                 }
 
@@ -829,14 +828,14 @@ namespace BriveNia
                 // DSPList[9] to byte 12.
                 for (int i = 0; i < 10; i++)
                 {
-                    command_buffer[3 + i] = net_db[temp_node_id].DSPList[i];
-                    tempstr += " " + net_db[temp_node_id].DSPList[i].ToString();
+                    command_buffer[3 + i] = net_db[node_id].DSPList[i];
+                    list_text += " " + net_db[node_id].DSPList[i].ToString();
                 }
                 SendReceiveUSBTransaction();
-                LogUCCMessage("Poll List sent to node " + temp_node_id.ToString() + " " + net_db[temp_node_id].node_description + " " + tempstr);
+                LogUCCMessage("Poll List sent to node " + node_id.ToString() + " " + net_db[node_id].node_description + " " + list_text);
                 // Sends an audio poll afterwards. It targets current_polled_node, not necessarily
                 // the node whose list was just stored.
-                PollNetworkDevice(2);
+                PollNetworkDevice((int)API_POLL.POLL_AUDIO);
             }
             catch
             { }
@@ -873,7 +872,7 @@ namespace BriveNia
         /// </summary>
         private void PollAllNodes(byte PollType)
         {
-            command_buffer[0] = (byte)5;
+            command_buffer[0] = SET_BROADCAST_NODE;
             command_buffer[1] = (byte)NET_MGR_ADDR.ALL_NODES;
             command_buffer[2] = (byte)API_COMMAND.API_POLL;
             command_buffer[3] = PollType;
@@ -1060,7 +1059,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
-            command_buffer[3] = (byte)1;
+            command_buffer[3] = SET_NETWORK_NODE_RADIO_PA_POWER_UP;
             SendReceiveUSBTransaction();
         }
         public void SetNetworkPAPowerDN(int node)
@@ -1068,7 +1067,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
-            command_buffer[3] = (byte)2;
+            command_buffer[3] = SET_NETWORK_NODE_RADIO_PA_POWER_DOWN;
             SendReceiveUSBTransaction();
         }
         public void SetNetworkTXEnable(bool Enabled, int node)
@@ -1092,8 +1091,8 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
-            command_buffer[3] = (byte)3;
-            command_buffer[4] = (byte)TXchan;
+            command_buffer[3] = SET_NETWORK_NODE_RADIO_TX_CHAN_UP;
+            command_buffer[4] = TXchan;
             SendReceiveUSBTransaction();
         }
         public void SetNetworkTXChanDOWN(byte TXchan, int node)
@@ -1101,8 +1100,8 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
-            command_buffer[3] = (byte)4;
-            command_buffer[4] = (byte)TXchan;
+            command_buffer[3] = SET_NETWORK_NODE_RADIO_TX_CHAN_DOWN;
+            command_buffer[4] = TXchan;
             SendReceiveUSBTransaction();
         }
 
@@ -1114,7 +1113,7 @@ namespace BriveNia
         {
             if (net_db[node].PollingMode == polling_mode.NON_REAL_TIME)
             {
-                SetNetworkSleep(node, 1);
+                SetNetworkSleep(node, (int)nodestate.WAKE);
             }
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
@@ -1128,7 +1127,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_ALO;
-            command_buffer[3] = (byte)0;
+            command_buffer[3] = SET_NETWORK_NODE_ALO_OFF;
             SendReceiveUSBTransaction();
         }
         public void SetNetworkALO_ON(int node)
@@ -1136,7 +1135,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_ALO;
-            command_buffer[3] = (byte)1;
+            command_buffer[3] = SET_NETWORK_NODE_ALO_ON;
             SendReceiveUSBTransaction();
         }
         public void SetNetworkALO_threshold(byte thresh, int node)
@@ -1150,7 +1149,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_ALO;
-            command_buffer[3] = (byte)3;
+            command_buffer[3] = SET_NETWORK_NODE_ALO_RESCAN_REQUEST;
             SendReceiveUSBTransaction();
         }
         public void SetNetworkRSAScanRequest(int node)
@@ -1202,8 +1201,8 @@ namespace BriveNia
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
             // Sub-command 9 carries the antenna side in byte 4 (1 left, 2 right) and the enable
             // flag in byte 5.
-            command_buffer[3] = (byte)9;
-            command_buffer[4] = (byte)1;
+            command_buffer[3] = SET_NETWORK_NODE_RADIO_RX_ANT;
+            command_buffer[4] = SET_NETWORK_NODE_RADIO_LEFT_ANT;
             if (enabled)
                 command_buffer[5] = (byte)1;
             else
@@ -1215,8 +1214,8 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
-            command_buffer[3] = (byte)9;
-            command_buffer[4] = (byte)2;
+            command_buffer[3] = SET_NETWORK_NODE_RADIO_RX_ANT;
+            command_buffer[4] = SET_NETWORK_NODE_RADIO_RIGHT_ANT;
             if (enabled)
                 command_buffer[5] = (byte)1;
             else
@@ -1229,7 +1228,7 @@ namespace BriveNia
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
             // Sub-command 10 configures the left antenna and 11 the right.
-            command_buffer[3] = (byte)10;
+            command_buffer[3] = SET_NETWORK_NODE_RADIO_LEFT_ANT_CONFIG;
             command_buffer[4] = (byte)AntType;
             SendReceiveUSBTransaction();
             // Leaves current_polled_node pointing at this node afterwards, so polling continues
@@ -1242,7 +1241,7 @@ namespace BriveNia
             command_buffer[0] = (byte)USB_CMD_DIR.DIR_API;
             command_buffer[1] = net_db[node].net_id;
             command_buffer[2] = (byte)API_COMMAND.API_SET_RADIO;
-            command_buffer[3] = (byte)11;
+            command_buffer[3] = SET_NETWORK_NODE_RADIO_RIGHT_ANT_CONFIG;
             command_buffer[4] = (byte)AntType;
             SendReceiveUSBTransaction();
             // Leaves current_polled_node pointing at this node afterwards, so polling continues

@@ -52,10 +52,6 @@ namespace BriveNia
 		
 		private void frmMain_Load(Object eventSender, EventArgs eventArgs)
 		{
-            // ProcName and p are computed here but the check below calls GetProcessesByName again.
-            string ProcName = Process.GetCurrentProcess().ProcessName;
-            Process[] p = Process.GetProcessesByName(ProcName);
-
 			try
 			{
                 FrmMy = this;
@@ -449,8 +445,8 @@ namespace BriveNia
 				
 				// Setting SelectedIndex can raise TabChange and enter the master or relay mode
 				// before the device search below has run.
-				if (radioButtonDefaultModeMaster.Checked) MainTabs.SelectedIndex = 0;
-				else MainTabs.SelectedIndex = 1;
+				if (radioButtonDefaultModeMaster.Checked) MainTabs.SelectedIndex = MASTER_MODE_TAB;
+				else MainTabs.SelectedIndex = RELAY_MODE_TAB;
 
 
                 FindWeldaRiaDevices();
@@ -530,36 +526,25 @@ namespace BriveNia
 		private void UpdateMasterNetDB(int poll_no)
 		{
 			int channel;
-            int scratch;
 			
-			int switchTemp;
-			switchTemp = poll_no;
-			if (switchTemp == 1)
+			if (poll_no == 1)
 			{
 			
                 net_db[0].TxEnabled = true;
 				
-                // These refs both point at net_db[0], so the RX and TX channel fields of the
-                // master record always get the same value.
-                ref NodeRecord localRef1 = ref net_db[0];
-                ref NodeRecord localRef2 = ref net_db[0];
                 // The high nibble of byte 6 is TX/RX channel 1 and the low nibble is channel 2, so
                 // 0x27 gives channels 2 and 7. Each channel is therefore limited to 0 through 15.
                 channel = inputReportBuffer[6] >> 4;
-                localRef2.rx_channel1 = (byte)channel;
-                localRef1.tx_dl_channel1 = (byte)channel;
+                net_db[0].rx_channel1 = (byte)channel;
+                net_db[0].tx_dl_channel1 = (byte)channel;
 
 				
-                ref NodeRecord localRef3 = ref net_db[0];
-                ref NodeRecord localRef4 = ref net_db[0];
                 channel = inputReportBuffer[6] & 0x0F;
-                localRef4.rx_channel2 = (byte)channel;
-                localRef3.tx_dl_channel2 = (byte)channel;
+                net_db[0].rx_channel2 = (byte)channel;
+                net_db[0].tx_dl_channel2 = (byte)channel;
 				
-                scratch = inputReportBuffer[16];
-
                 // Bit 4 of status byte 16 carries the TX diversity flag in this poll reply.
-                if (Convert.ToBoolean(scratch & 0x10))
+                if (Convert.ToBoolean(inputReportBuffer[16] & 0x10))
                     net_db[0].TXDiversityEnabled = true;
                 else
                     net_db[0].TXDiversityEnabled = false;
@@ -642,7 +627,7 @@ namespace BriveNia
 				
 				// In master mode each local poll switches network polling back on, so anything
 				// that disabled it is overridden on the next tick.
-				if (current_op_mode == op_mode.MASTER) timerPollNetworkTimer.Enabled = Convert.ToBoolean(1);
+				if (current_op_mode == op_mode.MASTER) timerPollNetworkTimer.Enabled = true;
 			}
 		}
 		
@@ -660,7 +645,7 @@ namespace BriveNia
 				// Device polling is paused while the channel is changed, so a timer tick cannot
 				// overwrite inputReportBuffer between the fresh poll and the change commands. It
 				// is always switched back on afterward, even when no device is present.
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(0);
+				timerPollDeviceTimer.Enabled = false;
 				if (myDeviceDetected)
 				{
                     PollLocalDevice();
@@ -678,7 +663,7 @@ namespace BriveNia
                         Master_Reset();
                     }
                 }
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+				timerPollDeviceTimer.Enabled = true;
 			}
 		}
 		
@@ -693,7 +678,7 @@ namespace BriveNia
 		{
 			if (!AutoChannelSelect)
 			{
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(0);
+				timerPollDeviceTimer.Enabled = false;
 				if (myDeviceDetected)
 				{
 					PollLocalDevice();
@@ -708,7 +693,7 @@ namespace BriveNia
                         Master_Reset();
                     }
                 }
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+				timerPollDeviceTimer.Enabled = true;
 			}
 		}
 		
@@ -723,13 +708,13 @@ namespace BriveNia
 		{
 			if (!AutoChannelSelect)
 			{
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(0);
+				timerPollDeviceTimer.Enabled = false;
 				if (myDeviceDetected)
 				{
 					PollLocalDevice();
 					SetLocalRadioTXChannel2UP();
 				}
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+				timerPollDeviceTimer.Enabled = true;
 			}
 		}
 		
@@ -744,13 +729,13 @@ namespace BriveNia
 		{
 			if (!AutoChannelSelect)
 			{
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(0);
+				timerPollDeviceTimer.Enabled = false;
 				if (myDeviceDetected)
 				{
 					PollLocalDevice();
 					SetLocalRadioTXChannel2DN();
 				}
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+				timerPollDeviceTimer.Enabled = true;
 			}
 		}
 		
@@ -765,13 +750,13 @@ namespace BriveNia
 		{
 			if (!AutoChannelSelect)
 			{
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(0);
+				timerPollDeviceTimer.Enabled = false;
 				if (myDeviceDetected)
 				{
 					PollLocalDevice();
 					SetLocalRadioRXChannelUP();
 				}
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+				timerPollDeviceTimer.Enabled = true;
 			}
 		}
 		
@@ -786,13 +771,13 @@ namespace BriveNia
 		{
 			if (!AutoChannelSelect)
 			{
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(0);
+				timerPollDeviceTimer.Enabled = false;
 				if (myDeviceDetected)
 				{
 					PollLocalDevice();
 					SetLocalRadioRXChannelDN();
 				}
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+				timerPollDeviceTimer.Enabled = true;
 			}
 		}
 		
@@ -805,13 +790,13 @@ namespace BriveNia
 		
 		private void buttonPApowerUP_Click(System.Object sender, EventArgs e)
 		{
-			timerPollDeviceTimer.Enabled = Convert.ToBoolean(0);
+			timerPollDeviceTimer.Enabled = false;
 			if (myDeviceDetected)
 			{
 				PollLocalDevice();
 				SetLocalRadioPAPowerUP();
 			}
-			timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+			timerPollDeviceTimer.Enabled = true;
 		}
 		
 		//----------------------------------------------------------------------------------------
@@ -823,13 +808,13 @@ namespace BriveNia
 		
 		private void buttonPApowerDN_Click(System.Object sender, EventArgs e)
 		{
-			timerPollDeviceTimer.Enabled = Convert.ToBoolean(0);
+			timerPollDeviceTimer.Enabled = false;
 			if (myDeviceDetected)
 			{
 				PollLocalDevice();
 				SetLocalRadioPAPowerDN();
 			}
-			timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+			timerPollDeviceTimer.Enabled = true;
 		}
 		
 		//----------------------------------------------------------------------------------------
@@ -848,34 +833,34 @@ namespace BriveNia
             switch (MainTabs.SelectedIndex)
             {
 				
-                case 0:
+                case MASTER_MODE_TAB:
                     Master_mode();
-                    PreviousTab = 0;
+                    PreviousTab = MASTER_MODE_TAB;
 					break;
 				
 				
-                case 1:
+                case RELAY_MODE_TAB:
                     Relay_mode();
-                    PreviousTab = 1;
+                    PreviousTab = RELAY_MODE_TAB;
                     // Entering the relay tab always marks relay as the default mode, even when
                     // Relay_mode returns early because no device is detected.
                     radioButtonDefaultModeRelay.Checked = true;   //added this since it was not getting set on startup with RSA tab
                     break;
 				
-                case 2:
+                case SPECTRUM_ANALYZER_TAB:
                     SpectrumAnalyzer_mode();
-                    PreviousTab = 2;
+                    PreviousTab = SPECTRUM_ANALYZER_TAB;
 					break;
 				
 				
-                case 3:
+                case SYSTEM_SETUP_TAB:
                     SystemSetupMode();
-                    PreviousTab = 3;
+                    PreviousTab = SYSTEM_SETUP_TAB;
 					break;
 
-                case 4:
+                case ROVER_TAB:
                     RoverMode();
-                    PreviousTab = 4;
+                    PreviousTab = ROVER_TAB;
 					break;
 
 			}
@@ -894,7 +879,7 @@ namespace BriveNia
 			if (myDeviceDetected)
 			{
 				RoverGetNumberOfActiveNodes();
-				timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+				timerPollDeviceTimer.Enabled = true;
 			}
 		}
 		//----------------------------------------------------------------------------------
@@ -958,9 +943,9 @@ namespace BriveNia
 			LogUCCMessage("=================== Master Reset ======================");
 			LogUCCMessage("================= Initializing Master Mode ====================");
 			
-			timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+			timerPollDeviceTimer.Enabled = true;
 			WaitTimerTimeout = true;
-			timerPollNetworkTimer.Enabled = Convert.ToBoolean(1);
+			timerPollNetworkTimer.Enabled = true;
 		}
 
         private void Master_mode()
@@ -979,7 +964,7 @@ namespace BriveNia
                 
                 SaveProgramSettings();
                 
-                mod_cw = Convert.ToBoolean(0);
+                mod_cw = false;
                 
                 WaitTimerTimeout = true;
 
@@ -994,7 +979,7 @@ namespace BriveNia
 				
                 current_description = "";
                 
-                SetOperatingMode(1);
+                SetOperatingMode((byte)OPERATING_MODE.MASTER);
                 
                 Get_FWVER_GUID();
                 
@@ -1274,8 +1259,8 @@ namespace BriveNia
                 
                 GetLocalSystemTemperature();
                 
-                GetLocalRadioAntennaConfig(0);
-                GetLocalRadioAntennaConfig(1);
+                GetLocalRadioAntennaConfig((int)SIDE.LEFT);
+                GetLocalRadioAntennaConfig((int)SIDE.RIGHT);
                 
                 GetLocalSystemPoll(4);
 
@@ -1294,7 +1279,7 @@ namespace BriveNia
                 PollingDevice = true;
                 PollingActiveNodes = true;
                 
-                timerPollNetworkTimer.Enabled = Convert.ToBoolean(1);
+                timerPollNetworkTimer.Enabled = true;
                 
                 UpdateSummaryScreen2Node(0);
 				
@@ -1322,14 +1307,14 @@ namespace BriveNia
 				
 				SaveProgramSettings();
 				
-				mod_cw = Convert.ToBoolean(0);
+				mod_cw = false;
 
-                PollingDevice = Convert.ToBoolean(1);
+                PollingDevice = true;
 
 				// Operating mode codes used here are 1 for master, 3 for relay and 4 for spectrum.
-				SetOperatingMode(3);
+				SetOperatingMode((byte)OPERATING_MODE.RELAY);
 				
-				// These bytes are read from the buffer left by SetOperatingMode(3). The delay byte
+				// These bytes are read from the buffer left by SetOperatingMode above. The delay byte
 				// is doubled for the slider, so a byte of 5 gives 10.
 				sliderAudioVolume.Value = (sbyte)inputReportBuffer[12];
                 sliderAudioDelay.Value = inputReportBuffer[10] * 2;
@@ -1338,7 +1323,7 @@ namespace BriveNia
 				
 				if (GUIDexists(current_guid)) GetLocalSystemTemperature();
 				
-                timerPollDeviceTimer.Enabled = Convert.ToBoolean(1);
+                timerPollDeviceTimer.Enabled = true;
             }
 			
 		}
@@ -1363,12 +1348,12 @@ namespace BriveNia
 				// TimersOff is called a second time here, which has no further effect. The
 				// spectrum sweep timer is then the only timer left running.
 				TimersOff();
-				mod_cw = Convert.ToBoolean(0);
+				mod_cw = false;
 				ClearChannelScanArray();
 				
-				SetOperatingMode(4);
+				SetOperatingMode((byte)OPERATING_MODE.SPECTRUM);
 				
-				timerSweepTimer.Enabled = Convert.ToBoolean(1);
+				timerSweepTimer.Enabled = true;
 			}
 		}
  

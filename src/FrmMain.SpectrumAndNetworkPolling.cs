@@ -25,10 +25,10 @@ namespace BriveNia {
 
             // Each series is seeded with eleven points at X 0..10. The scan later updates only X
             // 1..10, so X 0 stays at -100.
-            for (int i1 = 0; i1 < 11; i1++)
-                plot1SpectrumAnalyzer.Channels.Bar[0].AddXY(i1, -100);          //Non-managed node scan
-            for (int i2 = 0; i2 < 11; i2++)
-                plot1SpectrumAnalyzer.Channels.Bar[1].AddXY(i2, -100);          //Managed network scan
+            for (int x = 0; x < 11; x++)
+                plot1SpectrumAnalyzer.Channels.Bar[0].AddXY(x, -100);           //Non-managed node scan
+            for (int x = 0; x < 11; x++)
+                plot1SpectrumAnalyzer.Channels.Bar[1].AddXY(x, -100);           //Managed network scan
 
             for (int j = 0; j < 10; j++)
             {
@@ -126,9 +126,9 @@ namespace BriveNia {
             // 5-9 (offset (2-1)*5 = 5). Poll 3 would give an offset of 10, past the ten slots,
             // which is why the poll 3 branch below writes nothing into ChannelScanArray.
             ArrayOffset = (poll_no - 1) * 5;
-            command_buffer[0] = 0x01;
-            command_buffer[1] = 0x02;
-            command_buffer[2] = 0x01;
+            command_buffer[0] = (byte)USB_CMD_DIR.DIR_IN;
+            command_buffer[1] = (byte)USB_CMD_TYPE.RADIO;
+            command_buffer[2] = GET_LOCAL_NODE_RADIO_CHANNEL_SCAN;
             command_buffer[3] = (byte)poll_no;
             SendReceiveUSBTransaction();
             // A reply byte of 0xAA, or a failed transaction, skips all parsing, and the previous
@@ -596,9 +596,9 @@ namespace BriveNia {
 
         private void InterpretUCCPacket() {
 
-            // Once the backlog reaches COL5, the gateway's packet buffer is reset instead of being
+            // Once the backlog reaches 100, the gateway's packet buffer is reset instead of being
             // drained.
-            if (unread_ucc_packet_count >= COL5) {
+            if (unread_ucc_packet_count >= 100) {
                
                 SetLocalSystemUCCReset();
                 SendReceiveUSBTransaction();
@@ -674,7 +674,7 @@ namespace BriveNia {
             int j = 5;
             byte node;
 
-            node = (byte)inputReportBuffer[4];
+            node = inputReportBuffer[4];
 
             try {
 
@@ -699,7 +699,7 @@ namespace BriveNia {
                 byte node;
 
 
-                node = (byte)inputReportBuffer[4];
+                node = inputReportBuffer[4];
                 for (int i = 0; i < 6; i++) {
                     net_db[node].RSAPlotData[i + 5, 0] = inputReportBuffer[j];
                     net_db[node].RSAPlotData[i + 5, 1] = inputReportBuffer[j + 1];
@@ -813,7 +813,7 @@ namespace BriveNia {
 
         private void ProcessPollResponse7() {
             int NodeId = 0;
-            byte[] Temp = new byte[4];
+            byte[] time_remaining_bytes = new byte[4];
             float ChargeTimeRemaining;
             float FullChargeTime = 0;
 
@@ -821,10 +821,10 @@ namespace BriveNia {
 
             net_db[NodeId].TabsorbTimer = inputReportBuffer[5] | (inputReportBuffer[6] << 8);
 
-            Temp[0] = inputReportBuffer[7];
-            Temp[1] = inputReportBuffer[8];
-            Temp[2] = inputReportBuffer[9];
-            Temp[3] = inputReportBuffer[10];
+            time_remaining_bytes[0] = inputReportBuffer[7];
+            time_remaining_bytes[1] = inputReportBuffer[8];
+            time_remaining_bytes[2] = inputReportBuffer[9];
+            time_remaining_bytes[3] = inputReportBuffer[10];
 
             // ChargerState comes from ProcessPollResponse6, so this response uses the state from
             // the previous type-6 poll. The remaining time is a little-endian float in bytes 7-10,
@@ -834,10 +834,10 @@ namespace BriveNia {
                     ChargeTimeRemaining = 0;
                     break;
                 case 0x0100:    //FLOAT
-                    ChargeTimeRemaining = BitConverter.ToSingle(Temp, 0);
+                    ChargeTimeRemaining = BitConverter.ToSingle(time_remaining_bytes, 0);
                     break;
                 case 0x0200:    //RECHARGE
-                    ChargeTimeRemaining = BitConverter.ToSingle(Temp, 0);
+                    ChargeTimeRemaining = BitConverter.ToSingle(time_remaining_bytes, 0);
                     break;
                 default:
                     ChargeTimeRemaining = 0;
@@ -883,21 +883,21 @@ namespace BriveNia {
                 net_db[NodeId].LTCIin = ((inputReportBuffer[11] | (inputReportBuffer[12] << 8)) * ltc_iin_scale) / .01f;
                 net_db[NodeId].LTCPin = net_db[NodeId].LTCVin * net_db[NodeId].LTCIin;
 
-                int temp_IBat = (inputReportBuffer[13] | (inputReportBuffer[14] << 8));
+                int raw_ibat = (inputReportBuffer[13] | (inputReportBuffer[14] << 8));
 
 
                 // Bit 15 marks a negative current. The two's-complement magnitude is stored, and
                 // the sign is kept separately in neg and as a leading "-" in the string.
-                if ((temp_IBat & (1 << 15)) != 0)
+                if ((raw_ibat & (1 << 15)) != 0)
                 {
                     neg = true;
-                    temp_IBat = ~(short)temp_IBat;
-                    temp_IBat = temp_IBat + 1;
+                    raw_ibat = ~(short)raw_ibat;
+                    raw_ibat = raw_ibat + 1;
                 }
                 else
                     neg = false;
 
-                net_db[NodeId].LTCIbat = (float)(temp_IBat * (ltc_ibat_scale / .01f));
+                net_db[NodeId].LTCIbat = (float)(raw_ibat * (ltc_ibat_scale / .01f));
                 net_db[NodeId].LTCIbatString = (net_db[NodeId].LTCIbat).ToString("F3");
                 if (neg)
                     net_db[NodeId].LTCIbatString = "-" + net_db[NodeId].LTCIbatString;
@@ -934,9 +934,9 @@ namespace BriveNia {
                 }
                 // One telemetry line is written per interval trigger, and the trigger is cleared
                 // before logging so that each interval is logged only once.
-                if (net_db[NodeId].LogTelemetry && net_db[NodeId].LogIntervalTriggerTelemtry)
+                if (net_db[NodeId].LogTelemetry && net_db[NodeId].LogIntervalTriggerTelemetry)
                 {
-                    net_db[NodeId].LogIntervalTriggerTelemtry = false;
+                    net_db[NodeId].LogIntervalTriggerTelemetry = false;
                     LogTelemetry(NodeId);
                 }
             }
