@@ -36,7 +36,7 @@ namespace BriveNia
 
                 Get_FWVER_GUID();
                 
-                SetOperatingMode(5);
+                SetOperatingMode((byte)OPERATING_MODE.SETUP);
 
                 ValidateLoadedSTUFiles();
 
@@ -70,7 +70,7 @@ namespace BriveNia
             mod_cw = false;
             mod_packets = false;
             TimersOff();
-            SetOperatingMode(5);
+            SetOperatingMode((byte)OPERATING_MODE.SETUP);
             GetLocalRadioFEMGain();
             GetLocalRadioAntSelMode();
             SetLocalRadioTXOFF();
@@ -252,7 +252,7 @@ namespace BriveNia
         #region DEMO Code
 
         /// <summary>
-        /// The value from rnd.Next(COL5) is never used, and an uplink of 0 is replaced with 255,
+        /// The value from rnd.Next(100) is never used, and an uplink of 0 is replaced with 255,
         /// the same uplink value the Ctrl+D demo node uses.
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
@@ -265,7 +265,7 @@ namespace BriveNia
             if (DemoForm.ShowDialog(this) == DialogResult.OK)
             {
                 int col = 0;
-                col = rnd.Next(COL5);
+                col = rnd.Next(100);
 
                 if (DemoForm.UplinkNode == 0)
                     DemoForm.UplinkNode = 255;
@@ -354,9 +354,9 @@ namespace BriveNia
         /// Switches to the first tab and runs TabChange before the dialog opens, then stops timers
         /// so nothing polls while the factory test form is up.
         /// </summary>
-        internal void FactoryTestForm()
+        internal void ShowFactoryTestForm()
         {
-            MainTabs.SelectedIndex = 0;
+            MainTabs.SelectedIndex = MASTER_MODE_TAB;
             TabChange(this, EventArgs.Empty);
 
             FactoryTestForm FTForm = new FactoryTestForm(FrmMy);
@@ -676,7 +676,7 @@ namespace BriveNia
                 switch (e.KeyCode)
                 {
                     case Keys.F:
-                        this.FactoryTestForm();
+                        this.ShowFactoryTestForm();
                         break;
 
                     case Keys.A:

@@ -867,7 +867,7 @@ namespace BriveNia
             }
 
             //Disable unit sleep
-            SetNetworkSleep(nodeID, 1);
+            SetNetworkSleep(nodeID, (int)nodestate.WAKE);
             //Mute network
             MuteAllNodes();
             // The remote boot command takes the size low byte first, the reverse of the header

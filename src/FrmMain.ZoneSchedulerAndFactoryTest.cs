@@ -764,8 +764,8 @@ namespace BriveNia
 
         public void FT_StartUp()
         {
-            // Opens the fourth tab, index 3, for factory test.
-            MainTabs.SelectedIndex = 3;
+            // Opens the System Setup tab for factory test.
+            MainTabs.SelectedIndex = SYSTEM_SETUP_TAB;
         }
 
         /// <summary>

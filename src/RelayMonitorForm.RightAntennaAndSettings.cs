@@ -140,7 +140,7 @@ namespace BriveNia
                 }
                 else
                 {
-                    FrmMy.SetNetworkSleep(this.myNodeID, 1);
+                    FrmMy.SetNetworkSleep(this.myNodeID, (int)nodestate.WAKE);
                 }
             }
         }
