@@ -283,7 +283,7 @@ namespace BriveNia
             this.groupBoxAlarms.Controls.Add(this.groupBox20);
             this.groupBoxAlarms.Controls.Add(this.groupBoxSchedulerNotifications);
             this.groupBoxAlarms.Controls.Add(this.groupBox14);
-            this.groupBoxAlarms.Controls.Add(this.groupBoxAlarmNotificatons);
+            this.groupBoxAlarms.Controls.Add(this.groupBoxAlarmNotifications);
             this.groupBoxAlarms.Controls.Add(this.groupBox15);
             this.groupBoxAlarms.Controls.Add(this.switchLedSendTestEmail);
             this.groupBoxAlarms.Controls.Add(this.labelAlarmNotificationPending);
@@ -424,16 +424,16 @@ namespace BriveNia
             this.textBoxSubjectLine.Size = new System.Drawing.Size(333, 22);
             this.textBoxSubjectLine.TabIndex = 6;
             // 
-            // groupBoxAlarmNotificatons
+            // groupBoxAlarmNotifications
             // 
-            this.groupBoxAlarmNotificatons.Controls.Add(this.textBoxAlarmNotificationMessage);
-            this.groupBoxAlarmNotificatons.ForeColor = System.Drawing.Color.White;
-            this.groupBoxAlarmNotificatons.Location = new System.Drawing.Point(407, 140);
-            this.groupBoxAlarmNotificatons.Name = "groupBoxAlarmNotificatons";
-            this.groupBoxAlarmNotificatons.Size = new System.Drawing.Size(355, 190);
-            this.groupBoxAlarmNotificatons.TabIndex = 59;
-            this.groupBoxAlarmNotificatons.TabStop = false;
-            this.groupBoxAlarmNotificatons.Text = "Alarm Notification Message";
+            this.groupBoxAlarmNotifications.Controls.Add(this.textBoxAlarmNotificationMessage);
+            this.groupBoxAlarmNotifications.ForeColor = System.Drawing.Color.White;
+            this.groupBoxAlarmNotifications.Location = new System.Drawing.Point(407, 140);
+            this.groupBoxAlarmNotifications.Name = "groupBoxAlarmNotifications";
+            this.groupBoxAlarmNotifications.Size = new System.Drawing.Size(355, 190);
+            this.groupBoxAlarmNotifications.TabIndex = 59;
+            this.groupBoxAlarmNotifications.TabStop = false;
+            this.groupBoxAlarmNotifications.Text = "Alarm Notification Message";
             // 
             // textBoxAlarmNotificationMessage
             // 

@@ -87,7 +87,7 @@ namespace BriveNia
             this.buttonTxCh2UpMaster = new System.Windows.Forms.Button();
             this.buttonTxCh2DnMaster = new System.Windows.Forms.Button();
             this.sevenSegmentIntegerTxCh2Master = new Iocomp.Instrumentation.Standard.SevenSegmentInteger();
-            this.buttonUUCChanUP = new System.Windows.Forms.Button();
+            this.buttonUCCChanUP = new System.Windows.Forms.Button();
             this.buttonUCCChanDN = new System.Windows.Forms.Button();
             this.label35 = new System.Windows.Forms.Label();
             this.label34 = new System.Windows.Forms.Label();
@@ -119,7 +119,7 @@ namespace BriveNia
             this.ledMasterAudioClip = new Iocomp.Instrumentation.Standard.Led();
             this.sliderMasterAudioGainLeft = new Iocomp.Instrumentation.Standard.Slider();
             this.labelPollListOff = new System.Windows.Forms.Label();
-            this.labelPolleListON = new System.Windows.Forms.Label();
+            this.labelPollListON = new System.Windows.Forms.Label();
             this.radioButtonPollingOn = new System.Windows.Forms.RadioButton();
             this.labelDegreesF = new System.Windows.Forms.Label();
             this.switchLedAutoLayout = new Iocomp.Instrumentation.Standard.SwitchLed();
@@ -224,7 +224,7 @@ namespace BriveNia
             this.textBoxSchedulerNotificationMessage = new System.Windows.Forms.TextBox();
             this.groupBox14 = new System.Windows.Forms.GroupBox();
             this.textBoxSubjectLine = new System.Windows.Forms.TextBox();
-            this.groupBoxAlarmNotificatons = new System.Windows.Forms.GroupBox();
+            this.groupBoxAlarmNotifications = new System.Windows.Forms.GroupBox();
             this.textBoxAlarmNotificationMessage = new System.Windows.Forms.TextBox();
             this.groupBox15 = new System.Windows.Forms.GroupBox();
             this.textBoxAlarmNetworkLocation = new System.Windows.Forms.TextBox();
@@ -549,7 +549,7 @@ namespace BriveNia
             this.groupBox20.SuspendLayout();
             this.groupBoxSchedulerNotifications.SuspendLayout();
             this.groupBox14.SuspendLayout();
-            this.groupBoxAlarmNotificatons.SuspendLayout();
+            this.groupBoxAlarmNotifications.SuspendLayout();
             this.groupBox15.SuspendLayout();
             this.groupBoxAlarmParameters.SuspendLayout();
             this.groupBox17.SuspendLayout();
@@ -649,7 +649,7 @@ namespace BriveNia
             this.MasterMap.Controls.Add(this.radioButtonPollingOff);
             this.MasterMap.Controls.Add(this.groupBoxMasterAudio);
             this.MasterMap.Controls.Add(this.labelPollListOff);
-            this.MasterMap.Controls.Add(this.labelPolleListON);
+            this.MasterMap.Controls.Add(this.labelPollListON);
             this.MasterMap.Controls.Add(this.radioButtonPollingOn);
             this.MasterMap.Controls.Add(this.labelDegreesF);
             this.MasterMap.Controls.Add(this.switchLedAutoLayout);

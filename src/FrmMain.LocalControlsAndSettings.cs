@@ -564,7 +564,7 @@ namespace BriveNia
         /// <summary>
         /// Manual UCC channel steps are ignored while automatic channel selection is on.
         /// </summary>
-        private void buttonUUCChanUP_Click(object sender, EventArgs e)
+        private void buttonUCCChanUP_Click(object sender, EventArgs e)
         {
             if (AutoChannelSelect == false)
                 SetLocalRadioUCCChannelUP();

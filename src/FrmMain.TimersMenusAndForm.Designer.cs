@@ -315,8 +315,8 @@ namespace BriveNia
             this.groupBoxSchedulerNotifications.PerformLayout();
             this.groupBox14.ResumeLayout(false);
             this.groupBox14.PerformLayout();
-            this.groupBoxAlarmNotificatons.ResumeLayout(false);
-            this.groupBoxAlarmNotificatons.PerformLayout();
+            this.groupBoxAlarmNotifications.ResumeLayout(false);
+            this.groupBoxAlarmNotifications.PerformLayout();
             this.groupBox15.ResumeLayout(false);
             this.groupBox15.PerformLayout();
             this.groupBoxAlarmParameters.ResumeLayout(false);

@@ -997,13 +997,13 @@ namespace BriveNia
         private System.Windows.Forms.RadioButton radioButtonPollingOn;
         private System.Windows.Forms.RadioButton radioButtonPollingOff;
         private System.Windows.Forms.Label labelPollListOff;
-        private System.Windows.Forms.Label labelPolleListON;
+        private System.Windows.Forms.Label labelPollListON;
         private System.Windows.Forms.Label label35;
         private System.Windows.Forms.Label label34;
         private System.Windows.Forms.Label label31;
         private System.Windows.Forms.RadioButton radioButtonAutoChanSel;
         private System.Windows.Forms.RadioButton radioButtonManualChanSel;
-        private System.Windows.Forms.Button buttonUUCChanUP;
+        private System.Windows.Forms.Button buttonUCCChanUP;
         private System.Windows.Forms.Button buttonUCCChanDN;
         private System.Windows.Forms.Label label18;
         private System.Windows.Forms.Label label41;
@@ -1176,7 +1176,7 @@ namespace BriveNia
         private Iocomp.Instrumentation.Standard.Label labelZone1;
         private Iocomp.Instrumentation.Standard.SwitchLed switchLedSendTestEmail;
         private Iocomp.Instrumentation.Standard.SwitchLed switchLedResetAlarms;
-        private System.Windows.Forms.GroupBox groupBoxAlarmNotificatons;
+        private System.Windows.Forms.GroupBox groupBoxAlarmNotifications;
         private System.Windows.Forms.TextBox textBoxAlarmNotificationMessage;
         private System.Windows.Forms.TextBox textBoxLowTemperatureThreshold;
         private System.Windows.Forms.Label label97;

@@ -35,7 +35,7 @@ namespace BriveNia.Tests
         [InlineData(0, "radioButtonAutoChanSel", null, "02 02 0B 01")]
         [InlineData(0, "buttonTxCh2UpMaster", null, "02 02 01 02 01")]
         [InlineData(0, "buttonTxCh2DnMaster", null, "02 02 01 02 00")]
-        [InlineData(0, "buttonUUCChanUP", null, "02 02 02 01")]
+        [InlineData(0, "buttonUCCChanUP", null, "02 02 02 01")]
         [InlineData(0, "buttonUCCChanDN", null, "02 02 02 00")]
         [InlineData(0, "buttonPAPowUpMaster", null, "02 02 03 15")]
         [InlineData(0, "buttonPAPowDnMaster", null, "02 02 03 13")]
@@ -101,7 +101,7 @@ namespace BriveNia.Tests
 
         [Theory]
         [InlineData("buttonTxCh1UpMaster")]
-        [InlineData("buttonUUCChanUP")]
+        [InlineData("buttonUCCChanUP")]
         public void ChannelButtonsDoNothingInAutomaticChannelSelect(string control)
         {
             RadioButton auto = app.Find<RadioButton>("radioButtonAutoChanSel");
