@@ -488,7 +488,7 @@ namespace BriveNia {
     // Message Manager
     string MessageLogFileName = LogDataPath + "\\WeldaRia\\message_log.txt";
     
-    private MaskedTextBox[,] MessageTextArray = new MaskedTextBox[5, 13];
+    private MaskedTextBox[,] MessageTextArray = new MaskedTextBox[NumberOfMessages, 13];
     DoubleBufferedTableLayoutPanel MessageLayoutPanel = new DoubleBufferedTableLayoutPanel();
     private IScheduler MessageScheduler = StdSchedulerFactory.GetDefaultScheduler().Result;
     private bool MessagesEnabled = false;

@@ -141,7 +141,7 @@ namespace BriveNia
             xmlMessageSchedulerConfig.AppendChild(Root);
 
             XmlElement parentNode;
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < NumberOfMessages; i++)
             {
                 parentNode = xmlMessageSchedulerConfig.CreateElement("Message");
 
@@ -248,7 +248,7 @@ namespace BriveNia
         //================== Initialize messages textArray =========
         private void InitMessageTextArray()
         {
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < NumberOfMessages; i++)
             {
                 MessageTextArray[i, 0] = new MaskedTextBox();
                 MessageTextArray[i, 1] = new MaskedTextBox();
@@ -418,7 +418,7 @@ namespace BriveNia
 
 
 
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < NumberOfMessages; i++)
             {
                 MessageLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 30));
                 // The ROW
